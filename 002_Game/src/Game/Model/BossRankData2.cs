@@ -1,0 +1,11 @@
+using Newtonsoft.Json;
+
+namespace Game.Model
+{
+    /// <summary>
+    /// Empty type with no members.
+    /// </summary>
+    public class BossRankData2
+    {
+    }
+}

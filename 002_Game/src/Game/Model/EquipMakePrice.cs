@@ -1,0 +1,7 @@
+namespace Game.Model
+{ 
+    public class EquipMakePrice : PriceBase
+    {
+        public string Guid;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Game.Model
+{ 
+    public class EquipSellPrice : PriceBase 
+    {
+        public Rare Rare;
+    }
+}

@@ -1,0 +1,8 @@
+namespace Game.Model
+{ 
+    public class EquipSetting : ItemSetting
+    {
+	    public int CoinPrice;
+	    public int ArenaCoinPrice;
+    }
+}

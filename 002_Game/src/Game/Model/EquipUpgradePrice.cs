@@ -1,0 +1,8 @@
+namespace Game.Model
+{
+    public class EquipUpgradePrice : PriceBase
+    {
+	    public int Level;
+	    public Rare Rare;
+    }
+}

@@ -1,0 +1,8 @@
+namespace Game.Model
+{
+	public class EquipUpgradeRate
+	{
+		public Rare Rare;
+		public int Rate;
+	}
+}

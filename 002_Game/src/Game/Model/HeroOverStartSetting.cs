@@ -1,0 +1,8 @@
+namespace Game.Model
+{
+	public class HeroOverStartSetting
+	{
+		public Rare Rare;
+		public int Diamond;
+	}
+}

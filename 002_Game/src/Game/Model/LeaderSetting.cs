@@ -1,0 +1,8 @@
+namespace Game.Model
+{ 
+    public class LeaderSetting
+    {
+	    public string Guid;
+	    public Race Race;
+    }
+}

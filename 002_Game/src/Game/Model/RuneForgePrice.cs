@@ -1,0 +1,7 @@
+namespace Game.Model
+{ 
+	public class RuneForgePrice : PriceBase
+	{
+		public Rare Rare;
+	}
+}

@@ -1,0 +1,7 @@
+namespace Game.Model
+{ 
+    public class RuneMakePrice : PriceBase
+    {
+	    public string Guid;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Game.Model
+{ 
+	public class RuneSellPrice : PriceBase
+	{
+		public Rare Rare;
+	}
+}

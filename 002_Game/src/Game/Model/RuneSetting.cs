@@ -1,0 +1,9 @@
+namespace Game.Model
+{ 
+	public class RuneSetting : ItemSetting
+	{
+		
+		public int CoinPrice;
+		public int ArenaCoinPrice;
+	}
+}

@@ -1,0 +1,8 @@
+namespace Game.Model
+{ 
+    public class TavernSetting
+    {
+	    public string Guid;
+	    public int Stage;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Game.Request
+{
+	public class ActivityFinishRequest : RoleRequestBase
+	{
+		public string ActivityId; 
+	}
+}

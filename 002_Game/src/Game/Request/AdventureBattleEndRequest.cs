@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace Game.Request
+{ 
+	public class AdventureBattleEndRequest : RoleRequestBase
+	{
+		public string ChapterId;
+		public List<string> GainChestId; 
+	}
+}

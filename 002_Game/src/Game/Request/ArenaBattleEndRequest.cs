@@ -1,0 +1,9 @@
+namespace Game.Request
+{ 
+    public class ArenaBattleEndRequest : RoleRequestBase
+    {
+	    public string TargetOpponentGuid;
+	    public bool Result;
+	    
+    }
+}

@@ -1,0 +1,8 @@
+namespace Game.Request
+{ 
+    public class ArenaBattleStartRequest : RoleRequestBase
+    {
+	    public string TargetOpponentGuid;
+	    
+    }
+}

@@ -1,0 +1,7 @@
+namespace Game.Request
+{
+	public class ArenaClaimRewardRequest : RoleRequestBase
+	{
+		public string RewardGuid;
+	}
+}

@@ -1,0 +1,8 @@
+namespace Game.Request
+{ 
+    public class BattleAdvertisementFinishedRequest : RoleRequestBase
+    {
+	    public string BattleGuid;
+	    
+    }
+}

@@ -1,0 +1,8 @@
+namespace Game.Request
+{ 
+	public class BuyChestRequest : RoleRequestBase
+	{
+		public string ChestName;
+		public int ChestCount;
+	}
+}

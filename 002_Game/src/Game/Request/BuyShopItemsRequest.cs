@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class BuyShopItemsRequest : RoleRequestBase
+	{
+		public string ShopItemId;
+	}
+}

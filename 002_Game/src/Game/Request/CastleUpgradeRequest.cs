@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class CastleUpgradeRequest : RoleRequestBase
+	{
+		public string CastleId;
+	}
+}

@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class CheckOrderRequest : RoleRequestBase
+	{
+		public string OrderId;
+	}
+}

@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+    public class DebugBuyDiamondRequest : RoleRequestBase
+    {
+	    public int DiamondCount;
+    }
+}

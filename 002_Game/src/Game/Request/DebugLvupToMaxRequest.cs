@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class DebugLvupToMaxRequest : RoleRequestBase
+	{
+		public string Ms;
+	}
+}

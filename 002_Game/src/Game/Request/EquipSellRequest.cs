@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class EquipSellRequest : RoleRequestBase
+	{
+		public string EquipId;
+	}
+}

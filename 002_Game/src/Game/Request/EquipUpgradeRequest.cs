@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class EquipUpgradeRequest : RoleRequestBase
+	{
+		public string EquipId;
+	}
+}

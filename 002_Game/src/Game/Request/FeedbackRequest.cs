@@ -1,0 +1,8 @@
+namespace Game.Request
+{ 
+    public class FeedbackRequest : RoleRequestBase
+    {
+	    public string Title;
+	    public string Content;
+    }
+}

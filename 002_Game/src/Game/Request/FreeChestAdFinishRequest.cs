@@ -1,0 +1,8 @@
+namespace Game.Request
+{ 
+    public class FreeChestAdFinishRequest : RoleRequestBase
+    {
+	    public string AdId;
+	    
+    }
+}

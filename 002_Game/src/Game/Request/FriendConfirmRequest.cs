@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class FriendConfirmRequest : RoleRequestBase
+	{
+		public string ConfirmFriendGuid;
+	}
+}

@@ -1,0 +1,6 @@
+namespace Game.Request
+{
+	public class FriendRecieveAllRequest : RoleRequestBase
+	{
+	}
+}

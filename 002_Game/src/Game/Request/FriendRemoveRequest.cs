@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class FriendRemoveRequest : RoleRequestBase
+	{
+		public string RemoveFriendGuid;
+	}
+}

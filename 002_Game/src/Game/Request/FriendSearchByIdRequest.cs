@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class FriendSearchByIdRequest : RoleRequestBase
+	{
+		public int SearchId;
+	}
+}

@@ -1,0 +1,7 @@
+namespace Game.Request
+{
+	public class GetBossRankRequest : RequestBase
+	{
+		public string Stage;
+	}
+}

@@ -1,0 +1,8 @@
+namespace Game.Request
+{ 
+	public class GetRankRequest : RoleRequestBase
+	{
+		public int Page;
+		public int CountPerPage;
+	}
+}

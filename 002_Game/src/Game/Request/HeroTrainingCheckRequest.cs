@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class HeroTrainingCheckRequest : RoleRequestBase
+	{
+		
+	}
+}

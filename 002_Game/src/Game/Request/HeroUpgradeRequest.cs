@@ -1,0 +1,7 @@
+namespace Game.Request
+{
+	public class HeroUpgradeRequest : RoleRequestBase
+	{
+		public string HeroId;
+	}
+}

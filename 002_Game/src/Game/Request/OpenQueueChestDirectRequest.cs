@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+    public class OpenQueueChestDirectRequest : RoleRequestBase
+    {
+	    public string ChestId;
+    }
+}

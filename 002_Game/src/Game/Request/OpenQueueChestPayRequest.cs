@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+    public class OpenQueueChestPayRequest : RoleRequestBase
+    {
+	    public string ChestGuid;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+    public class OpenQueueChestRequest : RoleRequestBase
+    {
+	    public string ChestId;
+    }
+}

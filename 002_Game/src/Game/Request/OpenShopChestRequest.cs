@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+    public class OpenShopChestRequest : RoleRequestBase
+    {
+	    public string ChestName;
+    }
+}

@@ -1,0 +1,7 @@
+namespace Game.Request
+{
+	public class RecieveMailRequest : RoleRequestBase
+	{
+		public string MailId;
+	}
+}

@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class RuneForgeRequest : RoleRequestBase
+	{
+		public string RuneId;
+	}
+}

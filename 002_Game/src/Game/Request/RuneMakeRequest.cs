@@ -1,0 +1,7 @@
+namespace Game.Request
+{
+	public class RuneMakeRequest : RoleRequestBase
+	{
+		public string MakeId;
+	}
+}

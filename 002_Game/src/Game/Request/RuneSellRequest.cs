@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class RuneSellRequest : RoleRequestBase
+	{
+		public string RuneId;
+	}
+}

@@ -1,0 +1,7 @@
+namespace Game.Request
+{
+	public class TaskFinishRequest : RoleRequestBase
+	{
+		public string TaskId;
+	}
+}

@@ -1,0 +1,7 @@
+namespace Game.Request
+{ 
+	public class ValidataGameRequest : RoleRequestBase
+	{
+		public string Key;
+	}
+}

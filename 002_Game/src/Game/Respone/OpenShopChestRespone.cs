@@ -1,0 +1,6 @@
+namespace Game.Respone
+{ 
+	public class OpenShopChestRespone : ResponeBase
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace Game.Respone
+{ 
+    public class ShopArenaItemsForceUpdateRespone : ResponeBase
+    {
+        
+    }
+}

@@ -1,0 +1,30 @@
+using GameWebApi.Core;
+using AdventureUpdateRequest = Game.Request.AdventureUpdateRequest;
+using AdventureUpdateRespone = Game.Respone.AdventureUpdateRespone;
+using ILRuntime.CLR.TypeSystem;
+using ILRuntime.CLR.Method;
+using BestHTTP;
+using Game.Core;
+using Game.Enum;
+using GameWebApi.Core;
+using ILRuntime.Runtime.Enviorment;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Reflection;
+using UI;
+using UI.UI_Battle;
+using UI.UI_Battle.BattleController;
+using UI.UI_Village;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using GameMgr;
+namespace HotFix_Project.Network.Cmd
+{
+/// <summary>
+/// Sends the AdventureUpdate command; data updates in the response are applied by CmdBase before
+/// onSucceed.
+/// </summary>
+public class AdventureUpdateCmd : CmdBase<AdventureUpdateRequest,AdventureUpdateRespone>
+{
+protected override RequestCode Code => RequestCode.AdventureUpdate;}
+}

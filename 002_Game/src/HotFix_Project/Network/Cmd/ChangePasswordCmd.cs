@@ -1,0 +1,28 @@
+using GameWebApi.Core;
+using ILRuntime.CLR.TypeSystem;
+using ILRuntime.CLR.Method;
+using BestHTTP;
+using Game.Core;
+using Game.Enum;
+using ILRuntime.Runtime.Enviorment;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Reflection;
+using UI;
+using UI.UI_Battle;
+using UI.UI_Battle.BattleController;
+using UI.UI_Village;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using GameMgr;
+using ChangePasswordRequest = Game.Request.ChangePasswordRequest;
+using ChangePasswordRespone = Game.Respone.ChangePasswordRespone;
+namespace HotFix_Project.Network.Cmd
+{
+/// <summary>
+/// Sends the ChangePassword command; WebApi masks the body of this code in its send log.
+/// </summary>
+public class ChangePasswordCmd : CmdBase<ChangePasswordRequest,ChangePasswordRespone>
+{
+protected override RequestCode Code => RequestCode.ChangePassword;}
+}

@@ -1,0 +1,29 @@
+using GameWebApi.Core;
+using CheckMailRequest = Game.Request.CheckMailRequest;
+using CheckMailRespone = Game.Respone.CheckMailRespone;
+using ILRuntime.CLR.TypeSystem;
+using ILRuntime.CLR.Method;
+using BestHTTP;
+using Game.Core;
+using Game.Enum;
+using GameWebApi.Core;
+using ILRuntime.Runtime.Enviorment;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Reflection;
+using UI;
+using UI.UI_Battle;
+using UI.UI_Battle.BattleController;
+using UI.UI_Village;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using GameMgr;
+namespace HotFix_Project.Network.Cmd
+{
+/// <summary>
+/// Sends the CheckMail command; UpdateMail fills MinMailTime with the newest held mail time.
+/// </summary>
+public class CheckMailCmd : CmdBase<CheckMailRequest,CheckMailRespone>
+{
+protected override RequestCode Code => RequestCode.CheckMail;}
+}

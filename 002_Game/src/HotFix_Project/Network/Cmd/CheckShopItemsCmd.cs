@@ -1,0 +1,28 @@
+using GameWebApi.Core;
+using CheckShopItemsRequest = Game.Request.CheckShopItemsRequest;
+using CheckShopItemsRespone = Game.Respone.CheckShopItemsRespone;
+using ILRuntime.CLR.TypeSystem;
+using ILRuntime.CLR.Method;
+using BestHTTP;
+using Game.Core;
+using Game.Enum;
+using ILRuntime.Runtime.Enviorment;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Reflection;
+using UI;
+using UI.UI_Battle;
+using UI.UI_Battle.BattleController;
+using UI.UI_Village;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using GameMgr;
+namespace HotFix_Project.Network.Cmd
+{
+/// <summary>
+/// Sends the CheckShopItems command; transport, clock sync and data updates are handled by CmdBase.
+/// </summary>
+public class CheckShopItemsCmd : CmdBase<CheckShopItemsRequest,CheckShopItemsRespone>
+{
+protected override RequestCode Code => RequestCode.CheckShopItems;}
+}

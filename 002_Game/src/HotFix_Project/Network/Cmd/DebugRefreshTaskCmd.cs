@@ -1,0 +1,28 @@
+using GameWebApi.Core;
+using DebugRefreshTaskRequest = Game.Request.DebugRefreshTaskRequest;
+using DebugRefreshTaskRespone = Game.Respone.DebugRefreshTaskRespone;
+using ILRuntime.CLR.TypeSystem;
+using ILRuntime.CLR.Method;
+using BestHTTP;
+using Game.Core;
+using Game.Enum;
+using ILRuntime.Runtime.Enviorment;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Reflection;
+using UI;
+using UI.UI_Battle;
+using UI.UI_Battle.BattleController;
+using UI.UI_Village;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using GameMgr;
+namespace HotFix_Project.Network.Cmd
+{
+/// <summary>
+/// Sends the DebugRefreshTask debug command; transport and data updates are handled by CmdBase.
+/// </summary>
+public class DebugRefreshTaskCmd : CmdBase<DebugRefreshTaskRequest,DebugRefreshTaskRespone>
+{
+protected override RequestCode Code => RequestCode.DebugRefreshTask;}
+}

@@ -1,0 +1,15 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project.Network.Req;
+using Game.Request;
+using HotFix_Project.Network.Contract;
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class FriendConfirmCmd : CmdBase<FriendConfirmRequest, FriendConfirmRespone> 
+    {
+        protected override RequestCode Code => RequestCode.FriendConfirm;
+
+       
+    }
+}

@@ -1,0 +1,15 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project.Network.Req;
+using Game.Request;
+using HotFix_Project.Network.Contract;
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class FriendRecieveAllCmd : CmdBase<FriendRecieveAllRequest, FriendRecieveAllRespone> 
+    {
+        protected override RequestCode Code => RequestCode.FriendRecieveAll;
+
+        
+    }
+}

@@ -1,0 +1,12 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project.Network.Req;
+using Game.Request;
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class FriendRecieveGiftCmd : CmdBase<FriendRecieveGiftRequest, FriendRecieveGiftRespone> 
+    {
+        protected override RequestCode Code => RequestCode.FriendRecieveGift;
+    }
+}

@@ -1,0 +1,15 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project.Network.Contract;
+using HotFix_Project.Network.Req;
+using Game.Request;
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class GetBossProgressRankCmd : CmdBase<GetBossProgressRankRequest, GetBossProgressRankRespone> 
+    {
+        protected override RequestCode Code => RequestCode.GetBossProgressRank;
+
+       
+    }
+}

@@ -1,0 +1,14 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project.Network.Req;
+using Game.Request;
+using HotFix_Project.Network.Contract;
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class HeroChangeEquipCmd : CmdBase<HeroChangeEquipRequest, HeroChangeEquipRespone> 
+    {
+        protected override RequestCode Code => RequestCode.HeroChangeEquip;
+      
+    }
+}

@@ -1,0 +1,16 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project.Network.Req;
+using Game.Request;
+using HotFix_Project.Network.Contract;
+
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class NeutralHeroCheckCmd : CmdBase<NeutralHeroCheckRequest, NeutralHeroCheckRespone> 
+    {
+        protected override RequestCode Code => RequestCode.NeutralHeroCheck;
+
+        
+    }
+}

@@ -1,0 +1,13 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project.Network.Contract;
+using HotFix_Project.Network.Req;
+using Game.Request;
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class OpenShopChestCmd : CmdBase<OpenShopChestRequest, OpenShopChestRespone> 
+    {
+        protected override RequestCode Code => RequestCode.OpenShopChest;
+    }
+}

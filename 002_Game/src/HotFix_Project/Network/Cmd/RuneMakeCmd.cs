@@ -1,0 +1,13 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project.Network.Req;
+using Game.Request;
+using HotFix_Project.Network.Contract;
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class RuneMakeCmd : CmdBase<RuneMakeRequest, RuneMakeRespone> 
+    {
+        protected override RequestCode Code => RequestCode.RuneMake;
+    }
+}

@@ -1,0 +1,15 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project.Network.Req;
+using Game.Request;
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class ShopArenaItemsForceUpdateCmd : CmdBase<ShopArenaItemsForceUpdateRequest, ShopArenaItemsForceUpdateRespone> 
+    {
+        protected override RequestCode Code => RequestCode.ShopArenaItemsForceUpdate;
+
+        
+     
+    }
+}

@@ -1,0 +1,14 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project.Network.Req;
+using Game.Request;
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class TaskFinishCmd : CmdBase<TaskFinishRequest, TaskFinishRespone> 
+    {
+        protected override RequestCode Code => RequestCode.TaskFinish;
+
+        
+    }
+}

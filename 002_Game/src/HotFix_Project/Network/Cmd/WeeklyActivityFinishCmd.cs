@@ -1,0 +1,13 @@
+using Game.Enum;
+using Game.Respone;
+using HotFix_Project;
+using HotFix_Project.Network.Req;
+using Game.Request;
+
+namespace HotFix_Project.Network.Cmd
+{
+    public class WeeklyActivityFinishCmd : CmdBase<WeeklyActivityFinishRequest, WeeklyActivityFinishRespone> 
+    {
+        protected override RequestCode Code => RequestCode.WeeklyActivityFinish;
+    }
+}
