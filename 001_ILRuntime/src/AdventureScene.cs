@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ADBattle;
 using UnityEngine;
-using BiangLibrary;
 using Random = UnityEngine.Random;
 
 /// <summary>

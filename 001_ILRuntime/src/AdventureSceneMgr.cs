@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Lean.Touch;
-using System.SerializableMap;
 using Com.LuisPedroFonseca.ProCamera2D;
 using FoW;
 

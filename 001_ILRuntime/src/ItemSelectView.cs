@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Cinemachine.Utility;
-using PathologicalGames;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Events;

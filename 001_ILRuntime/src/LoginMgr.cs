@@ -1,5 +1,4 @@
 using System;
-using CorrelatedSurvival;
 using DG.Tweening;
 using Newtonsoft.Json;
 using UnityEngine;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using Common;
 using DG.Tweening;
 using Game;
-using Google.Protobuf.Collections;
 using Newtonsoft.Json;
 using TMPro;
 using UnityEngine;

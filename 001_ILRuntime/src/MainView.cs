@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using CorrelatedSurvival;
 using DG.Tweening;
 using Game;
 using Newtonsoft.Json;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Networking;
 using UnityEngine.UI;
 using Debug = UnityEngine.Debug;
 using Image = UnityEngine.UI.Image;

@@ -6,7 +6,6 @@ using TMPro;
 using DG.Tweening.Core;
 using Newtonsoft.Json;
 using DG.Tweening.Plugins;
-using Framework.data;
 using UnityEngine.Events;
 
 public class MapSelectView : View

@@ -1,6 +1,5 @@
 using Game;
 using UnityEngine;
-using UnityEngine.Networking;
 using Debug = UnityEngine.Debug;
 
 /// <summary>

@@ -89,12 +89,12 @@ namespace UnityEngine
         public static bool isPlaying { get { return true; } }
         public static RuntimePlatform platform { get { return RuntimePlatform.LinuxEditor; } }
 
-        /// <summary>The version the program was built with (the build's Version property).</summary>
+        /// <summary>The version the player was built with: the Version property of the main assembly's build.</summary>
         public static string version
         {
             get
             {
-                var asm = Assembly.GetEntryAssembly();
+                var asm = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == "Assembly-CSharp");
                 var v = asm?.GetCustomAttribute<AssemblyInformationalVersionAttribute>()?.InformationalVersion ?? "";
                 return v.Split('+')[0];
             }
