@@ -3,9 +3,7 @@ using UnityEngine;
 using DG.Tweening;
 using UnityEngine.UI;
 using TMPro;
-using DG.Tweening.Core;
 using Newtonsoft.Json;
-using DG.Tweening.Plugins;
 using UnityEngine.Events;
 
 public class MapSelectView : View

@@ -5,7 +5,6 @@ using Spine;
 using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening.Core;
 
 public class TreasureShopView : View
 {

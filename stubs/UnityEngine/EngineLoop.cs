@@ -69,12 +69,19 @@ namespace UnityEngine
             BuildScene(s_Scenes[sceneName]);
         }
 
-        /// <summary>Runs a scene builder: components it adds wake together once it ends, as on a scene load.</summary>
+        /// <summary>Runs a scene builder. As on a scene load, the objects it places are all there
+        /// before any wakes: then the scene stand-in fills their empty fields, and all wake.</summary>
         public static void BuildScene(Action build)
         {
             var outer = s_PendingAwake;
             var pending = s_PendingAwake = new List<Component>();
-            try { build(); }
+            try
+            {
+                build();
+                foreach (var c in pending) c.m_Placed = true;
+                for (int i = 0; i < pending.Count; i++)
+                    if (pending[i] is MonoBehaviour mb && !mb.m_Destroyed) SceneStandIn.FillFields(mb, true);
+            }
             finally { s_PendingAwake = outer; }
             foreach (var c in pending) WakeIfActive(c);
         }
@@ -83,13 +90,13 @@ namespace UnityEngine
 
         internal static void ComponentAdded(Component c)
         {
-            if (c is MonoBehaviour mb)
-            {
-                SceneStandIn.FillFields(mb);
-                s_Behaviours.Add(mb);
-            }
+            if (c is MonoBehaviour mb) s_Behaviours.Add(mb);
             if (s_PendingAwake != null) s_PendingAwake.Add(c);
-            else WakeIfActive(c);
+            else
+            {
+                if (c is MonoBehaviour added) SceneStandIn.FillFields(added, false);
+                WakeIfActive(c);
+            }
         }
 
         static void WakeIfActive(Component c)
@@ -391,36 +398,36 @@ namespace UnityEngine
     }
 
     /// <summary>The scene stand-in: fills the serialized fields of a component that are still
-    /// null, as a scene would hold them. A component or GameObject field gets a new blank child
-    /// named after the field and carrying that component; a screen (View) or a singleton
-    /// manager already in the scene is reused; lists and arrays get empty ones; strings get "".</summary>
+    /// null, as a scene would hold them. In a scene, a component or GameObject field gets a new
+    /// blank child named after the field and carrying that component, unless that component is
+    /// already in the scene: a screen (View) or a singleton manager anywhere, any other one only
+    /// where the scene's builder placed it. Lists and arrays get empty ones and strings "", which
+    /// is all a component added at run time gets.</summary>
     public static class SceneStandIn
     {
-        static int s_Depth;
-
-        public static void FillFields(MonoBehaviour mb)
+        public static void FillFields(MonoBehaviour mb, bool inScene)
         {
             var type = mb.GetType();
             if (type.Assembly == typeof(Object).Assembly) return;
-            if (s_Depth > 6) return;
-            s_Depth++;
-            try
+            foreach (var f in GameObjectCloner.SerializedFields(type))
             {
-                foreach (var f in GameObjectCloner.SerializedFields(type))
-                {
-                    if (f.GetValue(mb) != null) continue;
-                    var ft = f.FieldType;
-                    bool hidden = f.IsDefined(typeof(HideInInspector), true);
-                    if (ft == typeof(string)) f.SetValue(mb, "");
-                    else if (ft.IsArray) f.SetValue(mb, Array.CreateInstance(ft.GetElementType(), 0));
-                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(mb, Activator.CreateInstance(ft));
-                    else if (hidden) continue;
-                    else if (ft == typeof(GameObject)) f.SetValue(mb, NewChild(mb, f.Name));
-                    else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)
-                        f.SetValue(mb, Reused(ft) ?? NewChild(mb, f.Name).AddComponent(ft));
-                }
+                if (f.GetValue(mb) != null) continue;
+                var ft = f.FieldType;
+                if (ft == typeof(string)) f.SetValue(mb, "");
+                else if (ft.IsArray) f.SetValue(mb, Array.CreateInstance(ft.GetElementType(), 0));
+                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(mb, Activator.CreateInstance(ft));
+                else if (!inScene || f.IsDefined(typeof(HideInInspector), true) || Depth(mb.transform) > 12) continue;
+                else if (ft == typeof(GameObject)) f.SetValue(mb, NewChild(mb, f.Name));
+                else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)
+                    f.SetValue(mb, Reused(ft) ?? NewChild(mb, f.Name).AddComponent(ft));
             }
-            finally { s_Depth--; }
+        }
+
+        static int Depth(Transform t)
+        {
+            int d = 0;
+            for (; t != null; t = t.parent) d++;
+            return d;
         }
 
         static GameObject NewChild(MonoBehaviour owner, string childName)
@@ -430,17 +437,14 @@ namespace UnityEngine
             return go;
         }
 
-        /// <summary>Screens and singleton managers are unique in a scene, so a field of that type
-        /// points at the one already there.</summary>
         static Component Reused(Type type)
         {
             bool unique = IsScreen(type) || type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Any(f => f.FieldType == type);
-            if (!unique) return null;
             foreach (var go in GameObject.s_All)
             {
                 if (go.m_Destroyed) continue;
                 var c = go.GetComponent(type);
-                if (c != null) return c;
+                if (c != null && (unique || c.m_Placed)) return c;
             }
             return null;
         }

@@ -351,7 +351,7 @@ namespace UnityEngine
     public partial class Component : Object
     {
         internal GameObject m_GameObject;
-        internal bool m_Awoken, m_Started, m_EnabledCalled;
+        internal bool m_Awoken, m_Started, m_EnabledCalled, m_Placed;
 
         public GameObject gameObject { get { return m_GameObject; } }
 
