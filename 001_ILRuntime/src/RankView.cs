@@ -6,7 +6,8 @@ using System.Collections.Generic;
 /// Inspector-assigned references to the ranking screen's text fields and item list; script code
 /// reads and replaces them through RankView_Binding.
 /// </summary>
-public class RankView : MonoBehaviour {
+public class RankView : View {
+    public static RankView Instance;
 
     public List<RankItem> Items;
     public Text DesTip0;

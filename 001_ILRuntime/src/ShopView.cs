@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Holds only scene references; hot-updated scripts reach these fields through ShopView_Binding.
 /// </summary>
-public class ShopView : MonoBehaviour
+public partial class ShopView
 {
     public Text DesTime;
     public Text DesDiamond;

@@ -1,13 +1,11 @@
-using challenge.GM;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using YIUIFramework;
 
 
-public class TipsView : MonoBehaviour
+public partial class TipsView : MonoBehaviour
 {
     /// <summary>
     /// Set elsewhere. This class only declares it.
@@ -28,13 +26,5 @@ public class TipsView : MonoBehaviour
     [HideInInspector]
     public Camera CurCamera => _curCamera ?? (_curCamera = Camera.main);
 
-    public DialogPanelView DialogPanelView;
-    public AdGetPropView AdGetPropView;
-    public AdShopView AdShopView;
-    public GetRewardsView GetRewardsView;
-    public CanvasGroup CanvasGroupFloat;
-    public Text DesTips;
     public Transform ParentRewards;
-    public GameObject ObjHandTip;
-    public ItemInfoTips ItemInfoTips;
 }

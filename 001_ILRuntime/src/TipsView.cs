@@ -1,16 +1,8 @@
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-public partial class TipsView : BaseView
+public partial class TipsView
 {
-    /// <summary>
-    /// 画布
-    /// </summary>
-    public RectTransform CanvasRoot { get; private set; }
-    /// <summary>
-    /// 当前摄像机
-    /// </summary>
-    public Camera CurCamera { get; private set; }
     /// <summary>
     /// 手指提示
     /// </summary>

@@ -5,7 +5,7 @@ using TMPro;
 /// <summary>
 /// 角色卡片脚本
 /// </summary>
-public partial class TitleActivateView : MonoBehaviour
+public partial class TitleActivateView
 {
     /// <summary>
     /// 统帅

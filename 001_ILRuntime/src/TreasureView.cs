@@ -38,6 +38,10 @@ public class TreasureView : View
     public List<GameObject> FxBalls;
     public List<GameObject> FxDropBalls;
     public Text DesTime;
+    public List<TreasureRewards> RewardsItems;
+    public SkeletonDataAsset TreasureNewMan;
+    public SkeletonDataAsset TreasureDemon;
+    public SkeletonDataAsset TreasureHum;
 
     public void Clear()
     {
@@ -90,6 +94,36 @@ public class TreasureView : View
         {
             if (null == FinishOpenTreasure) return;
             FinishOpenTreasure();
+        }
+    }
+
+    /// <summary>
+    /// Ball i jumps onto RewardsItems[i] and reveals it, so RewardsItems needs at least as many
+    /// entries as FxBalls.
+    /// </summary>
+    public void GoDropAni()
+    {
+        for (int i = 0; i < FxBalls.Count; i++)
+        {
+            var ball = FxBalls[i];
+            var dropItem = RewardsItems[i];
+            ball.SetActive(true);
+            ball.transform.DOKill();
+            ball.transform.DOJump(dropItem.DropPos.position, 5f, 1, 1f).SetDelay(0.1f * i).SetEase(Ease.Linear).OnComplete(() =>
+            {
+                if (null != OnDropTreasureItem) OnDropTreasureItem(dropItem);
+                ball.GetComponent<ParticleSystem>().Stop();
+                dropItem.gameObject.SetActive(true);
+                dropItem.Particle.Play();
+                // ClearRewards left the reward small, hidden and bright: it grows, settles and
+                // its info fades in.
+                var mat = dropItem.GetComponent<Image>().material;
+                LeanTween.value(dropItem.gameObject, f => { mat.SetFloat("_Brightness", f); }, 2f, 1f, 0.6f);
+                dropItem.transform.DOScale(Vector3.one, 0.3f).SetEase(Ease.OutBack).OnComplete(() =>
+                {
+                    dropItem.CanvasGroupInfo.DOFade(1f, 2f);
+                });
+            });
         }
     }
 
