@@ -1,0 +1,344 @@
+// Stand-in for the game server and the resource server (not the game server: it computes no game
+// results). Answers the client's HTTP calls with plain replies, keeps accounts and uploads in a data
+// folder and serves the files of one folder as the resource server.
+// Usage: GameServer [--setting <file>] [--data <folder>] [--res <folder>]
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+public static class Program
+{
+    /// <summary>
+    /// The timer checks (RequestCode) and the time stamp (UpdateDataCode) each one moves to now.
+    /// </summary>
+    private static readonly Dictionary<int, int> TimerChecks = new Dictionary<int, int>
+    {
+        { 14, 45 }, // CheckFatigue -> FatigueTime
+        { 22, 4 },  // CheckFreeChest -> FreeChestUpdateTime
+        { 23, 9 },  // CheckPower -> PowerUpdateTime
+        { 26, 14 }, // TaskCheck -> TaskUpdateTime
+        { 44, 17 }, // CheckShopItems -> ShopUpdateTime
+        { 46, 40 }, // WeeklyActivityCheck -> WeeklyActivityUpdateTime
+        { 54, 35 }, // CastleGain -> CastleGainTime
+        { 67, 47 }, // CheckArenaShopItems -> ShopArenaUpdateTime
+        { 69, 75 }, // NeutralHeroCheck -> NeutralUpdateTime
+    };
+
+    /// <summary>
+    /// The role's time stamps that a new role gets set to now.
+    /// </summary>
+    private static readonly string[] RoleTimes =
+    {
+        "PowerUpdateTime", "FatigueUpdateTime", "FreeChestUpdateTime", "TaskUpdateTime", "WeeklyActivityUpdateTime",
+        "NeutralUpdateTime", "ShopUpdateTime", "ShopArenaUpdateTime", "LastCastleGainTime",
+    };
+
+    private static string dataDir;
+    private static string resDir;
+    private static string apiPrefix;
+    private static string resPrefix;
+
+    public static int Main(string[] args)
+    {
+        var settingFile = Path.Combine(AppContext.BaseDirectory, "GameServerSetting.json");
+        dataDir = Path.GetFullPath("ServerData");
+        resDir = Path.Combine(AppContext.BaseDirectory, "res");
+        for (var i = 0; i + 1 < args.Length; i += 2)
+        {
+            switch (args[i])
+            {
+                case "--setting": settingFile = args[i + 1]; break;
+                case "--data": dataDir = Path.GetFullPath(args[i + 1]); break;
+                case "--res": resDir = Path.GetFullPath(args[i + 1]); break;
+                default:
+                    Console.Error.WriteLine("usage: GameServer [--setting <file>] [--data <folder>] [--res <folder>]");
+                    return 2;
+            }
+        }
+        var setting = Parse(File.ReadAllText(settingFile));
+        apiPrefix = ((string)setting["ServerAddress"]).TrimEnd('/') + "/";
+        resPrefix = ((string)setting["ResourcesServerAddress"]) + setting["ResourcesKey"] + "/";
+        Directory.CreateDirectory(Path.Combine(dataDir, "Accounts"));
+
+        var listener = new HttpListener();
+        listener.Prefixes.Add(apiPrefix);
+        listener.Prefixes.Add(resPrefix);
+        listener.Start();
+        Console.WriteLine($"GameServer stand-in listening on {apiPrefix} and {resPrefix} (data {dataDir}, res {resDir})");
+        while (true)
+        {
+            var context = listener.GetContext();
+            try
+            {
+                Handle(context);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine($"{context.Request.Url} -> 500 {e.Message}");
+                try
+                {
+                    Reply(context, 500, e.Message);
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+    }
+
+    private static void Handle(HttpListenerContext context)
+    {
+        var url = context.Request.Url.GetLeftPart(UriPartial.Path);
+        if (url.StartsWith(resPrefix, StringComparison.OrdinalIgnoreCase))
+        {
+            ServeResource(context, Uri.UnescapeDataString(url.Substring(resPrefix.Length)));
+            return;
+        }
+        var api = url.StartsWith(apiPrefix, StringComparison.OrdinalIgnoreCase) ? url.Substring(apiPrefix.Length).ToLowerInvariant() : url;
+        string body;
+        using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+        {
+            body = reader.ReadToEnd();
+        }
+        switch (api)
+        {
+            case "api/pgop":
+                PgOp(context, body);
+                break;
+            case "api/kv":
+                var key = (string)Parse(body)["Key"];
+                var value = "[]";
+                var file = Path.Combine(dataDir, "Announcements.json");
+                if (key == "Announcement" && File.Exists(file))
+                {
+                    value = File.ReadAllText(file);
+                }
+                Console.WriteLine($"KV {key} -> {value.Length} chars");
+                Reply(context, 200, new JObject { ["Value"] = value }.ToString(Formatting.None));
+                break;
+            case "api/getkeyvalue":
+                Console.WriteLine($"GetKeyValue {body} -> []");
+                Reply(context, 200, "[]");
+                break;
+            case "api/uploadannoucement":
+                var announcements = Parse(body)["Announcements"] as JArray ?? new JArray();
+                File.WriteAllText(Path.Combine(dataDir, "Announcements.json"), announcements.ToString(Formatting.None));
+                Console.WriteLine($"UploadAnnoucement -> {announcements.Count} announcements");
+                Reply(context, 200, "\"ok\"");
+                break;
+            case "api/uploaddatapackage":
+                try
+                {
+                    Parse(body);
+                }
+                catch (JsonException e)
+                {
+                    Console.WriteLine($"uploaddatapackage -> 400 {e.Message}");
+                    Reply(context, 400, "not JSON");
+                    return;
+                }
+                File.WriteAllText(Path.Combine(dataDir, "DataPackage.json"), body);
+                Console.WriteLine($"uploaddatapackage -> {body.Length} chars kept");
+                Reply(context, 200, "\"ok\"");
+                break;
+            default:
+                Console.WriteLine($"{context.Request.HttpMethod} {url} -> 404");
+                Reply(context, 404, "not found");
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Answers a typed command {Code, Json} with a ServerRespone.
+    /// </summary>
+    private static void PgOp(HttpListenerContext context, string body)
+    {
+        var code = 0;
+        string data = null;
+        string updates = null;
+        var result = 0;
+        var msg = "";
+        var note = "";
+        try
+        {
+            var op = Parse(body);
+            code = (int)op["Code"];
+            var request = Parse((string)op["Json"]);
+            switch (code)
+            {
+                case 1:
+                    (result, msg, data) = Login(request);
+                    note = (string)request["Key1"];
+                    break;
+                case 11:
+                case 12:
+                case 95:
+                    data = "{\"Ranks\":[]}";
+                    break;
+                case 58:
+                    data = "{\"SimpleRoles\":[]}";
+                    break;
+                case 64:
+                    data = "{\"Friends\":[]}";
+                    break;
+                case 63:
+                    data = "{\"AnyUpdate\":false}";
+                    break;
+                case 81:
+                    data = new JObject { ["BattleGuid"] = Guid.NewGuid().ToString() }.ToString(Formatting.None);
+                    break;
+                default:
+                    if (TimerChecks.TryGetValue(code, out var updateCode))
+                    {
+                        var now = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + "Z";
+                        updates = new JArray(new JObject { ["Code"] = updateCode, ["Type"] = 2, ["DataJson"] = now }).ToString(Formatting.None);
+                        note = updates;
+                    }
+                    break;
+            }
+        }
+        catch (Exception e)
+        {
+            (result, msg, data, updates) = (1000, "bad request: " + e.Message, null, null);
+        }
+        Console.WriteLine($"PgOp {code} -> {result}" + (msg != "" ? " " + msg : "") + (note != "" ? " " + note : ""));
+        Reply(context, 200, Respone(code, data, updates, result, msg));
+    }
+
+    /// <summary>
+    /// Returns the account's role, making the account from the template role on its first login.
+    /// </summary>
+    private static (int, string, string) Login(JObject request)
+    {
+        var loginType = (int?)request["LoginType"] ?? 0;
+        var name = (string)request["Key1"];
+        var key = (string)request["Key2"];
+        if (string.IsNullOrEmpty(name))
+        {
+            throw new ArgumentException("no Key1");
+        }
+        var file = Path.Combine(dataDir, "Accounts", Uri.EscapeDataString(name) + ".json");
+        JObject account;
+        if (File.Exists(file))
+        {
+            account = Parse(File.ReadAllText(file));
+            if (loginType != 0 && (string)account["Key"] != key)
+            {
+                return (804, "密码错误", null);
+            }
+        }
+        else
+        {
+            var role = Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "RoleTemplate.json")));
+            var now = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss");
+            role["_id"] = Guid.NewGuid().ToString();
+            role["UserID"] = NextUserId();
+            role["NickName"] = name;
+            foreach (var field in RoleTimes)
+            {
+                role[field] = now;
+            }
+            account = new JObject { ["Key"] = key, ["Role"] = role };
+            File.WriteAllText(file, account.ToString());
+        }
+        return (0, "", account["Role"].ToString(Formatting.None));
+    }
+
+    private static long NextUserId()
+    {
+        var max = 10000L;
+        foreach (var file in Directory.GetFiles(Path.Combine(dataDir, "Accounts"), "*.json"))
+        {
+            max = Math.Max(max, (long?)Parse(File.ReadAllText(file))["Role"]?["UserID"] ?? 0);
+        }
+        return max + 1;
+    }
+
+    private static string Respone(int code, string data, string updates, int result, string msg)
+    {
+        return new JObject
+        {
+            ["RequestCode"] = code,
+            ["Data"] = data,
+            ["Updates"] = updates,
+            ["ResponeCode"] = result,
+            ["Msg"] = msg,
+            ["Error"] = "",
+            ["LogicCost"] = 0,
+            ["LogicEnd"] = DateTime.UtcNow.Ticks,
+        }.ToString(Formatting.None);
+    }
+
+    /// <summary>
+    /// Serves a file of the resource folder; GameVersions.txt and Versions.txt are made from its files.
+    /// </summary>
+    private static void ServeResource(HttpListenerContext context, string path)
+    {
+        var versions = Directory.Exists(resDir)
+            ? Directory.GetFiles(resDir, "*", SearchOption.AllDirectories)
+                .Select(f => Path.GetRelativePath(resDir, f).Replace('\\', '/'))
+                .Where(n => n != "Versions.txt" && n != "GameVersions.txt")
+                .OrderBy(n => n, StringComparer.Ordinal)
+                .Select(n => new JObject { ["Name"] = n, ["Ver"] = (int)new DateTimeOffset(File.GetLastWriteTimeUtc(Path.Combine(resDir, n))).ToUnixTimeSeconds() })
+                .ToList()
+            : new List<JObject>();
+        byte[] content = null;
+        if (path == "GameVersions.txt")
+        {
+            content = Encoding.UTF8.GetBytes(new JArray(versions).ToString(Formatting.None));
+        }
+        else if (path == "Versions.txt")
+        {
+            content = Encoding.UTF8.GetBytes(versions.Select(v => (int)v["Ver"]).DefaultIfEmpty(0).Max().ToString());
+        }
+        else
+        {
+            var file = Path.GetFullPath(Path.Combine(resDir, path));
+            if (file.StartsWith(Path.GetFullPath(resDir) + Path.DirectorySeparatorChar) && File.Exists(file))
+            {
+                content = File.ReadAllBytes(file);
+            }
+        }
+        Console.WriteLine($"GET {path} -> {(content == null ? "404" : content.Length + " bytes")}");
+        if (content == null)
+        {
+            Reply(context, 404, "not found");
+            return;
+        }
+        context.Response.ContentType = "application/octet-stream";
+        context.Response.ContentLength64 = content.Length;
+        context.Response.OutputStream.Write(content, 0, content.Length);
+        context.Response.Close();
+    }
+
+    private static void Reply(HttpListenerContext context, int status, string text)
+    {
+        var bytes = Encoding.UTF8.GetBytes(text);
+        context.Response.StatusCode = status;
+        context.Response.ContentType = "application/json; charset=utf-8";
+        context.Response.ContentLength64 = bytes.Length;
+        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+        context.Response.Close();
+    }
+
+    /// <summary>
+    /// Parses a JSON object, keeping date-like strings as written.
+    /// </summary>
+    private static JObject Parse(string json)
+    {
+        using (var reader = new JsonTextReader(new StringReader(json)) { DateParseHandling = DateParseHandling.None })
+        {
+            var value = JObject.Load(reader);
+            if (reader.Read())
+            {
+                throw new JsonReaderException("text after the JSON object");
+            }
+            return value;
+        }
+    }
+}
