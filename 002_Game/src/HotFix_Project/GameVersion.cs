@@ -1,7 +1,5 @@
 using UnityEngine;
-using Game.Manager;
 using HotFix_Project;
-using HotFix_Project.Tools.Http;
 
 namespace HotFix_Project
 {

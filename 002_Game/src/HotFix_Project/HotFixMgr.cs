@@ -3,12 +3,9 @@ using DG.Tweening;
 using UnityEngine;
 using Game;
 using Game.Model;
-using GameMgr;
 using HotFix_Project.GameViewMgr;
-using HotFix_Project.Loading.Logic;
 using HotFix_Project.Model;
 using HotFix_Project.Network;
-using HotFix_Project.Replay;
 using HotFix_Project.SDK;
 using Together;
 

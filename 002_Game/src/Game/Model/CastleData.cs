@@ -1,4 +1,3 @@
-using Main;
 using Game.Model;
 namespace Game.Model
 {

@@ -1,4 +1,3 @@
-using EventBusSystem;
 using Game.Enum;
 using Game.Model;
 using Newtonsoft.Json;

@@ -1,7 +1,5 @@
-using Framework;
 using Game;
 using Game.Model;
-using GameAudio;
 using HotFix_Project.Fight;
 using HotFix_Project.GameViewMgr;
 using HotFix_Project.Model.Middle;

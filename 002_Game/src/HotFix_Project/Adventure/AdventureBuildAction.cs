@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Game;
 using Game.Model;
-using GameAudio;
 using HotFix_Project.Fight;
 using HotFix_Project.GameViewMgr;
 using HotFix_Project.Model.Middle;

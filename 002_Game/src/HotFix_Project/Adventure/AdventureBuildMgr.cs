@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using DarkTonic.MasterAudio;
 using DG.Tweening;
 using Game;
-using Game.Manager;
 using Game.Model;
 using HotFix_Project.GameViewMgr;
 using Spine.Unity;

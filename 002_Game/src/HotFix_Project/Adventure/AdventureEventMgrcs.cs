@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DarkTonic.MasterAudio;
 using DG.Tweening;
 using Game;
-using Game.Manager;
 using Game.Model;
 using HotFix_Project.Fight;
 using HotFix_Project.GameViewMgr;

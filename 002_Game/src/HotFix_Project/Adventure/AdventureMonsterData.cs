@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Game.Model;
-using HotFix_Project.VO;
 using Spine.Unity;
 using UnityEngine;
 

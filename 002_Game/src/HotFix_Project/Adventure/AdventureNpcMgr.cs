@@ -6,7 +6,6 @@ namespace HotFix_Project.Adventure
     using HotFix_Project.GameViewMgr;
     using HotFix_Project.Model.Middle;
     using ILRuntime.LitJson;
-    using JTl;
     using UnityEngine;
 
     /// <summary>

@@ -1,5 +1,4 @@
 using Game.Model;
-using HotFix_Project.COMMON;
 using HotFix_Project.Network;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.Core.Manager;
 using Assets.zScripts;
 using Game.Model;
 using UnityEngine;

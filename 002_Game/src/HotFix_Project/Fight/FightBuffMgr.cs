@@ -1,6 +1,5 @@
 using Assets;
 using Assets.zScripts;
-using Game.Extension;
 using Game.Model;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using Assets.zScripts;
 using DG.Tweening;
 using Game;
 using Game.Model;
-using GameMgr;
 using HotFix_Project.Adventure;
 using HotFix_Project.GameViewMgr;
 using HotFix_Project.Model.Middle;

@@ -1,5 +1,4 @@
 using Game.Model;
-using Server;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

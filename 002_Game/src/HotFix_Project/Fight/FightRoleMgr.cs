@@ -1,11 +1,7 @@
 using System;
 using System.Linq;
 using DG.Tweening;
-using GameDataEditor;
-using HotFix_Project.Data;
-using HotFix_Project.FSM;
 using HotFix_Project.Model.Middle;
-using HotFix_Project.UI;
 using UnityEngine;
 
 namespace HotFix_Project.Fight

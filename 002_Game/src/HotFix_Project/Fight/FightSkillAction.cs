@@ -1,8 +1,6 @@
 using Assets.zScripts;
 using Game;
-using Game.DataModel;
 using Game.Model;
-using HotFix_Project.FightServer;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Linq;
 using Assets.zScripts;
 using Game.Model;
 using UnityEngine;
-using UnityEngine.Sprites;
 using Random = UnityEngine.Random;
 
 namespace HotFix_Project.Fight

@@ -1,6 +1,5 @@
 using Assets.zScripts;
 using Game.Model;
-using HotFix_Project.Event;
 using HotFix_Project.Fight;
 using HotFix_Project.Model.Middle;
 namespace HotFix_Project.GameViewMgr

@@ -4,7 +4,6 @@ using System.Linq;
 using Assets.zScripts;
 using Game;
 using Game.Model;
-using HotFix_Project.Event;
 using HotFix_Project.Fight;
 using HotFix_Project.Model.Middle;
 

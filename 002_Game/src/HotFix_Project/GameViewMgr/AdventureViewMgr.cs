@@ -1,4 +1,3 @@
-using Assets.zExtensions.Scripts;
 using Assets.zScripts;
 using DG.Tweening;
 using System;
@@ -8,12 +7,10 @@ using System.Linq;
 using System.Text;
 using FoW;
 using Game;
-using Game.Config;
 using Game.Model;
 using GameWebApi.Core;
 using HotFix_Project.Adventure;
 using HotFix_Project.Fight;
-using HotFix_Project.Middle.Base;
 using HotFix_Project.Model;
 using HotFix_Project.Model.Middle;
 using HotFix_Project.Network;

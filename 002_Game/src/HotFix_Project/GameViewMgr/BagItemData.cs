@@ -1,6 +1,5 @@
 using Game;
 using Game.Model;
-using HotFix_Project.Tool;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using DG.Tweening;
 using Game;
-using Game.Extension;
 using Game.Model;
 using HotFix_Project.Network;
 using UnityEngine;

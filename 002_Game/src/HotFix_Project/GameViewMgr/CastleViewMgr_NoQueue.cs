@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
 using Game;
-using Game.Base;
-using Game.Extension;
 using Game.Model;
 using Game.Request;
 using Game.Respone;

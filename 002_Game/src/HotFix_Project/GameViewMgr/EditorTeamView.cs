@@ -1,7 +1,6 @@
 using Game;
 using Game.Model;
 using HotFix_Project.Fight;
-using HotFix_Project.Mgr;
 using System;
 using System.Collections.Generic;
 using System.Linq;

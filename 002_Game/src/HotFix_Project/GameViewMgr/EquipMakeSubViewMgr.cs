@@ -1,17 +1,11 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Game.Complex;
-using GameMgr = Base.Core.GameMgr;
 using GameWebApi.Core;
-using HotFix_Project.Cmd;
 using Game.Model;
 using HotFix_Project.Model;
-using Base.Message.Protocol;
 using System.Linq;
 using HotFix_Project.Network;
 using System;
-using Base.Network.Http;
-using Client;
 using Game.Request;
 using Game.Respone;
 

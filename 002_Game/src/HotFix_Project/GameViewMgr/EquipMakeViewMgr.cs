@@ -4,7 +4,6 @@ using Game.Request;
 using Game.Respone;
 using GameWebApi.Core;
 using HotFix_Project.Const;
-using HotFix_Project.GameViewWindow;
 using HotFix_Project.Network;
 using System;
 using System.Collections.Generic;

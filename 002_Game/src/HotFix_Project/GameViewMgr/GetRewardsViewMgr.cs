@@ -1,17 +1,10 @@
 using System.Linq;
 using System;
 using UnityEngine;
-using Client;
-using Base.Message.Protocol;
-using Base.Network.Http;
 using DG.Tweening;
-using Game.Complex;
-using GameMgr = Base.Core.GameMgr;
 using GameWebApi.Core;
-using HotFix_Project.Cmd;
 using TMPro;
 using Game.Model;
-using Ninject;
 using Object = UnityEngine.Object;
 using Game.Respone;
 using HotFix_Project.Network;

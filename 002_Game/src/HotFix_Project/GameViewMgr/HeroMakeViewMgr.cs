@@ -1,7 +1,5 @@
-using Client.Data;
 using Game;
 using Game.Model;
-using HotFix_Project.Game;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using Assets.zScripts;
 using Game;
 using Game.Model;
-using Game.Network;
 using Game.Respone;
 using Game.Request;
 

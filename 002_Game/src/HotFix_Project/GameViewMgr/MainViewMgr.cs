@@ -6,7 +6,6 @@ using Game.Request;
 using HotFix_Project.Network;
 using UnityEngine;
 using UnityEngine.UI;
-using Talent = Game.Model.Talent;
 
 namespace HotFix_Project.GameViewMgr
 {

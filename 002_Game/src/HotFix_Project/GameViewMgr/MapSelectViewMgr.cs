@@ -3,7 +3,6 @@ using Game;
 using Game.Model;
 using Game.Request;
 using GameWebApi.Core;
-using HotFix_Project.Effect;
 using HotFix_Project.Fight;
 using HotFix_Project.Network;
 using System;

@@ -1,4 +1,3 @@
-using Game.Extension;
 using UnityEngine;
 
 namespace HotFix_Project.GameViewMgr

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
 using Game;
-using Game.Extension;
 using Game.Model;
 using Game.Request;
 using Game.Respone;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GameWebApi;
-using MyTool;
 using Game;
 using Game.Model;
 using Game.Request;

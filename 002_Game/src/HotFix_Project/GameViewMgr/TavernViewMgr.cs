@@ -2,7 +2,6 @@ namespace HotFix_Project.GameViewMgr
 {
     using Game;
     using Game.Model;
-    using HotFix_Project.Data;
     using HotFix_Project.Fight;
     using System;
     using System.Collections;

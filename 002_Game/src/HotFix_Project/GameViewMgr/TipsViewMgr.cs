@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
-using DragonBones;
-using Game.Manager;
 using Game.Model;
 using HotFix_Project.Adventure;
 using UnityEngine;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
 using Game;
-using Game.GameEvents;
 using Game.Model;
 using Game.Respone;
 using Game.Request;

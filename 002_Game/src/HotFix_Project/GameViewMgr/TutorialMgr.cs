@@ -4,7 +4,6 @@ using Game.Model;
 using HotFix_Project.Fight;
 using System.Collections.Generic;
 using System.Linq;
-using TDTank;
 using UnityEngine;
 
 namespace HotFix_Project.GameViewMgr

@@ -2,10 +2,8 @@ using Game;
 using Game.Model;
 using HotFix_Project.Network;
 using UnityEngine;
-using CsharpDAO;
 using Newtonsoft.Json;
 using UnityEngine.UI;
-using UiMgr = Game.UiMgr;
 
 namespace HotFix_Project.GameViewMgr
 {

@@ -4,7 +4,6 @@ using DG.Tweening;
 using HotFix_Project.Network.Cmd;
 using Newtonsoft.Json;
 using UnityEngine;
-using UnityEngine.Networking;
 using Object = UnityEngine.Object;
 
 namespace HotFix_Project.Network {

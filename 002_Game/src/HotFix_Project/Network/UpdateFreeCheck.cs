@@ -1,4 +1,3 @@
-using GameMgr;
 using Game;
 using Game.Request;
 using Game.Respone;

@@ -1,5 +1,4 @@
 using System;
-using GameMgr;
 using Game;
 using Game.Request;
 using Game.Respone;

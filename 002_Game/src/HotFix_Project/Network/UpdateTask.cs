@@ -1,6 +1,5 @@
 using System;
 using Game;
-using GameMgr;
 using Game.Request;
 using Game.Respone;
 

@@ -4,7 +4,6 @@ using BestHTTP;
 using Game;
 using Game.Core;
 using Game.Enum;
-using GameMgr;
 using GameWebApi.Core;
 using HotFix_Project;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System;
 using Game;
-using GameMgr;
 using HotFix_Project.GameViewMgr;
 using Together;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using Game;
 using Game.Model;
-using GameMgr;
 using UnityEngine;
 namespace HotFix_Project.SDK
 {

@@ -10,14 +10,9 @@ using GameWebApi.Core;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Reflection;
-using UI;
-using UI.UI_Battle;
-using UI.UI_Battle.BattleController;
-using UI.UI_Village;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using GameMgr;
 namespace HotFix_Project.Network.Cmd
 {
 /// <summary>

@@ -11,15 +11,10 @@ using ILRuntime.CLR.TypeSystem;
 using ILRuntime.Reflection;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
-using UI;
-using UI.UI_Battle;
-using UI.UI_Battle.BattleController;
-using UI.UI_Village;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Debug = UnityEngine.Debug;
-using GameMgr;
 using ILRuntime.LitJson;
 using Newtonsoft.Json;
 

@@ -1,8 +1,6 @@
 using Game.Enum;
 using Game.Request;
 using Game.Respone;
-using HotFix_Project.Net;
-using HotFix_Project.Tools.Debug;
 
 namespace HotFix_Project.Network.Cmd
 {

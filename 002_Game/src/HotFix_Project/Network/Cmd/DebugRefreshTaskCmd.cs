@@ -9,14 +9,9 @@ using Game.Enum;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Reflection;
-using UI;
-using UI.UI_Battle;
-using UI.UI_Battle.BattleController;
-using UI.UI_Village;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using GameMgr;
 namespace HotFix_Project.Network.Cmd
 {
 /// <summary>

@@ -1,6 +1,5 @@
 using Game.Enum;
 using Game.Respone;
-using HotFix_Project.Network.Req;
 using Game.Request;
 
 namespace HotFix_Project.Network.Cmd

@@ -4,7 +4,6 @@ using Game.Enum;
 using Game.Model;
 using Game.Respone;
 using GameWebApi.Core;
-using HotFix_Project.Network.Req;
 using Game.Request;
 
 namespace HotFix_Project.Network.Cmd

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Game.Model;
-using HotFix_Project.Network.Req;
 
 namespace HotFix_Project.Network.Cmd
 {

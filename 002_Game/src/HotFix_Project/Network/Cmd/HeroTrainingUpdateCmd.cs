@@ -1,7 +1,6 @@
 using System;
 using Game.Respone;
 using GameWebApi.Core;
-using HotFix_Project.Network.Req;
 using Game.Request;
 
 namespace HotFix_Project.Network.Cmd

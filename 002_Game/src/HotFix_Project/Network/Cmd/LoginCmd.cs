@@ -4,7 +4,6 @@ using Game.Enum;
 using Game.Model;
 using Game.Request;
 using GameWebApi.Core;
-using HotFix_Project.Network.Req;
 
 namespace HotFix_Project.Network.Cmd
 {

@@ -1,7 +1,6 @@
 using Game.Enum;
 using Game.Respone;
 using HotFix_Project;
-using HotFix_Project.Network.Req;
 using Game.Request;
 
 namespace HotFix_Project.Network.Cmd
