@@ -125,3 +125,11 @@ namespace UnityEngine
     {
     }
 }
+
+namespace UnityEngine.U2D
+{
+    /// <summary>A blank placeholder: atlases are art this project lacks.</summary>
+    public partial class SpriteAtlas : Object
+    {
+    }
+}

@@ -65,11 +65,11 @@ namespace HotFix_Project
         /// </summary>
         public static void NotificationTest()
         {
-            GameMgr.GameMgr.NotificationCentre.AddObserver(GameMgr.GameMgr.Instance, "Send", () =>
+            GameMgr.NotificationCentre.AddObserver(GameMgr.Instance, "Send", () =>
             {
                 Debug.Log("On Post Empty");
             });
-            GameMgr.GameMgr.NotificationCentre.AddObserver(GameMgr.GameMgr.Instance, "Send", (Action<Notification>)(noti =>
+            GameMgr.NotificationCentre.AddObserver(GameMgr.Instance, "Send", (Action<Notification>)(noti =>
             {
                 Debug.Log("On Post");
                 Debug.Log(noti.Sender.name);
@@ -79,7 +79,7 @@ namespace HotFix_Project
                     Debug.Log($"{o} -> {v}");
                 }
             }));
-            GameMgr.GameMgr.NotificationCentre.PostNotification(GameMgr.GameMgr.Instance, "Send",
+            GameMgr.NotificationCentre.PostNotification(GameMgr.Instance, "Send",
                 new System.Collections.Hashtable
                 {
                     [1] = 2,

@@ -65,7 +65,7 @@ namespace HotFix_Project
 
             // Observes on FightViewMgr.Instance.View, so FightViewMgr must be initialised before
             // this constructor runs.
-            GameMgr.GameMgr.NotificationCentre.AddObserver(FightViewMgr.Instance.View, "FightOnPlayerRoundStart", OnPlayerRoundStart);
+            GameMgr.NotificationCentre.AddObserver(FightViewMgr.Instance.View, "FightOnPlayerRoundStart", OnPlayerRoundStart);
 
             EventTriggerListener.Get(View.BtnBack).onClick = Close;
             foreach (var tab in View.TabType)

@@ -1046,7 +1046,7 @@ namespace HotFix_Project.Fight
             if (!_recoverTextIsShow)
             {
                 _recoverTextIsShow = true;
-                CoroutineMgr.Run(U3DHero.gameObject, DelayShowRecover());
+                GameMgr.CoroutineMgr.Run(U3DHero.gameObject, DelayShowRecover());
             }
         }
 
@@ -1438,7 +1438,7 @@ namespace HotFix_Project.Fight
             if (!_hurtTextIsShow)
             {
                 _hurtTextIsShow = true;
-                CoroutineMgr.Run(U3DHero.gameObject, DelayShowHurtText());
+                GameMgr.CoroutineMgr.Run(U3DHero.gameObject, DelayShowHurtText());
             }
 
             GoHurtAni();

@@ -492,7 +492,7 @@ namespace HotFix_Project.Network
                         // the field is overwritten.
                         CheckDelta(update.Code,GameGloble.Role.Diamond, diamond);
                         GameGloble.Role.Diamond = diamond;
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.DiamondUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.DiamondUpdate);
                         break;
                     case UpdateDataCode.Chest:
                         var chestdata = GameHelper.DeserializeDoubleJsonToString<Dictionary<string, int>>(update.DataJson);
@@ -523,7 +523,7 @@ namespace HotFix_Project.Network
                         break;
                     case UpdateDataCode.FriendStateNum:
                         GameGloble.Role.FriendStateNum = int.Parse(update.DataJson);
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.FriendUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.FriendUpdate);
                         break;
                     case UpdateDataCode.FreeChestUpdateTime:
                         GameGloble.Role.FreeChestUpdateTime = ParseDateTime(update.DataJson);
@@ -532,7 +532,7 @@ namespace HotFix_Project.Network
                         var coin = int.Parse(update.DataJson);
                         CheckDelta(update.Code,GameGloble.Role.Coin, coin);
                         GameGloble.Role.Coin = coin;
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.CoinUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.CoinUpdate);
                         break;
                     case UpdateDataCode.BossState:
                         GameGloble.Role.WinBossCountJson = GameHelper.DoubleJsonToString(update.DataJson);
@@ -545,7 +545,7 @@ namespace HotFix_Project.Network
                         var power = int.Parse(update.DataJson);
                         CheckDelta(update.Code,GameGloble.Role.Power, power);
                         GameGloble.Role.Power = power;
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.PowerUdpate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.PowerUpdate);
                         break;
                     case UpdateDataCode.PowerUpdateTime:
                         GameGloble.Role.PowerUpdateTime = ParseDateTime(update.DataJson);
@@ -585,7 +585,7 @@ namespace HotFix_Project.Network
 
                         GameGloble.Role.StoneEquipJson = GameHelper.DoubleJsonToString(update.DataJson);
                         GameGloble.Role.UpdateStoneEquip();
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.EquipStoneUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.EquipStoneUpdate);
                         break;
                     case UpdateDataCode.Task:
                         GameGloble.Role.TasksJson = GameHelper.DoubleJsonToString(update.DataJson);
@@ -598,12 +598,12 @@ namespace HotFix_Project.Network
                     case UpdateDataCode.ActivityState:
                         GameGloble.Role.ActivityStateJson = GameHelper.DoubleJsonToString(update.DataJson);
                         GameGloble.Role.UpdateActivity();
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.ActivityStateUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.ActivityStateUpdate);
                         break;
                     case UpdateDataCode.ActivityPoint:
                         var activityPoint = int.Parse(update.DataJson);
                         GameGloble.Role.ActivityPoint = activityPoint;
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.ActivityPointUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.ActivityPointUpdate);
                         break;
                     case UpdateDataCode.ShopUpdateTime:
                         GameGloble.Role.ShopUpdateTime = ParseDateTime(update.DataJson);
@@ -611,7 +611,7 @@ namespace HotFix_Project.Network
                     case UpdateDataCode.ShopItems:
                         GameGloble.Role.ShopItemJson = GameHelper.DoubleJsonToString(update.DataJson);
                         GameGloble.Role.UpdateShopItem();
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.ShopItemUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.ShopItemUpdate);
                         break;
                     case UpdateDataCode.Castle:
                         var b = GameHelper.DoubleJsonToString(update.DataJson);
@@ -654,41 +654,41 @@ namespace HotFix_Project.Network
                         // before Lv is changed, so listeners still read the old level.
                         if (GameGloble.Role.Lv < cur)
                         {
-                            GameMgr.NotificationCentre.PostNotification(null, EventKey.RoleLevelUp);
+                            GameMgr.NotificationCentre.PostNotification(null, NotificationConst.RoleLevelUp);
                         }
                         GameGloble.Role.Lv = cur;
                         break;
                     case UpdateDataCode.WeeklyActivityState:
                         GameGloble.Role.WeeklyActivityStateJson = GameHelper.DoubleJsonToString(update.DataJson);
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.ActivityStateUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.ActivityStateUpdate);
                         break;
                     case UpdateDataCode.WeeklyActivityPoint:
                         GameGloble.Role.WeeklyActivityPoint = int.Parse(update.DataJson);
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.ActivityPointUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.ActivityPointUpdate);
                         break;
                     case UpdateDataCode.Bone:
                         var bone = int.Parse(update.DataJson);
                         CheckDelta(update.Code,GameGloble.Role.Bone, bone);
                         GameGloble.Role.Bone = bone;
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.BoneUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.BoneUpdate);
                         break;
                     case UpdateDataCode.Soul:
                         var soul = int.Parse(update.DataJson);
                         CheckDelta(update.Code,GameGloble.Role.Soul, soul);
                         GameGloble.Role.Soul = soul;
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.SoulUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.SoulUpdate);
                         break;
                     case UpdateDataCode.Food:
                         var food = int.Parse(update.DataJson);
                         CheckDelta(update.Code,GameGloble.Role.Food, food);
                         GameGloble.Role.Food = food;
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.FoodUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.FoodUpdate);
                         break;
                     case UpdateDataCode.Wood:
                         var wood = int.Parse(update.DataJson);
                         CheckDelta(update.Code,GameGloble.Role.Wood, wood);
                         GameGloble.Role.Wood = wood;
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.WoodUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.WoodUpdate);
                         break;
                     case UpdateDataCode.Rune:
                         // Runes and equipment each count as quantity 1 per entity. An Update
@@ -752,7 +752,7 @@ namespace HotFix_Project.Network
                         {
                             LastLost.AddRange(mailData.SelectMany(r => r.ToItemInfo()));
                         }
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.MailUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.MailUpdate);
                         break;
                     case UpdateDataCode.Friend:
                         var friendData= UpdateList(GameGloble.Role.Friends, update);
@@ -799,7 +799,7 @@ namespace HotFix_Project.Network
                         var fatigue = int.Parse(update.DataJson);
                         CheckDelta(update.Code, GameGloble.Role.Fatigue, fatigue);
                         GameGloble.Role.Fatigue = fatigue;
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.PowerUdpate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.PowerUpdate);
                         break;
                     case UpdateDataCode.FatigueTime:
                         GameGloble.Role.FatigueUpdateTime = ParseDateTime(update.DataJson);
@@ -807,7 +807,7 @@ namespace HotFix_Project.Network
                     case UpdateDataCode.ShopArenaItems:
                         GameGloble.Role.ShopArenaItemJson = GameHelper.DoubleJsonToString(update.DataJson);
                         GameGloble.Role.UpdateShopArenaItem();
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.ShopArenaItemUpdate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.ShopArenaItemUpdate);
                         break;
                     case UpdateDataCode.ShopArenaUpdateTime:
                         GameGloble.Role.ShopArenaUpdateTime = ParseDateTime(update.DataJson);
@@ -818,7 +818,7 @@ namespace HotFix_Project.Network
                         var arenaCoin = int.Parse(update.DataJson);
                         CheckDelta(update.Code, GameGloble.Role.ArenaCoin, arenaCoin);
                         GameGloble.Role.ArenaCoin = arenaCoin;
-                        GameMgr.NotificationCentre.PostNotification(null, EventKey.PowerUdpate);
+                        GameMgr.NotificationCentre.PostNotification(null, NotificationConst.PowerUpdate);
                         GameGloble.Role.ArenaCoin = int.Parse(update.DataJson);
                         break;
                     case UpdateDataCode.ArenaUpdateTime:

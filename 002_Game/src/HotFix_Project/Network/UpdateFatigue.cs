@@ -18,7 +18,7 @@ namespace HotFix_Project.Network
 
         public void Start()
         {
-            UpdateMgr.AddUpdate(GameMgr.Instance.gameObject, 1, Update);
+            GameMgr.UpdateMgr.AddUpdate(GameMgr.Instance.gameObject, 1, Update);
         }
 
         private void Update()
@@ -39,7 +39,7 @@ namespace HotFix_Project.Network
                 NetMgr.CheckFatigueCmd.Send(new CheckFatigueRequest(), (response) =>
                 {
                     _updatingFatigue = false;
-                    NotificationCentre.PostNotification(null, GameMgr.NotificationKey.FatigueUdpate);
+                    GameMgr.NotificationCentre.PostNotification(null, NotificationConst.FatigueUpdate);
                 }, (error) =>
                 {
                     _updatingFatigue = false;

@@ -14,7 +14,7 @@ namespace HotFix_Project.Network
 
         public void Start()
         {
-            UpdateMgr.AddUpdate(GameMgr.Instance.gameObject, 1, Update);
+            GameMgr.UpdateMgr.AddUpdate(GameMgr.Instance.gameObject, 1, Update);
         }
 
         private void Update()
@@ -36,7 +36,7 @@ namespace HotFix_Project.Network
                 NetMgr.CheckFreeChestCmd.Send(new CheckFreeChestRequest(), (response) =>
                 {
                     _updating = false;
-                    NotificationCentre.PostNotification(null, GameMgr.NotificationKey.FreeChestUpdate);
+                    GameMgr.NotificationCentre.PostNotification(null, NotificationConst.FreeChestUpdate);
                 }, (error) =>
                 {
                     _updating = false;

@@ -16,7 +16,7 @@ namespace HotFix_Project.Network
 
 		public void Start()
 		{
-			GameMgr.UpdateMgr.AddUpdate(GameMgr.GameMgr.Instance.gameObject, 300, () =>
+			GameMgr.UpdateMgr.AddUpdate(GameMgr.Instance.gameObject, 300, () =>
 			{
 				MailUpdate(true);
 			});

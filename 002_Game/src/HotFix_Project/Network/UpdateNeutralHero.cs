@@ -16,7 +16,7 @@ namespace HotFix_Project.Network
 
         public void Start()
         {
-            UpdateMgr.AddUpdate(GameMgr.Instance.gameObject, 10, Update);
+            GameMgr.UpdateMgr.AddUpdate(GameMgr.Instance.gameObject, 10, Update);
         }
 
         private void Update()
@@ -41,7 +41,7 @@ namespace HotFix_Project.Network
                 NetMgr.NeutralHeroCheckCmd.Send(new NeutralHeroCheckRequest(), (respone) =>
                 {
                     _updating = false;
-                    NotificationCentre.PostNotification(null, NotificationKey.NeutralHeroListUpdate);
+                    GameMgr.NotificationCentre.PostNotification(null, NotificationConst.NeutralHeroListUpdate);
                 }, (error) =>
                 {
                     _updating = false;

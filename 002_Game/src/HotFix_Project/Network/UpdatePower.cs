@@ -14,7 +14,7 @@ namespace HotFix_Project.Network
 
         public void Start()
         {
-            UpdateMgr.AddUpdate(GameMgr.Instance.gameObject, 1, Update);
+            GameMgr.UpdateMgr.AddUpdate(GameMgr.Instance.gameObject, 1, Update);
         }
 
         private void Update()
@@ -36,7 +36,7 @@ namespace HotFix_Project.Network
                 NetMgr.CheckPowerCmd.Send(new CheckPowerRequest(), (response) =>
                 {
                     _updatingPower = false;
-                    NotificationCentre.PostNotification(null, GameMgr.NotificationKey.PowerUdpate);
+                    GameMgr.NotificationCentre.PostNotification(null, NotificationConst.PowerUpdate);
                 }, (error) =>
                 {
                     _updatingPower = false;

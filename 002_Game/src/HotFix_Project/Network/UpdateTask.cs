@@ -18,11 +18,11 @@ namespace HotFix_Project.Network
         {
             // Both updates are tied to TaskView's gameObject, so TaskView.Instance must exist
             // before Start is called.
-            UpdateMgr.AddUpdate(TaskView.Instance.gameObject, 1, () =>
+            GameMgr.UpdateMgr.AddUpdate(TaskView.Instance.gameObject, 1, () =>
             {
                 Update();
             });
-            UpdateMgr.AddUpdate(TaskView.Instance.gameObject, 1, () =>
+            GameMgr.UpdateMgr.AddUpdate(TaskView.Instance.gameObject, 1, () =>
             {
                 UpdateWeeklyActivity();
             });

@@ -22,15 +22,15 @@ namespace HotFix_Project.SDK
         public void Init()
         {
             Debug.Log($"<color=orange>TGSDKMgr 初始化开始-------!</color>");
-            if (!GameMgr.GameMgr.Instance.IsAndoid && !GameMgr.GameMgr.Instance.IsIos)
+            if (!GameMgr.Instance.IsAndoid && !GameMgr.Instance.IsIos)
             {
                 Debug.Log("<color=orange>TGSDKMgr 初始化未完成,不是安卓也不是ios平台-------!</color>");
                 return;
             }
             // The iOS and Android branches are checked independently. iOS initialises with IosId,
             // and Android uses AndroidId plus channel extra info.
-            var isAndroid = GameMgr.GameMgr.Instance.IsAndoid;
-            if (GameMgr.GameMgr.Instance.IsIos)
+            var isAndroid = GameMgr.Instance.IsAndoid;
+            if (GameMgr.Instance.IsIos)
             {
                 Debug.Log("<color=orange>TGSDKMgr IOS 平台初始化开始-------!</color>");
                 Together.TGSDK.Initialize(IosId);
@@ -112,7 +112,7 @@ namespace HotFix_Project.SDK
         /// </summary>
         public void ShowAd(Action finish = null)
         {
-            if (!GameMgr.GameMgr.Instance.IsAndoid && !GameMgr.GameMgr.Instance.IsIos)
+            if (!GameMgr.Instance.IsAndoid && !GameMgr.Instance.IsIos)
             {
                 Debug.Log("<color=orange>TGSDKMgr 初始化未完成,不是安卓也不是ios平台-------!</color>");
                 return;

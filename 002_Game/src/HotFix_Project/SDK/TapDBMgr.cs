@@ -20,7 +20,7 @@ namespace HotFix_Project.SDK
         /// </summary>
         public void Init()
         {
-            if (!GameMgr.GameMgr.Instance.IsAndoid && !GameMgr.GameMgr.Instance.IsIos)
+            if (!GameMgr.Instance.IsAndoid && !GameMgr.Instance.IsIos)
             {
                 Debug.Log("<color=orange>TapDBMgr 初始化未完成,不是安卓也不是ios平台-------!</color>");
                 return;
@@ -28,8 +28,8 @@ namespace HotFix_Project.SDK
             Debug.Log("<color=orange>TapDBMgr 初始化开始-------!</color>");
             var channelName = GameGloble.GameServerSetting.ChannelId;
             TapDB.onStart(AppId, channelName, "", true);
-            GameMgr.GameMgr.Instance.OnResume += OnResume;
-            GameMgr.GameMgr.Instance.OnStop += OnStop;
+            GameMgr.Instance.OnResume += OnResume;
+            GameMgr.Instance.OnStop += OnStop;
             EventManager.AddEvent("FinishLogin",FinishLogin);
             EventManager.AddEvent("PlayerLvup",PlayerLvup);
            
@@ -38,7 +38,7 @@ namespace HotFix_Project.SDK
 
         private void PlayerLvup(MyEventInfo arg0)
         {
-            if (!GameMgr.GameMgr.Instance.IsAndoid && !GameMgr.GameMgr.Instance.IsIos)
+            if (!GameMgr.Instance.IsAndoid && !GameMgr.Instance.IsIos)
             {
                 return;
             }
@@ -47,7 +47,7 @@ namespace HotFix_Project.SDK
 
         private void FinishLogin(MyEventInfo arg0)
         {
-            if (!GameMgr.GameMgr.Instance.IsAndoid && !GameMgr.GameMgr.Instance.IsIos)
+            if (!GameMgr.Instance.IsAndoid && !GameMgr.Instance.IsIos)
             {
                 return;
             }
@@ -77,14 +77,14 @@ namespace HotFix_Project.SDK
 
         public void MarkUserLv(int lv)
         {
-            if (!GameMgr.GameMgr.Instance.IsAndoid && !GameMgr.GameMgr.Instance.IsIos)
+            if (!GameMgr.Instance.IsAndoid && !GameMgr.Instance.IsIos)
                 return;
             TapDB.setLevel(lv);
         }
 
         public void MarkUserAccount(string uid,string nick)
         {
-            if (!GameMgr.GameMgr.Instance.IsAndoid && !GameMgr.GameMgr.Instance.IsIos)
+            if (!GameMgr.Instance.IsAndoid && !GameMgr.Instance.IsIos)
                 return;
             TapDB.setUser(uid, TGTUserType.TGTTypeRegistered, TGTUserSex.TGTSexUnknown, 0, nick);
         }
