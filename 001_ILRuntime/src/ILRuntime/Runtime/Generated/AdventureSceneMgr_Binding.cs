@@ -72,15 +72,9 @@ namespace ILRuntime.Runtime.Generated
             args = new Type[]{typeof(UnityEngine.Vector2)};
             method = type.GetMethod("GetAdventureBlank", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, GetAdventureBlank_1);
-            args = new Type[]{typeof(int), typeof(int)};
-            method = type.GetMethod("GetNearBlank", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, GetNearBlank_2);
             args = new Type[]{typeof(AdventureMapData)};
             method = type.GetMethod("GenerateMapData", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, GenerateMapData_3);
-            args = new Type[]{typeof(AdventureMover), typeof(int), typeof(int)};
-            method = type.GetMethod("SetMoverPos", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, SetMoverPos_4);
             // An empty array, not null, selects the parameterless overload.
             args = new Type[]{};
             method = type.GetMethod("EscAdvantureGame", flag, null, args, null);
@@ -88,10 +82,6 @@ namespace ILRuntime.Runtime.Generated
             args = new Type[]{};
             method = type.GetMethod("InitAdvantureGame", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, InitAdvantureGame_6);
-            args = new Type[]{typeof(int), typeof(int)};
-            method = type.GetMethod("GetBlank", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, GetBlank_7);
-
 
             // Each public field gets a getter and setter pair, so script code reads and writes it
             // directly without reflection.

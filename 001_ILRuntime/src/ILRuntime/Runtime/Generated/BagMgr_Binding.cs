@@ -38,11 +38,6 @@ namespace ILRuntime.Runtime.Generated
             System.Reflection.FieldInfo field;
             System.Type[] args;
             System.Type type = typeof(global::BagMgr);
-            // The empty argument array selects the parameterless property getter; GetMethod
-            // matches by both name and parameter list.
-            args = new System.Type[] { };
-            method = type.GetMethod("get_CountInPage", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, get_CountInPage_0);
             // The parameter list must be exactly one BagItem, or GetMethod will not match the
             // OnSelectItem overload.
             args = new System.Type[] { typeof(global::BagItem) };

@@ -1,16 +1,4 @@
-using AstarPathfindingWrapper;
 using BestHTTP;
-using Combat.Ability;
-using Combat.AI;
-using Combat.Data;
-using Combat.Domain;
-using Combat.Graph;
-using Combat.Info;
-using Combat.Skill;
-using Combat.Target;
-using Core.Asynchronous;
-using Core.Data;
-using Core.Domain;
 using ILRuntime.CLR.Method;
 using ILRuntime.CLR.Utils;
 using ILRuntime.Runtime.Enviorment;
@@ -52,9 +40,6 @@ namespace ILRuntime.Runtime.Generated
             MethodBase b;
             Type[] c;
             Type e = typeof(BestHTTP.HTTPRequest);
-            c = new Type[]{typeof(System.Boolean)};
-            b = e.GetMethod("set_DisableRetry", a, null, c, null);
-            app.RegisterCLRMethodRedirection(b, set_DisableRetry_0);
             c = new Type[]{typeof(System.TimeSpan)};
             b = e.GetMethod("set_ConnectTimeout", a, null, c, null);
             app.RegisterCLRMethodRedirection(b, set_ConnectTimeout_1);

@@ -1,16 +1,4 @@
-using AstarPathfindingWrapper;
 using BestHTTP;
-using Combat.Ability;
-using Combat.AI;
-using Combat.Data;
-using Combat.Domain;
-using Combat.Graph;
-using Combat.Info;
-using Combat.Skill;
-using Combat.Target;
-using Core.Asynchronous;
-using Core.Data;
-using Core.Domain;
 using ILRuntime.CLR.Method;
 using ILRuntime.CLR.Utils;
 using ILRuntime.Runtime.Enviorment;

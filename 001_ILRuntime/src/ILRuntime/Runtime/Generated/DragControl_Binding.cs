@@ -24,11 +24,6 @@ namespace ILRuntime.Runtime.Generated
             FieldInfo field;
             Type[] args;
             Type type = typeof(global::DragControl);
-            args = new Type[]{typeof(System.Boolean)};
-            // The lookup matches the exact parameter types. If the DragControl signature changes,
-            // it no longer matches and this registration must be redone.
-            method = type.GetMethod("Clear", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, Clear_0);
             args = new Type[]{typeof(UnityEngine.Vector3)};
             method = type.GetMethod("SetHostPos", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, SetHostPos_1);
@@ -38,12 +33,6 @@ namespace ILRuntime.Runtime.Generated
             args = new Type[]{typeof(Assets.zScripts.DragSignalState)};
             method = type.GetMethod("SetState", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, SetState_3);
-            args = new Type[]{typeof(System.Collections.Generic.List<FightBlank>), typeof(System.Boolean)};
-            method = type.GetMethod("UpdatePath", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, UpdatePath_4);
-            args = new Type[]{};
-            method = type.GetMethod("HavePath", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, HavePath_5);
             args = new Type[]{typeof(FightBlank), typeof(FightHero)};
             method = type.GetMethod("Init", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, Init_6);

@@ -26,11 +26,6 @@ namespace ILRuntime.Runtime.Generated
             app.RegisterCLRMethodRedirection(type.GetMethod("get_CurHero", flag, null, args, null), get_CurHero_0);
             args = new Type[]{};
             app.RegisterCLRMethodRedirection(type.GetMethod("Clear", flag, null, args, null), Clear_1);
-            // SetColor is looked up here with a BlankWalkState and a bool, but no handler for it
-            // appears in this class, so SetColor_2 must be defined elsewhere in the partial class
-            // for this to compile.
-            args = new Type[]{typeof(Assets.zScripts.BlankWalkState), typeof(System.Boolean)};
-            app.RegisterCLRMethodRedirection(type.GetMethod("SetColor", flag, null, args, null), SetColor_2);
             args = new Type[]{};
             app.RegisterCLRMethodRedirection(type.GetMethod("ShowTapEffect", flag, null, args, null), ShowTapEffect_3);
             FieldInfo field;

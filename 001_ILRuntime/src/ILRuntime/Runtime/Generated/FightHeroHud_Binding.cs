@@ -32,13 +32,6 @@ namespace ILRuntime.Runtime.Generated
             method = type.GetMethod("Clear", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, Clear_0);
 
-            // Only the Refresh overload taking one Int32 is redirected; an overload with another
-            // signature would go through the default path.
-            args = new Type[]{typeof(System.Int32)};
-            method = type.GetMethod("Refresh", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, Refresh_1);
-
-
             // Each field gets a getter and a setter, so scripts can both read and replace these
             // widget references.
             field = type.GetField("BuffImages", flag);

@@ -7,7 +7,6 @@ using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
-using ILRuntime.Runtime.Reflection;
 using ILRuntime.CLR.Utils;
 
 namespace ILRuntime.Runtime.Generated
@@ -30,9 +29,6 @@ namespace ILRuntime.Runtime.Generated
             Type type = typeof(FightHero);
             // Each method lookup is matched by exact parameter types, so an overload with
             // different parameters is never the one redirected.
-            args = new Type[]{};
-            method = type.GetMethod("get_FaceToleft", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, get_FaceToleft_0);
             args = new Type[]{typeof(Assets.zScripts.Direction)};
             method = type.GetMethod("SetFaceTo", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, SetFaceTo_1);

@@ -27,15 +27,6 @@ namespace ILRuntime.Runtime.Generated
             args = new Type[]{};
             method = type.GetMethod("Clear", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, Clear_0);
-            // ShowPlayerState and ShowEnemyState are looked up with one bool parameter, but no
-            // redirection for them appears here; this partial class declares only the
-            // parameterless handlers.
-            args = new Type[]{typeof(System.Boolean)};
-            method = type.GetMethod("ShowPlayerState", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, ShowPlayerState_1);
-            args = new Type[]{typeof(System.Boolean)};
-            method = type.GetMethod("ShowEnemyState", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, ShowEnemyState_2);
             args = new Type[]{};
             method = type.GetMethod("ClearPlayerItem", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, ClearPlayerItem_3);

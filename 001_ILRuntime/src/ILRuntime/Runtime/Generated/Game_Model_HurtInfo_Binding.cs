@@ -18,15 +18,6 @@ namespace ILRuntime.Runtime.Generated
             FieldInfo field;
             Type[] args;
             Type type = typeof(Game.Model.HurtInfo);
-            // An empty argument array picks the parameterless overload, which is the only shape a
-            // property getter has.
-            args = new Type[]{};
-            // Properties are bound through their compiler-named get_ method; renaming the property
-            // breaks this lookup.
-            method = type.GetMethod("get_DamageUseCount", flag, null, args, null);
-            // The get_DamageUseCount_0 redirection is expected in another part of this partial
-            // class, since this file declares only field accessors and Ctor_0's registration.
-            app.RegisterCLRMethodRedirection(method, get_DamageUseCount_0);
 
             // Each field gets a getter and a setter keyed on the same FieldInfo. GetField returns
             // null if the field is renamed or made non-public, so these names must track the
@@ -100,13 +91,6 @@ namespace ILRuntime.Runtime.Generated
             app.RegisterCLRFieldGetter(field, get_Count_21);
             app.RegisterCLRFieldSetter(field, set_Count_21);
 
-
-            // Binds only the constructor taking a single Int32; other constructor overloads, if
-            // any, are not redirected.
-            args = new Type[]{typeof(System.Int32)};
-            method = type.GetConstructor(flag, null, args, null);
-            // Ctor_0 is expected in another part of this partial class, like get_DamageUseCount_0.
-            app.RegisterCLRMethodRedirection(method, Ctor_0);
 
         }
 

@@ -28,38 +28,9 @@ namespace ILRuntime.Runtime.Generated
 
             // Overloads are picked by exact parameter lists; a changed LeanTween signature leaves
             // the method null.
-            args = new Type[]{typeof(float), typeof(System.Action)};
-            method = type.GetMethod("delayedCall", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, delayedCall_0);
-
-            args = new Type[]{typeof(UnityEngine.GameObject), typeof(UnityEngine.Vector3), typeof(float)};
-            method = type.GetMethod("move", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, move_1);
             args = new Type[]{typeof(UnityEngine.GameObject)};
             method = type.GetMethod("cancel", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, cancel_2);
-            // Same parameter list as move, but looked up by a different name, so it resolves to a
-            // different method.
-            args = new Type[]{typeof(UnityEngine.GameObject), typeof(UnityEngine.Vector3), typeof(float)};
-            method = type.GetMethod("scale", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, scale_3);
-            // The two value overloads differ only by element type, float here and Color at the
-            // later one, so both lists are needed.
-            args = new Type[]{typeof(UnityEngine.GameObject), typeof(System.Action<System.Single>), typeof(System.Single), typeof(System.Single), typeof(System.Single)};
-            method = type.GetMethod("value", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, value_4);
-            args = new Type[]{typeof(UnityEngine.GameObject), typeof(System.Single), typeof(System.Action)};
-            method = type.GetMethod("delayedCall", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, delayedCall_5);
-            args = new Type[]{typeof(UnityEngine.GameObject), typeof(UnityEngine.Vector3), typeof(float)};
-            method = type.GetMethod("moveLocal", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, moveLocal_6);
-            args = new Type[]{typeof(UnityEngine.GameObject), typeof(float), typeof(float)};
-            method = type.GetMethod("moveLocalY", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, moveLocalY_7);
-            args = new Type[]{typeof(UnityEngine.GameObject), typeof(System.Action<UnityEngine.Color>), typeof(UnityEngine.Color), typeof(UnityEngine.Color), typeof(System.Single)};
-            method = type.GetMethod("value", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, value_8);
 
             field = type.GetField("punch", flag);
             app.RegisterCLRFieldGetter(field, get_punch_0);

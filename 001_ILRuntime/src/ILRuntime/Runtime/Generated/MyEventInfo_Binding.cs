@@ -38,11 +38,6 @@ namespace ILRuntime.Runtime.Generated
             field = type.GetField("ArgBool", flag);
             app.RegisterCLRFieldGetter(field, get_ArgBool_1);
             app.RegisterCLRFieldSetter(field, set_ArgBool_1);
-            // The argument type list must match the constructor signature exactly, or
-            // GetConstructor returns null for it.
-            args = new Type[]{typeof(System.Boolean)};
-            method = type.GetConstructor(flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, Ctor_0);
             // An empty argument list selects the parameterless constructor.
             args = new Type[]{};
             method = type.GetConstructor(flag, null, args, null);

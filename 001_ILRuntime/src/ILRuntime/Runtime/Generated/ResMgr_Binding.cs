@@ -48,11 +48,6 @@ namespace ILRuntime.Runtime.Generated
             args = new Type[]{typeof(UnityEngine.UI.Image), typeof(System.String), typeof(System.Action<System.Boolean>)};
             method = type.GetMethod("SetSprite", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, SetSprite_2);
-            // A redirection for HaveSprite is registered here, using the HaveSprite_3 method named
-            // in this call.
-            args = new Type[]{typeof(System.String)};
-            method = type.GetMethod("HaveSprite", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, HaveSprite_3);
             args = new Type[]{typeof(UnityEngine.SpriteRenderer), typeof(System.String)};
             method = type.GetMethod("SetSprite", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, SetSprite_4);

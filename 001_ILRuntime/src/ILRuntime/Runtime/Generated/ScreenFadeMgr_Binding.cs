@@ -21,14 +21,6 @@ namespace ILRuntime.Runtime.Generated
 
             Type[] args;
             Type type = typeof(ScreenFadeMgr);
-            // The overload is matched on exact parameter types, so changing either signature makes
-            // GetMethod return null.
-            args = new Type[]{typeof(System.Single), typeof(System.Action)};
-            MethodBase method = type.GetMethod("FadeIn", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, FadeIn_0);
-            args = new Type[]{typeof(System.Single), typeof(System.Action)};
-            method = type.GetMethod("FadeOut", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, FadeOut_1);
 
             FieldInfo field;
             // Instance is static, so its getter and setter ignore the receiver argument o.

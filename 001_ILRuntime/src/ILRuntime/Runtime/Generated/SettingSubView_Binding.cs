@@ -6,8 +6,6 @@ using ILRuntime.CLR.Method;
 using ILRuntime.Runtime.Enviorment;
 using ILRuntime.Runtime.Intepreter;
 using ILRuntime.Runtime.Stack;
-using ILRuntime.Runtime.Reflection;
-using ILRuntime.Runtime.Zero;
 
 
 namespace ILRuntime.Runtime.Generated

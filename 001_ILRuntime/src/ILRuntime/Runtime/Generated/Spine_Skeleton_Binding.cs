@@ -21,19 +21,6 @@ namespace ILRuntime.Runtime.Generated
             method = type.GetMethod("SetAttachment", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, SetAttachment_0);
 
-            args = new Type[] { typeof(bool) };
-            // Properties are redirected through their accessor methods, set_FlipX and get_FlipX,
-            // because redirection only binds methods.
-            method = type.GetMethod("set_FlipX", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, set_FlipX_1);
-
-            args = new Type[0];
-            method = type.GetMethod("get_FlipX", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, get_FlipX_2);
-
-            args = new Type[] { typeof(float) };
-            method = type.GetMethod("set_A", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, set_A_3);
         }
 
         private static unsafe StackObject* SetAttachment_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)

@@ -28,10 +28,6 @@ namespace ILRuntime.Runtime.Generated
             method = type.GetMethod("get_AnimationState", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, get_AnimationState_0);
 
-            args = new Type[] { typeof(bool) };
-            method = type.GetMethod("Initialize", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, Initialize_1);
-
             // Field accessors are numbered separately from method redirections, so
             // get_skeletonDataAsset_0 and get_AnimationState_0 share an index but not a name.
             field = type.GetField("skeletonDataAsset", flag);

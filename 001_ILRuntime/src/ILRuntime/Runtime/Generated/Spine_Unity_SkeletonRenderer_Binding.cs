@@ -17,11 +17,6 @@ namespace ILRuntime.Runtime.Generated
             Type[] args;
             Type type = typeof(Spine.Unity.SkeletonRenderer);
 
-            // This Initialize overload is the one selected by its single bool parameter.
-            args = new Type[] { typeof(bool) };
-            method = type.GetMethod("Initialize", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, Initialize_0);
-
             field = type.GetField("skeletonDataAsset", flag);
             app.RegisterCLRFieldGetter(field, get_skeletonDataAsset_0);
             app.RegisterCLRFieldSetter(field, set_skeletonDataAsset_0);

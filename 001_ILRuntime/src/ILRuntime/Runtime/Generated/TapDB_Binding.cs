@@ -25,24 +25,12 @@ namespace ILRuntime.Runtime.Generated
             MethodBase method;
             Type[] args;
 
-            // onStart is matched by three strings and a bool; setLevel by one int.
-            args = new Type[] { typeof(System.String), typeof(System.String), typeof(System.String), typeof(System.Boolean) };
-            method = typeof(TapDB).GetMethod("onStart", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, onStart_0);
-            args = new Type[] { typeof(System.Int32) };
-            method = typeof(TapDB).GetMethod("setLevel", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, setLevel_1);
             args = new Type[] { };
             method = typeof(TapDB).GetMethod("onResume", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, onResume_2);
             args = new Type[] { };
             method = typeof(TapDB).GetMethod("onStop", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, onStop_3);
-            // setUser is matched by its five-parameter overload only; other overloads stay on the
-            // default path.
-            args = new Type[] { typeof(System.String), typeof(TGTUserType), typeof(TGTUserSex), typeof(System.Int32), typeof(System.String) };
-            method = typeof(TapDB).GetMethod("setUser", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, setUser_4);
         }
 
         /// <summary>

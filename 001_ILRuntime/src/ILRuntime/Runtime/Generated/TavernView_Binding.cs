@@ -27,13 +27,6 @@ namespace ILRuntime.Runtime.Generated
             FieldInfo field;
             Type[] args;
             Type type = typeof(global::TavernView);
-            // The empty argument array selects the parameterless overload, which is what a
-            // property getter has.
-            args = new Type[]{};
-            // The name "get_CountInPage" is the compiler-emitted getter of the CountInPage
-            // property, so script reads of the property are redirected.
-            method = type.GetMethod("get_CountInPage", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, get_CountInPage_0);
 
             // Each field gets a getter and a setter pair. The numeric suffix only keeps the
             // delegate names unique and follows registration order.

@@ -72,9 +72,6 @@ namespace ILRuntime.Runtime.Generated
             method = type.GetMethod("Initialize", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, Initialize_2);
             args = new Type[]{typeof(System.String)};
-            method = type.GetMethod("CouldShowAd", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, CouldShowAd_3);
-            args = new Type[]{typeof(System.String)};
             method = type.GetMethod("ShowAd", flag, null, args, null);
             app.RegisterCLRMethodRedirection(method, ShowAd_4);
             args = new Type[]{typeof(System.String)};

@@ -27,11 +27,6 @@ namespace ILRuntime.Runtime.Generated
             FieldInfo field;
             System.Type[] args;
             Type type = typeof(U3dFightMgr);
-            // GetMethod matches these parameter types exactly, so this list must change whenever
-            // the DoMovePath signature changes.
-            args = new Type[] { typeof(UnityEngine.Transform), typeof(System.Collections.Generic.List<UnityEngine.Vector3>), typeof(System.Single), typeof(System.Action) };
-            method = type.GetMethod("DoMovePath", flag, null, args, null);
-            app.RegisterCLRMethodRedirection(method, DoMovePath_0);
             // Only the GetBlank overload that takes a Vector2 is redirected; other overloads run
             // through the normal interpreter path.
             args = new Type[] { typeof(UnityEngine.Vector2) };
