@@ -264,7 +264,10 @@ namespace UnityEngine
         Escape = 27,
         Space = 32,
         Alpha0 = 48,
-        A = 97
+        A = 97,
+        S = 115,
+        Delete = 127,
+        LeftControl = 306
     }
 
     /// <summary>Input comes from the touch-screen stand-in: a tap presses the finger at a point

@@ -78,7 +78,6 @@ namespace UnityEngine
             try
             {
                 build();
-                foreach (var c in pending) c.m_Placed = true;
                 for (int i = 0; i < pending.Count; i++)
                     if (pending[i] is MonoBehaviour mb && !mb.m_Destroyed) SceneStandIn.FillFields(mb, true);
             }
@@ -91,6 +90,7 @@ namespace UnityEngine
         internal static void ComponentAdded(Component c)
         {
             if (c is MonoBehaviour mb) s_Behaviours.Add(mb);
+            c.m_Placed = s_PendingAwake != null && SceneStandIn.s_Filling == 0;
             if (s_PendingAwake != null) s_PendingAwake.Add(c);
             else
             {
@@ -405,10 +405,19 @@ namespace UnityEngine
     /// is all a component added at run time gets.</summary>
     public static class SceneStandIn
     {
+        internal static int s_Filling;
+
         public static void FillFields(MonoBehaviour mb, bool inScene)
         {
             var type = mb.GetType();
             if (type.Assembly == typeof(Object).Assembly) return;
+            s_Filling++;
+            try { Fill(mb, type, inScene); }
+            finally { s_Filling--; }
+        }
+
+        static void Fill(MonoBehaviour mb, Type type, bool inScene)
+        {
             foreach (var f in GameObjectCloner.SerializedFields(type))
             {
                 if (f.GetValue(mb) != null) continue;

@@ -604,6 +604,12 @@ namespace UnityEngine
 
         public Vector3 forward { get { return rotation * Vector3.forward; } }
 
+        public void LookAt(Vector3 worldPosition)
+        {
+            var dir = worldPosition - position;
+            if (dir.sqrMagnitude > 0f) rotation = Quaternion.LookRotation(dir, Vector3.up);
+        }
+
         public void Translate(Vector3 translation) { position += rotation * translation; }
 
         public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers); }

@@ -16,14 +16,38 @@ namespace UnityEngine
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
     }
 
+    public static partial class ImageConversion
+    {
+        /// <summary>Takes the image's size from a PNG header; there are no pixels to keep here.</summary>
+        public static bool LoadImage(Texture2D tex, byte[] data)
+        {
+            if (data == null || data.Length < 24 || data[0] != 137 || data[1] != 80 || data[2] != 78 || data[3] != 71) return false;
+            tex.width = data[16] << 24 | data[17] << 16 | data[18] << 8 | data[19];
+            tex.height = data[20] << 24 | data[21] << 16 | data[22] << 8 | data[23];
+            return true;
+        }
+    }
+
     /// <summary>A blank placeholder: sprites are art this project lacks.</summary>
     public partial class Sprite : Object
     {
+        public Texture2D texture { get; private set; }
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+        {
+            return new Sprite { texture = texture, name = texture?.name ?? "" };
+        }
     }
 
     public partial class Material : Object
     {
+        readonly Dictionary<string, float> m_Floats = new Dictionary<string, float>();
+
         public Color color { get; set; } = Color.white;
+
+        public void SetFloat(string propertyName, float value) { m_Floats[propertyName] = value; }
+
+        public float GetFloat(string propertyName) { return m_Floats.TryGetValue(propertyName, out var v) ? v : 0f; }
     }
 
     public partial class Camera : Behaviour
@@ -66,6 +90,7 @@ namespace UnityEngine
     public partial class Canvas : Behaviour
     {
         public int sortingOrder { get; set; }
+        public bool overrideSorting { get; set; }
     }
 
     public sealed partial class CanvasGroup : Behaviour
@@ -93,6 +118,15 @@ namespace UnityEngine
 
     public sealed partial class LineRenderer : Renderer
     {
+        Vector3[] m_Positions = new Vector3[0];
+
+        public int positionCount
+        {
+            get { return m_Positions.Length; }
+            set { System.Array.Resize(ref m_Positions, value); }
+        }
+
+        public void SetPositions(Vector3[] positions) { System.Array.Copy(positions, m_Positions, System.Math.Min(positions.Length, m_Positions.Length)); }
     }
 
     public sealed partial class TrailRenderer : Renderer
@@ -101,11 +135,33 @@ namespace UnityEngine
 
     public sealed partial class ParticleSystem : Component
     {
+        public partial struct EmissionModule
+        {
+            internal ParticleSystem m_System;
+
+            public bool enabled
+            {
+                get { return m_System.m_EmissionEnabled; }
+                set { m_System.m_EmissionEnabled = value; }
+            }
+        }
+
+        internal bool m_EmissionEnabled = true;
+
         public bool isPlaying { get; private set; }
+
+        public EmissionModule emission { get { return new EmissionModule { m_System = this }; } }
 
         public void Play() { isPlaying = true; }
 
-        public void Stop() { isPlaying = false; }
+        public void Stop() { Stop(true); }
+
+        public void Stop(bool withChildren)
+        {
+            isPlaying = false;
+            if (withChildren)
+                foreach (var child in GetComponentsInChildren<ParticleSystem>(true)) child.isPlaying = false;
+        }
     }
 
     public sealed partial class Animator : Behaviour

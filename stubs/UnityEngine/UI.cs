@@ -36,6 +36,11 @@ namespace UnityEngine.UI
     public partial class RawImage : MaskableGraphic
     {
         public Texture texture { get; set; }
+
+        public void SetNativeSize()
+        {
+            if (texture != null) ((RectTransform)transform).sizeDelta = new Vector2(texture.width, texture.height);
+        }
     }
 
     public partial class Selectable : UIBehaviour
