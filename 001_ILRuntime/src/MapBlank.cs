@@ -7,5 +7,6 @@ public enum MapBlank
     Building,
     Prop,
     Monster,
-    Npc
+    Npc,
+    Event
 }

@@ -5,11 +5,11 @@ using System.Collections;
 /// </summary>
 public class Notification
 {
-    public UnityEngine.Object Sender;
+    public UnityEngine.Component Sender;
     public string Name;
     public Hashtable data;
 
-    public Notification(UnityEngine.Object sender, string name, Hashtable data)
+    public Notification(UnityEngine.Component sender, string name, Hashtable data)
     {
         Sender = sender;
         Name = name;

@@ -41,7 +41,7 @@ public class NotificationCentre : MonoBehaviour
     /// <summary>
     /// Calls every live observer of the key in the order they were added.
     /// </summary>
-    public void PostNotification(UnityEngine.Object sender, string key, Hashtable data = null)
+    public void PostNotification(Component sender, string key, Hashtable data = null)
     {
         if (!_observers.TryGetValue(key, out var list))
         {

@@ -604,6 +604,8 @@ namespace UnityEngine
 
         public Vector3 forward { get { return rotation * Vector3.forward; } }
 
+        public Vector3 TransformVector(Vector3 vector) { return rotation * Vector3.Scale(lossyScale, vector); }
+
         public void LookAt(Vector3 worldPosition)
         {
             var dir = worldPosition - position;

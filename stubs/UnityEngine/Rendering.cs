@@ -33,6 +33,8 @@ namespace UnityEngine
     {
         public Texture2D texture { get; private set; }
 
+        public Rect rect { get { return texture == null ? new Rect(0, 0, 100, 100) : new Rect(0, 0, texture.width, texture.height); } }
+
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
             return new Sprite { texture = texture, name = texture?.name ?? "" };
@@ -77,6 +79,11 @@ namespace UnityEngine
             float unit = orthographicSize * 2f / Screen.height;
             var c = transform.position;
             return new Vector3(c.x + (p.x - Screen.width / 2f) * unit, c.y + (p.y - Screen.height / 2f) * unit, p.z + c.z);
+        }
+
+        public Vector3 ViewportToWorldPoint(Vector3 p)
+        {
+            return ScreenToWorldPoint(new Vector3(p.x * Screen.width, p.y * Screen.height, p.z));
         }
 
         public Vector3 WorldToScreenPoint(Vector3 p)
@@ -131,6 +138,7 @@ namespace UnityEngine
 
     public sealed partial class TrailRenderer : Renderer
     {
+        public void Clear() { }
     }
 
     public sealed partial class ParticleSystem : Component
@@ -146,13 +154,41 @@ namespace UnityEngine
             }
         }
 
+        public partial struct MinMaxGradient
+        {
+            public Color color;
+
+            public static implicit operator MinMaxGradient(Color color) { return new MinMaxGradient { color = color }; }
+        }
+
+        public partial struct MainModule
+        {
+            internal ParticleSystem m_System;
+
+            public MinMaxGradient startColor
+            {
+                get { return m_System.m_StartColor; }
+                set { m_System.m_StartColor = value; }
+            }
+        }
+
         internal bool m_EmissionEnabled = true;
+        internal MinMaxGradient m_StartColor = Color.white;
 
         public bool isPlaying { get; private set; }
 
         public EmissionModule emission { get { return new EmissionModule { m_System = this }; } }
 
-        public void Play() { isPlaying = true; }
+        public MainModule main { get { return new MainModule { m_System = this }; } }
+
+        public void Play() { Play(true); }
+
+        public void Play(bool withChildren)
+        {
+            isPlaying = true;
+            if (withChildren)
+                foreach (var child in GetComponentsInChildren<ParticleSystem>(true)) child.isPlaying = true;
+        }
 
         public void Stop() { Stop(true); }
 
@@ -164,8 +200,22 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>No animation plays here: a trigger is kept until the next one replaces it.</summary>
     public sealed partial class Animator : Behaviour
     {
+        public string LastTrigger { get; private set; }
+
+        public void SetTrigger(string name) { LastTrigger = name; }
+    }
+
+    public static partial class RectTransformUtility
+    {
+        public static bool ScreenPointToLocalPointInRectangle(RectTransform rect, Vector2 screenPoint, Camera cam, out Vector2 localPoint)
+        {
+            var world = cam == null ? (Vector3)screenPoint : cam.ScreenToWorldPoint(screenPoint);
+            localPoint = rect.InverseTransformPoint(world);
+            return true;
+        }
     }
 
     [Serializable]

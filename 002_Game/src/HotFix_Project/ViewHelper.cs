@@ -8,14 +8,14 @@ namespace HotFix_Project
     /// Helpers that bind a fixed pool of view components to data lists by index and wire tap or
     /// press handlers per slot.
     /// </summary>
-    public class ViewHelper
+    public static class ViewHelper
     {
         /// <summary>
         /// Views past the end of datas are hidden, or left in their previous state and content when
         /// setDisable is false. A null datas counts as empty. Example: 5 views and 3 datas gives
         /// views 0-2 shown and refreshed, and views 3-4 hidden.
         /// </summary>
-        public static void RefreshList<TView, TData>(List<TView> items, List<TData> datas, Action<TView, TData> onRefresh,bool setDisable=true) where TView : MonoBehaviour
+        public static void RefreshList<TView, TData>(this List<TView> items, List<TData> datas, Action<TView, TData> onRefresh,bool setDisable=true) where TView : MonoBehaviour
         {
             // An empty view pool is logged as an error and nothing is touched.
             if (items.Count == 0)
@@ -72,7 +72,7 @@ namespace HotFix_Project
             }
         }
 
-        public static void AddClicks(List<GameObject> btns, Action<GameObject> onClick)
+        public static void AddClicks(this List<GameObject> btns, Action<GameObject> onClick)
         {
             for (int i = 0; i < btns.Count; i++)
             {
@@ -83,7 +83,7 @@ namespace HotFix_Project
             }
         }
 
-        public static void AddClicks(List<GameObject> btns, Action<int> onClick)
+        public static void AddClicks(this List<GameObject> btns, Action<int> onClick)
         {
             for (int i = 0; i < btns.Count; i++)
             {

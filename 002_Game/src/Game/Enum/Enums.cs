@@ -567,6 +567,11 @@ namespace Game.Enum
         DebugLvupToMax = 104,
 
         /// <summary>
+        /// 冒险测试
+        /// </summary>
+        DebugAdventure = 105,
+
+        /// <summary>
         /// Code105 to Code126 fill the range up to ValidateGame, which is set explicitly to 127.
         /// </summary>
         Code105 = 105,

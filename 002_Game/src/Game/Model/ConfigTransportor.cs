@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Game.Model
 {
-	public class ConfigTransportor
+	public static class ConfigTransportor
 	{
 		
 		/// <summary>
@@ -11,7 +11,7 @@ namespace Game.Model
 		/// any other token is a rune, hero or equip guid taken alone. Example: "Coin,100,r1" gives
 		/// a Coin item of count 100, then a Rune item for r1 if r1 is a rune guid.
 		/// </summary>
-		public static List<AnyItem> CSVLikeConfigToItem(string csvFormConfig,List<RuneSetting> runes,List<HeroSetting> heros,List<EquipSetting> equips)
+		public static List<AnyItem> CSVLikeConfigToItem(this string csvFormConfig,List<RuneSetting> runes,List<HeroSetting> heros,List<EquipSetting> equips)
 		{
 			// Null or empty input returns null rather than an empty list, so callers must check
 			// for null.

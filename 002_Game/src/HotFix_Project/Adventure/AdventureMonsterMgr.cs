@@ -361,7 +361,7 @@ namespace HotFix_Project.Adventure
             this._onAttackHit = () =>
             {
                 //伤害计算
-                var hurt = AdventureViewMgr.Instance.DoAttackDamage(curAdRole, this);
+                var hurt = AdventureViewMgr.Instance.DoAttackDamage(curAdRole, this, false);
                 curAdRole.OnHurt(hurt, this);
             };
 

@@ -1401,9 +1401,9 @@ namespace HotFix_Project.Fight
             return MyCurAttackTargets.Contains(MyCurAttackTarget);
         }
 
-        public void DirectPhysicsSubHp(HurtInfo info, bool isUseCount = true)
+        public void DirectPhysicsSubHp(HurtInfo info, bool isUseCount = true, bool canBeDead = true)
         {
-            DirectSubHp(info, isUseCount);
+            DirectSubHp(info, isUseCount, canBeDead);
         }
 
 
@@ -1431,7 +1431,10 @@ namespace HotFix_Project.Fight
             DirectSubHp(info, false);
         }
 
-        public void DirectSubHp(HurtInfo info, bool isUseCount = true)
+        /// <summary>
+        /// With canBeDead false the damage stops one HP short of killing.
+        /// </summary>
+        public void DirectSubHp(HurtInfo info, bool isUseCount = true, bool canBeDead = true)
         {
             FightHeroData.LastHurtInfoEx = info;
             _tempHurtStore.Add(info);
@@ -1445,7 +1448,8 @@ namespace HotFix_Project.Fight
             int kill = 0;
             // Physical hits use the count-based damage; the magic path passes false and uses the
             // raw Damage.
-            kill = FightHeroData.SubHp(isUseCount ? info.DamageUseCount : info.Damage);
+            var damage = isUseCount ? info.DamageUseCount : info.Damage;
+            kill = FightHeroData.SubHp(canBeDead ? damage : Mathf.Max(0, Mathf.Min(damage, FightHeroData.Hp - 1)));
             FightHeroData.LastHurtInfo.KillCount += kill;
             CheckDie();
         }

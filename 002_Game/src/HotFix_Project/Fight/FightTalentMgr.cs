@@ -252,7 +252,7 @@ namespace HotFix_Project.Fight
                 recoverInfo.AllowFuHuo = true;
                 obj.OnRecover(recoverInfo);
                 FxMgr.CreatFx(FxType.RecoverHp, obj.U3DHero.transform.position);
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnKillEnemy.Add(skillFunc);
@@ -616,7 +616,7 @@ namespace HotFix_Project.Fight
                 //伤害
                 double dmg = target.FightHeroData.Maxhp * talentVals[0] * 0.01;
                 HurtInfo hurtInfo =
-                    new HurtInfo(attackCount: 1)
+                    new HurtInfo(useCount: 1)
                     {
                         Attacker = obj.MyFightBlank,
                         Hurter = target.MyFightBlank,
@@ -625,7 +625,7 @@ namespace HotFix_Project.Fight
                 target.DirectSubHp(hurtInfo, canBeDead: true);
                 //恢复
                 HurtInfo recorverInfo =
-                    new HurtInfo(attackCount: 1)
+                    new HurtInfo(useCount: 1)
                     {
                         Damage = (int) dmg,
                         AllowFuHuo = true
@@ -1163,7 +1163,7 @@ namespace HotFix_Project.Fight
 
                 attacker.DirectPhysicsSubHp(hurtInfo1, canBeDead: true);
 
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnSelfHurtBefore.Add(skillFunc);
@@ -1209,7 +1209,7 @@ namespace HotFix_Project.Fight
                     obj.HitEnemy(true);
                 }
 
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnHitEnemyAfter.Add(skillFunc);
@@ -1295,7 +1295,7 @@ namespace HotFix_Project.Fight
 
                 hurtInfo.IsMiss = true;
 
-                obj.TriggerTalentTip(current: $"{skillFunc2.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc2.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnSelfHurtBefore.Add(skillFunc2);
@@ -1321,7 +1321,7 @@ namespace HotFix_Project.Fight
                 int dmg = Mathf.RoundToInt(hurtInfo.Damage * talentVals[0] * 0.01f);
                 hurtInfo.Damage = hurtInfo.Damage + dmg;
 
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnHitEnemyBefore.Add(skillFunc);
@@ -1343,7 +1343,7 @@ namespace HotFix_Project.Fight
                 // Every critical hit raises Critical for the rest of the fight. This file sets no
                 // cap.
                 obj.FightHeroData.Critical += talentVals[0];
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnHitEnemyAfter.Add(skillFunc);
@@ -1410,7 +1410,7 @@ namespace HotFix_Project.Fight
 
                     FightSkillAction.Instance.AddDef(obj, val1);
 
-                    obj.TriggerTalentTip(current: $"{skillFunc2.SkillName}");
+                    obj.TriggerTalentTip(skillName: $"{skillFunc2.SkillName}");
                     FxMgr.CreatFx("Fx_防御提升", obj.MyFightBlank.transform.position);
                     AudioController.Play("士气鼓舞");
                 }
@@ -1696,7 +1696,7 @@ namespace HotFix_Project.Fight
                 };
                 target.DirectSubHp(hurtInfo, canBeDead: true);
                 FxMgr.CreatFx("Fx_荒芜光环", target.MyFightBlank.transform.position);
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnMagicDamage.Add(skillFunc);
@@ -1853,11 +1853,11 @@ namespace HotFix_Project.Fight
                     obj.DoFxArrowToEnemy(obj, target.U3DHero.transform.position, oneTarget, () =>
                     {
                         obj.MyCurAttackTarget = oneTarget;
-                        obj.HitEnemy(isNext: false);
+                        obj.HitEnemy(isMainTarget: false);
                     });
                 }
 
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnHitEnemyAfter.Add(skillFunc);
@@ -1874,7 +1874,7 @@ namespace HotFix_Project.Fight
                 // Every hit taken raises Critical for the rest of the fight. This file sets no
                 // cap.
                 obj.FightHeroData.Critical += talentVals[0];
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnSelfHurtAfter.Add(skillFunc);
@@ -1908,7 +1908,7 @@ namespace HotFix_Project.Fight
                 obj.OnRecover(hurtInfo1);
 
                 FxMgr.CreatFx(FxType.RecoverHp, obj.U3DHero.transform.position);
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnKillCount.Add(skillFunc);
@@ -1945,7 +1945,7 @@ namespace HotFix_Project.Fight
                 FightSkillAction.Instance.AddPower(obj, curVal);
                 target.FightHeroData.ProAddPower += curVal;
 
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnKillCount.Add(skillFunc);
@@ -1967,7 +1967,7 @@ namespace HotFix_Project.Fight
                 FxMgr.CreatFx("Fx_削减属性", attacker.MyFightBlank.transform.position);
                 AudioController.Play("削减属性");
 
-                obj.TriggerTalentTip(current: $"{skillFunc2.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc2.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnDeadCount.Add(skillFunc2);
@@ -2081,7 +2081,7 @@ namespace HotFix_Project.Fight
             skillFunc.Priority = 1;
             skillFunc.Skill = (target, val) =>
             {
-                List<FightHeroMgr> enemys = FightHelp.GetNearEnemys(obj, range: 0);
+                List<FightHeroMgr> enemys = FightHelp.GetNearEnemys(obj, dic: 0);
                 int fxVal = 0;
                 SkillFunc skillFunc1AllSkill =
                     obj.SkillFuncsAll.FirstOrDefault(p => p.SkillName == "对象治疗");
@@ -2176,7 +2176,7 @@ namespace HotFix_Project.Fight
                 // Replaces any earlier area target list for this hit.
                 obj.MyCurRangeAttackTargets = targetMgrs;
 
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnWillHitEnemy.Add(skillFunc);
@@ -2215,7 +2215,7 @@ namespace HotFix_Project.Fight
                     return false;
                 }
 
-                obj.TriggerTalentTip(current: "火焰引燃x2");
+                obj.TriggerTalentTip(skillName: "火焰引燃x2");
                 fightBuff.GoEveryRound();
 
                 return true;
@@ -2264,7 +2264,7 @@ namespace HotFix_Project.Fight
                 obj.TriggerTalentTip(skillFunc.SkillName);
 
                 //邪灵压制
-                obj.TriggerTalentTip(current: "邪灵压制");
+                obj.TriggerTalentTip(skillName: "邪灵压制");
                 FightSkillAction.Instance.AddAllPro(target, -talentVals[1]);
                 return true;
             };
@@ -2297,7 +2297,7 @@ namespace HotFix_Project.Fight
                 float dmg = hurtInfo.Damage * talentVals[0] * 0.01f;
                 hurtInfo.Damage += (int) dmg;
 
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnHitEnemyBefore.Add(skillFunc);
@@ -2326,7 +2326,7 @@ namespace HotFix_Project.Fight
                 float dmg = hurtInfo.Damage * talentVals[1] * 0.01f;
                 hurtInfo.Damage += (int) dmg;
 
-                obj.TriggerTalentTip(current: $"{skillFunc2.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc2.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnHitEnemyBefore.Add(skillFunc2);
@@ -2351,7 +2351,7 @@ namespace HotFix_Project.Fight
                 float dmg = hurtInfo.Damage * talentVals[0] * 0.01f;
                 hurtInfo.Damage += (int) dmg;
 
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnHitEnemyBefore.Add(skillFunc);
@@ -2390,7 +2390,7 @@ namespace HotFix_Project.Fight
                 int dmg = (int) (hurtInfo.Damage * talentVals[0] * 0.01f);
                 hurtInfo.Damage += dmg;
 
-                obj.TriggerTalentTip(current: $"{skillFunc.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnHitEnemyBefore.Add(skillFunc);
@@ -2412,7 +2412,7 @@ namespace HotFix_Project.Fight
                 int dmg = (int) (hurtInfo.Damage * talentVals[1] * nearTargetsCount * 0.01f);
                 hurtInfo.Damage += dmg;
 
-                obj.TriggerTalentTip(current: $"{skillFunc2.SkillName}");
+                obj.TriggerTalentTip(skillName: $"{skillFunc2.SkillName}");
                 return true;
             };
             obj.SkillFuncsOnHitEnemyBefore.Add(skillFunc2);
@@ -2431,7 +2431,7 @@ namespace HotFix_Project.Fight
                 // truncated. It can kill.
                 float dmg = obj.FightHeroData.Atk * talentVals[0] * 0.01f;
 
-                HurtInfo hurtInfo = new HurtInfo(attackCount: obj.FightHeroData.Count)
+                HurtInfo hurtInfo = new HurtInfo(useCount: obj.FightHeroData.Count)
 
                 {
                     Attacker = obj.MyFightBlank,

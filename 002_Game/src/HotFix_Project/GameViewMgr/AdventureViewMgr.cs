@@ -8,6 +8,7 @@ using System.Text;
 using FoW;
 using Game;
 using Game.Model;
+using Game.Request;
 using GameWebApi.Core;
 using HotFix_Project.Adventure;
 using HotFix_Project.Fight;

@@ -677,7 +677,7 @@ namespace HotFix_Project.GameViewMgr
                 itemMgr.Item.BtnNeutralRecruit.gameObject.SetActiveWhenNeeded(false);
                 // Normally recruited heroes show their count and a recruit button. Temporarily
                 // hired heroes only show a label.
-                if (data.GetRecruitState() == RecruitType.NormalRecruit)
+                if (data.GetRecruitState() == RecruitType.Forever)
                 {
                     itemMgr.Item.DesHeroState.text = $"<color=lime>数量:{data.Count}</color>";
                     itemMgr.Item.BtnNeutralRecruit.gameObject.SetActiveWhenNeeded(true);
@@ -700,9 +700,9 @@ namespace HotFix_Project.GameViewMgr
             var maxLv = Game.GameGloble.Role.Castle.Max(p=>p.Lv) - 2;
             maxLv = Mathf.Clamp(maxLv, 0, 4);
 
-            // Skips heroes the role already holds with RecruitType at or below TmpEmploy, then
+            // Skips heroes the role already holds with RecruitType at or below Temporary, then
             // takes the lowest Rare values first.
-            var config = CurHeroConfigs.Where(r => Game.GameGloble.Role.Hero.Find(h => h.GuidId == r.GuidId && h.RecruitType <= (int) RecruitType.TmpEmploy) == null)
+            var config = CurHeroConfigs.Where(r => Game.GameGloble.Role.Hero.Find(h => h.GuidId == r.GuidId && h.RecruitType <= (int) RecruitType.Temporary) == null)
                 .ToList().OrderBy(p => p.Rare).Take(maxLv).ToList();
 
             foreach (var curConfig in config)

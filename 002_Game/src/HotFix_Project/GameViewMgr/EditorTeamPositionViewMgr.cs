@@ -1,4 +1,5 @@
 using Game;
+using Game.Model;
 using HotFix_Project.Fight;
 using UnityEngine;
 using System.Linq;
@@ -58,7 +59,7 @@ namespace HotFix_Project.GameViewMgr
                 var dragUi = View.DragItems[tempIndex];
                 var heroDefine = new HeroDefine(element.Id);
                 ResMgr.Intance.SetSprite(dragUi.Icon, heroDefine.ImageId);
-                dragUi.CurPosition = element.Poxy;
+                dragUi.CurPosition = Vector2Int.RoundToInt(element.Poxy);
                 // Each item starts at the drop slot of its map index, while CurPosition keeps the
                 // hero's Poxy value.
                 var dropItem = View.DropItems[element.MapIndex];

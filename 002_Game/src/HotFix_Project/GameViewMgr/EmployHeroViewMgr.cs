@@ -71,7 +71,7 @@ namespace HotFix_Project.GameViewMgr
             var hero = Game.GameGloble.Role.Hero.FirstOrDefault(p => p.GuidId == config.GuidId);
             // A hero that is in the list but not recruited still gets the buy/hire texts and the
             // hire button; only a recruited hero switches to the star-up and recruit texts.
-            if (hero != null && hero.GetRecruitState() == RecruitState.Recruited)
+            if (hero != null && hero.GetRecruitState() == Game.Model.RecruitType.Forever)
             {
                 View.DesBuyInfo.text = LvupStarInfo;
                 View.DesEmployInfo.text = RecruitInfo;

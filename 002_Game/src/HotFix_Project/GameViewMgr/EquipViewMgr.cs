@@ -176,7 +176,7 @@ namespace HotFix_Project.GameViewMgr
                 return;
             }
             //如果武器为稀有武器
-            if (define.MyRare >= Rare.GD)
+            if (define.MyRare >= Rare.SSR)
             {
                 TipsViewMgr.Instance.ShowDialogWindow(b =>
                 {
@@ -470,7 +470,7 @@ namespace HotFix_Project.GameViewMgr
 
             string name = define.Name;
             string fname = define.Fname;
-            string type = define.RuneType;
+            var type = define.RuneType;
             string guiId = define.GuidId;
             Rare raerStr = define.MyRare;
 

@@ -561,7 +561,7 @@ namespace HotFix_Project.GameViewMgr
             base.Open();
             View.gameObject.SetActive(true);
         }
-        public override void Close(GameObject go)
+        public override void Close(GameObject go = null)
         {
             base.Close(go);
             AudioController.Stop("close_panel");

@@ -281,7 +281,7 @@ namespace HotFix_Project.GameViewMgr
             View.DesPower.text = string.Format("{0}/{1}", Game.GameGloble.Role.Power, Game.GameGloble.Const.MaxPower);
         }
 
-        public override void Close(UnityEngine.GameObject go)
+        public override void Close(UnityEngine.GameObject go = null)
         {
             base.Close(go);
             View.gameObject.SetActiveWhenNeeded(false);

@@ -69,7 +69,7 @@ namespace HotFix_Project.GameViewMgr
 
         }
 
-        public static void DoPuch(GameObject go, float val = 1.4f, float time = 0.6f)
+        public static void DoPuch(this GameObject go, float val = 1.4f, float time = 0.6f)
         {
             if (go == null)
             {

@@ -109,7 +109,7 @@ namespace HotFix_Project.GameViewMgr
 			{
 				AudioController.Play("select_fighthero");
 				ItemInfo info = null;
-				if (GameGloble.CurGameMode == GameMode.Pve)
+				if (GameGloble.CurGameMode != GameMode.Pvp)
 				{
 					var item = GameGloble.Role.ShopItems.Find(r => r._id == id);
 					info = item?.ToItemInfo();
@@ -142,7 +142,7 @@ namespace HotFix_Project.GameViewMgr
 		/// </summary>
 		private void UpdateTime()
 		{
-			if (GameGloble.CurGameMode == GameMode.Pve)
+			if (GameGloble.CurGameMode != GameMode.Pvp)
 			{
 				if (_updating)
 				{
@@ -248,7 +248,7 @@ namespace HotFix_Project.GameViewMgr
 				//检查是否足够购买
 				var cost = 0;
 				
-				if (GameGloble.CurGameMode == GameMode.Pve)
+				if (GameGloble.CurGameMode != GameMode.Pvp)
 				{
 					// Assumes the id is in the role's list; Find returns null otherwise and the
 					// Solded check would throw.
@@ -303,7 +303,7 @@ namespace HotFix_Project.GameViewMgr
 			}
 
 			
-			if (GameGloble.CurGameMode == GameMode.Pve)
+			if (GameGloble.CurGameMode != GameMode.Pvp)
 			{
 				var request = new BuyShopItemsRequest
 				              {

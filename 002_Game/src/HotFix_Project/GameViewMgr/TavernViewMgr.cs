@@ -292,7 +292,7 @@ namespace HotFix_Project.GameViewMgr
                 Items[index].Config = config;
                 string name = FightHelp.GetBossName(config.ImageId);
                 string strDes = config.ImageId;
-                int race = config.Race;
+                var race = config.Race;
 
                 ResMgr.Intance.SetSprite(View.Items[index].Icon, strDes);
                 View.Items[index].DesName.text = name;

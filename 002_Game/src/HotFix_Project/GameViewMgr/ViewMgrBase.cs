@@ -47,7 +47,7 @@ namespace HotFix_Project.GameViewMgr
             ViewMgr.CurView = BaseView;
         }
 
-        public virtual void Close(GameObject go)
+        public virtual void Close(GameObject go = null)
         {
             // Only one level of history is kept. Closing twice restores the same LastView, not an
             // older one.

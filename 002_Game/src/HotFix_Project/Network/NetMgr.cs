@@ -567,10 +567,10 @@ namespace HotFix_Project.Network
                         {
                             var oldnum = lLast.SaftGet(key);
                             var deltaNum =  ldata[key]-oldnum;
-                            // Each key is a numeric offset from SublimateStoneValue in
+                            // Each key is a numeric offset from StoneEquipN in
                             // ValueItemType, so int.Parse throws on a non-numeric key. For
-                            // example, key "2" maps to SublimateStoneValue + 2.
-                            var valueItem = (ValueItemType) (ValueItemType.SublimateStoneValue + int.Parse(key));
+                            // example, key "2" maps to StoneEquipN + 2.
+                            var valueItem = (ValueItemType) (ValueItemType.StoneEquipN + int.Parse(key));
                             var item = UIConst.GetDisplayInfo(valueItem.ToString()).ToItemInfo( deltaNum);
                             if (deltaNum<0)
                             {

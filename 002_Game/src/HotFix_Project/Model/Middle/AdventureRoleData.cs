@@ -435,7 +435,7 @@ namespace HotFix_Project.Model.Middle
                     treasure.Name = string.Format("{0}", itemDefine.Name);
                     // The item with this exact name is shown as a story treasure rather than a
                     // prop.
-                    treasure.Type = itemDefine.Name== "龙王宝藏"? WinTreasureType.Story : WinTreasureType.Prop;
+                    treasure.Type = itemDefine.Name== "龙王宝藏"? WinTreasureType.DragonTreasure : WinTreasureType.GetTreasure;
                     treasure.TreasuerId = itemDefine.GetTreasure;
                     list.Add(treasure);
                 }
