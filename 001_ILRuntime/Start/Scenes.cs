@@ -50,7 +50,10 @@ public static class Scenes
         var login = Filled(Add<LoginView>(canvas, "LoginView"));
         Filled(Add<UpdateView>(canvas, "UpdateView"));
         Filled(Add<LoginMgr>(canvas, "LoginMgr"));
+        loginTip.ObjMask.transform.SetParent(loginTip.ObjFrame.transform, false);
         loginTip.ObjFrame.SetActive(false);
+        tip.Des.transform.SetParent(tip.ObjFrame.transform, false);
+        tip.BtnGo.transform.SetParent(tip.ObjFrame.transform, false);
         tip.ObjFrame.SetActive(false);
         login.DesGo.text = "进入游戏";
         login.gameObject.SetActive(false);
@@ -61,27 +64,53 @@ public static class Scenes
         // Played on its own, the scene's GameMgr starts the game; one carried over from login
         // takes its place.
         NewGameMgr().GetComponent<GameMgr>().DebugModeFromMainSceneGo = true;
-        var camera = new GameObject("Main Camera", typeof(Camera));
+        var camera = new GameObject("Main Camera", typeof(Camera)).GetComponent<Camera>();
         camera.tag = "MainCamera";
+        // The map's camera carries the fog, zoom, bounds and drag that the adventure scene reads.
+        var adventureCamera = new GameObject("AdventureCamera", typeof(Camera), typeof(FoW.FogOfWar), typeof(CameraZoomControl),
+            typeof(Com.LuisPedroFonseca.ProCamera2D.ProCamera2D), typeof(Com.LuisPedroFonseca.ProCamera2D.ProCamera2DNumericBoundaries)).GetComponent<Camera>();
+        var dragCamera = adventureCamera.gameObject.AddComponent<DragCamera>();
         new GameObject("LeanTouch", typeof(Lean.Touch.LeanTouch));
         var managers = new GameObject("Managers");
         Add<ResMgr>(managers, "ResMgr");
         Add<PoolManager>(managers, "PoolManager");
-        Add<CameraMgr>(managers, "CameraMgr");
+        var cameraMgr = Add<CameraMgr>(managers, "CameraMgr");
+        cameraMgr.MainCamera = camera;
+        cameraMgr.AdventureCamera = adventureCamera;
         Add<ScreenFadeMgr>(managers, "ScreenFadeMgr");
         Add<U3dFightMgr>(managers, "U3dFightMgr");
         Add<FightSelectMgr>(managers, "FightSelectMgr");
-        Add<AdventureSceneMgr>(managers, "AdventureSceneMgr");
+        var adventureSceneMgr = Add<AdventureSceneMgr>(managers, "AdventureSceneMgr");
+        adventureSceneMgr.Camera = adventureCamera;
+        adventureSceneMgr.AdventureCamera = adventureCamera;
+        adventureSceneMgr.DragCamera = dragCamera;
         Add<AdventureScene>(managers, "AdventureScene");
-        Add<DragCamera>(managers, "DragCamera");
         var canvas = new GameObject("Canvas", typeof(Canvas));
         var views = Filled(Add<AllViews>(canvas, "AllViews"));
         foreach (var field in typeof(AllViews).GetFields())
         {
-            if (field.GetValue(views) is View view && view != views.MainView)
+            if (field.GetValue(views) is MonoBehaviour view)
             {
-                view.gameObject.SetActive(false);
+                Filled(view);
+                view.gameObject.SetActive(view == views.MainView || view == views.TipsView);
             }
         }
+        foreach (var field in typeof(TipsView).GetFields())
+        {
+            if (field.GetValue(views.TipsView) is View panel)
+            {
+                panel.gameObject.SetActive(false);
+            }
+        }
+        BuildMainView(views.MainView);
+    }
+
+    /// <summary>
+    /// What the main screen's objects carry besides the fields that point at them.
+    /// </summary>
+    static void BuildMainView(MainView view)
+    {
+        view.ObjTreasure1.AddComponent<UnityEngine.UI.Image>();
+        view.ObjTreasure2.AddComponent<UnityEngine.UI.Image>();
     }
 }

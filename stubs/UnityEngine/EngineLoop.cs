@@ -340,7 +340,7 @@ namespace UnityEngine
         // ----- frames -----
 
         /// <summary>Runs one frame: queued callbacks, Start, Update, coroutines, Invoke, LateUpdate,
-        /// end-of-frame hooks, deferred destroys and a requested scene load.</summary>
+        /// end-of-frame hooks, a requested scene load and deferred destroys.</summary>
         public static void Frame()
         {
             Time.Advance(FrameTime);
@@ -378,13 +378,6 @@ namespace UnityEngine
             try { OnFrameEnd?.Invoke(); }
             catch (Exception e) { Debug.LogException(e); }
 
-            var due = s_DestroyQueue.Where(p => p.Value <= Time.time).ToList();
-            foreach (var p in due)
-            {
-                s_DestroyQueue.Remove(p);
-                DestroyNow(p.Key);
-            }
-
             if (s_SceneToLoad != null)
             {
                 var sceneName = s_SceneToLoad;
@@ -393,6 +386,13 @@ namespace UnityEngine
                 s_SceneOperation = null;
                 LoadSceneNow(sceneName);
                 op?.Finish();
+            }
+
+            var due = s_DestroyQueue.Where(p => p.Value <= Time.time).ToList();
+            foreach (var p in due)
+            {
+                s_DestroyQueue.Remove(p);
+                DestroyNow(p.Key);
             }
         }
     }
