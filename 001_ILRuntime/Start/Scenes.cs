@@ -5,7 +5,7 @@ using UnityEngine;
 /// with the scene stand-in wiring each serialized field still empty. Objects a scene shows only on
 /// demand start hidden.
 /// </summary>
-public static class Scenes
+public static partial class Scenes
 {
     public const string Login = "login";
     public const string Main = "main";

@@ -100,8 +100,8 @@ namespace UnityEngine
             }
         }
 
-        public static string dataPath { get { return Path.Combine(Directory.GetCurrentDirectory(), "Assets"); } }
-        public static string streamingAssetsPath { get { return Path.Combine(dataPath, "StreamingAssets"); } }
+        /// <summary>Shipped with the program, beside it.</summary>
+        public static string streamingAssetsPath { get { return Path.Combine(AppContext.BaseDirectory, "Assets", "StreamingAssets"); } }
         public static string persistentDataPath { get { return Path.Combine(Directory.GetCurrentDirectory(), "PlayerData"); } }
 
         /// <summary>There is no browser here: the address is printed.</summary>

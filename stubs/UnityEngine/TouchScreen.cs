@@ -1,6 +1,7 @@
 // Stand-in for the touch screen and the display (a device and a renderer: plain). The player loop
 // reads lines from standard input:
-//   click PATH       Button.onClick, Toggle, pointer-click handlers of the object at that path
+//   click PATH       Button.onClick, Toggle, pointer-click handlers of the object at that path;
+//                    a world object with none (a map tile, a fight blank) is tapped where it shows
 //   type PATH TEXT   types into the InputField at that path
 //   tap X Y          a finger at a screen point (the map and the battle field)
 //   wait SECONDS     lets that much game time pass
@@ -121,7 +122,16 @@ namespace UnityEngine
             data.pointerPress = ExecuteEvents.ExecuteHierarchy<IPointerDownHandler>(go, data, (h, d) => h.OnPointerDown(d));
             ExecuteEvents.ExecuteHierarchy<IPointerUpHandler>(go, data, (h, d) => h.OnPointerUp(d));
             var clicked = ExecuteEvents.ExecuteHierarchy<IPointerClickHandler>(go, data, (h, d) => h.OnPointerClick(d));
-            if (clicked == null && data.pointerPress == null) output.WriteLine("! nothing at " + path + " takes a click");
+            if (clicked != null || data.pointerPress != null) return;
+            // Nothing on the canvas takes it: a world object (a map tile, a fight blank) is
+            // tapped where the camera shows it.
+            if (go.GetComponentInParent<Canvas>() == null && Camera.main != null)
+            {
+                var p = Camera.main.WorldToScreenPoint(go.transform.position);
+                Tap(p.x, p.y);
+                return;
+            }
+            output.WriteLine("! nothing at " + path + " takes a click");
         }
 
         public static void Type(string path, string text, TextWriter output)
