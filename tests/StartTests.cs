@@ -30,6 +30,32 @@ public class StartTests
     }
 
     [Fact]
+    public void A_second_start_downloads_nothing_that_has_not_changed()
+    {
+        using (var run = new GameRun())
+        {
+            run.Client("wait 3\n");
+            var screen = run.Client("wait 3\nscreen\n");
+            Assert.Contains("Canvas/LoginView/BtnEnter (button)", screen);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(run.ServerLog, "HotFix_Project.dll -> "));
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(run.ServerLog, "GameVersions.txt -> ").Count);
+        }
+    }
+
+    [Fact]
+    public void Without_the_resource_server_the_update_view_retries()
+    {
+        using (var run = new GameRun())
+        {
+            run.StopServer();
+            // It retries every two seconds, so one of two looks a second apart sees the message.
+            var screen = run.Client("wait 3\nscreen\nwait 1\nscreen\n");
+            Assert.Contains("Canvas/UpdateView/Text \"网络不稳定,正在重试\"", screen);
+            Assert.DoesNotContain("LoginView", screen);
+        }
+    }
+
+    [Fact]
     public void An_empty_name_sends_no_login()
     {
         using (var run = new GameRun())
