@@ -219,7 +219,8 @@ namespace Assets.zScripts
         Hp,
         #endregion
 
-        Magic,
+        // Power is the magic power: HeroDefine.Power reads it as Magic, ItemSelectView as 魔力.
+        Magic = Power,
 
         攻击 = Atk,
 
@@ -229,7 +230,7 @@ namespace Assets.zScripts
 
         气血 = Hp,
 
-        魔力 = Magic
+        魔力 = Power
     }
     
   
