@@ -14,6 +14,7 @@ public static partial class Scenes
     {
         EngineLoop.RegisterScene(Login, BuildLogin);
         EngineLoop.RegisterScene(Main, BuildMain);
+        EngineLoop.RegisterScene(AdventureEditor, BuildAdventureEditor);
     }
 
     static T Add<T>(GameObject parent, string name) where T : Component
@@ -103,6 +104,7 @@ public static partial class Scenes
             }
         }
         BuildMainView(views.MainView);
+        BuildSettingInfo(views);
     }
 
     /// <summary>

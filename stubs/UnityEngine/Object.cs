@@ -161,6 +161,11 @@ namespace UnityEngine
         {
             var method = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
             var copy = method.Invoke(c, null);
+            // A copy gets its own events (Button.onClick...): listeners added at run time are not copied.
+            for (var t = c.GetType(); t != typeof(Component); t = t.BaseType)
+                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (typeof(Events.UnityEventBase).IsAssignableFrom(f.FieldType) && f.GetValue(copy) is object e)
+                        f.SetValue(copy, Activator.CreateInstance(e.GetType()));
             // Lists and arrays that Unity serializes are copied, not shared.
             foreach (var f in SerializedFields(c.GetType()))
             {

@@ -2,6 +2,7 @@
 // reads lines from standard input:
 //   click PATH       Button.onClick, Toggle, pointer-click handlers of the object at that path;
 //                    a world object with none (a map tile, a fight blank) is tapped where it shows
+//                    PATH#N names the N-th of the objects at that path (copies of one prefab)
 //   type PATH TEXT   types into the InputField at that path
 //   tap X Y          a finger at a screen point (the map and the battle field)
 //   wait SECONDS     lets that much game time pass
@@ -101,15 +102,20 @@ namespace UnityEngine
             return true;
         }
 
-        /// <summary>The active object at a path from a root, or else the one active object whose path ends with it.</summary>
+        /// <summary>The active object at a path from a root, or else the one active object whose path ends
+        /// with it; "PATH#N" is the N-th of the objects whose path ends with PATH.</summary>
         public static GameObject Find(string path, TextWriter output)
         {
             path = path.Trim('/');
+            var hash = path.LastIndexOf('#');
+            if (hash > 0 && int.TryParse(path.Substring(hash + 1), out var nth)) path = path.Substring(0, hash);
+            else nth = 0;
             var active = GameObject.s_All.Where(g => !g.m_Destroyed && g.activeInHierarchy).ToList();
             var exact = active.FirstOrDefault(g => g.transform.GetPath() == path);
-            if (exact != null) return exact;
+            if (exact != null && nth == 0) return exact;
             var ends = active.Where(g => ("/" + g.transform.GetPath()).EndsWith("/" + path)).ToList();
-            if (ends.Count == 1) return ends[0];
+            if (nth == 0 && ends.Count == 1) nth = 1;
+            if (nth > 0 && nth <= ends.Count) return ends[nth - 1];
             output?.WriteLine(ends.Count == 0 ? "! no active object at " + path : "! " + path + " names " + ends.Count + " objects: " + string.Join(", ", ends.Select(g => g.transform.GetPath())));
             return null;
         }
