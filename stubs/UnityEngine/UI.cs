@@ -87,7 +87,18 @@ namespace UnityEngine.UI
 
         public ToggleEvent onValueChanged { get; set; } = new ToggleEvent();
 
-        public ToggleGroup group { get; set; }
+        ToggleGroup m_Group;
+
+        public ToggleGroup group
+        {
+            get { return m_Group; }
+            set
+            {
+                m_Group?.m_Toggles.Remove(this);
+                m_Group = value;
+                m_Group?.m_Toggles.Add(this);
+            }
+        }
 
         public bool isOn
         {
