@@ -105,6 +105,7 @@ public static partial class Scenes
         }
         BuildMainView(views.MainView);
         BuildSettingInfo(views);
+        BuildBattle(views);
     }
 
     /// <summary>

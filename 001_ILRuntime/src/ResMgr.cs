@@ -66,9 +66,12 @@ public class ResMgr : MonoBehaviour
         sp.sprite = GetSprite(name);
     }
 
+    /// <summary>
+    /// Shows the blank sprite "empty", whose name callers test for.
+    /// </summary>
     public void SetEmpty(Image image)
     {
-        image.sprite = null;
+        image.sprite = GetSprite("empty");
     }
 
     private Sprite GetSprite(string name)

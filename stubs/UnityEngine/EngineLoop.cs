@@ -400,9 +400,10 @@ namespace UnityEngine
     /// <summary>The scene stand-in: fills the serialized fields of a component that are still
     /// null, as a scene would hold them. In a scene, a component or GameObject field gets a new
     /// blank child named after the field and carrying that component, unless that component is
-    /// already in the scene: a screen (View) or a singleton manager anywhere, any other one only
-    /// where the scene's builder placed it. Lists and arrays get empty ones and strings "", which
-    /// is all a component added at run time gets.</summary>
+    /// already in the scene: a screen (View) or a singleton manager anywhere, any other one where
+    /// the scene's builder placed it as the one of its type (several placed are items of lists).
+    /// A field of the component's own type links to another of its kind and stays empty. Lists
+    /// and arrays get empty ones and strings "", which is all a component added at run time gets.</summary>
     public static class SceneStandIn
     {
         internal static int s_Filling;
@@ -427,7 +428,7 @@ namespace UnityEngine
                 else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(mb, Activator.CreateInstance(ft));
                 else if (!inScene || f.IsDefined(typeof(HideInInspector), true) || Depth(mb.transform) > 12) continue;
                 else if (ft == typeof(GameObject)) f.SetValue(mb, NewChild(mb, f.Name));
-                else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)
+                else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && ft != type)
                     f.SetValue(mb, Reused(ft) ?? NewChild(mb, f.Name).AddComponent(ft));
             }
         }
@@ -449,13 +450,18 @@ namespace UnityEngine
         static Component Reused(Type type)
         {
             bool unique = IsScreen(type) || type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Any(f => f.FieldType == type);
+            Component placed = null;
             foreach (var go in GameObject.s_All)
             {
                 if (go.m_Destroyed) continue;
                 var c = go.GetComponent(type);
-                if (c != null && (unique || c.m_Placed)) return c;
+                if (c == null) continue;
+                if (unique) return c;
+                if (!c.m_Placed) continue;
+                if (placed != null) return null;
+                placed = c;
             }
-            return null;
+            return placed;
         }
 
         static bool IsScreen(Type type)

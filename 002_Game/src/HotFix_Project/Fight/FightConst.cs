@@ -60,22 +60,23 @@ namespace HotFix_Project.Fight
 
         public static List<Vector2> GetMyPosSeat(HeroData data, ZhenXing zhenXing)
         {
-            return GetMyPosSeat(data.Character, zhenXing);
+            return GetMyPosSeat(data.Character, data.SetBoss, zhenXing);
         }
 
         public static List<Vector2> GetMyPosSeat(FightHeroData data, ZhenXing zhenXing)
         {
-            return GetMyPosSeat(data.Character, zhenXing);
+            return GetMyPosSeat(data.Character, data.IsBoss, zhenXing);
         }
 
         /// <summary>
-        /// A new list of player seats in order of preference. 王 takes the king seat. The others
-        /// keep off it and prefer a row by formation: close-combat pieces row 1 in 防御阵型, 2 in
-        /// 平衡阵型 and 自定义阵型, 3 in 攻击阵型, with 炮, 弓 and 相 one row behind.
+        /// A new list of player seats in order of preference. The team's boss (its king) and 王
+        /// take the king seat. The others keep off it and prefer a row by formation: close-combat
+        /// pieces row 1 in 防御阵型, 2 in 平衡阵型 and 自定义阵型, 3 in 攻击阵型, with 炮, 弓 and 相 one
+        /// row behind.
         /// </summary>
-        private static List<Vector2> GetMyPosSeat(Character character, ZhenXing zhenXing)
+        private static List<Vector2> GetMyPosSeat(Character character, bool boss, ZhenXing zhenXing)
         {
-            if (character == Character.王)
+            if (boss || character == Character.王)
                 return Seats(0, true);
             var row = zhenXing == ZhenXing.攻击阵型 ? 3 : zhenXing == ZhenXing.防御阵型 ? 1 : 2;
             if (character == Character.炮 || character == Character.弓 || character == Character.相)
