@@ -1,0 +1,168 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class Scenes
+{
+    /// <summary>
+    /// The hero, equipment, rune, castle and race screens: the bag cells, tabs and list items their
+    /// managers fill, the components they read off those objects, and the dialog and reward panels
+    /// they open.
+    /// </summary>
+    static void BuildHeroes(AllViews views)
+    {
+        // The move-range grid is keyed by ChessSelectView.Init when AllViews wakes.
+        var chess = views.ChessSelectView;
+        chess.MoveRangesBlank.AddRange(HeroObjects(chess, "Move", 25));
+        // Components are placed once the scene is built: the scene stand-in would hand one placed
+        // while building to every empty field of its type.
+        EngineLoop.Post(() => PlaceHeroes(views));
+    }
+
+    static void PlaceHeroes(AllViews views)
+    {
+        var hero = views.HeroView;
+        hero.BagMgr.Items.AddRange(HeroItems<BagItem>(hero.BagMgr, "Hero", 4));
+        hero.BagHeroTips.AddRange(HeroObjects(hero, "BagTip", 4));
+        hero.Stars.AddRange(HeroObjects(hero, "Star", 5));
+        hero.DesHeroSkill.AddRange(HeroItems<Text>(hero, "Skill", 4));
+        hero.DesEquip1Skill.AddRange(HeroItems<Text>(hero, "Equip1Skill", 2));
+        hero.DesEquip2Skill.AddRange(HeroItems<Text>(hero, "Equip2Skill", 2));
+        hero.DesProChange.AddRange(HeroItems<Text>(hero, "ProChange", 5));
+        hero.ObjProChange.AddRange(HeroItems<Image>(hero, "ProArrow", 5));
+        views.ItemSelectView.BagMgr.Items.AddRange(HeroItems<BagItem>(views.ItemSelectView.BagMgr, "Item", 4));
+        foreach (var tab in HeroItems<UiSlot>(views.ChessSelectView, "Tab", 3))
+        {
+            tab.gameObject.AddComponent<Toggle>();
+            tab.gameObject.AddComponent<Empty4Raycast>();
+            views.ChessSelectView.TabItems.Add(tab);
+        }
+
+        var equip = views.EquipView;
+        equip.BagMgr.Items.AddRange(HeroItems<BagItem>(equip.BagMgr, "Equip", 4));
+        equip.BtnGoMake.AddComponent<Image>();
+        var make = views.EquipMakeView;
+        make.TabBtn.AddRange(HeroTabs(make, "Race", 4));
+        foreach (var item in HeroItems<EquipMakeViewItem>(make, "Make", 3))
+        {
+            item.gameObject.AddComponent<Button>();
+            HeroUnder(item.PanelBtns, item.BtnOk, item.BtnCancel);
+            make.Items.Add(item);
+        }
+
+        var rune = views.RuneView;
+        rune.BagMgr.Items.AddRange(HeroItems<BagItem>(rune.BagMgr, "Rune", 4));
+        rune.Items.AddRange(HeroItems<RuneItem>(rune, "Title", 4));
+        rune.BtnGoMake.AddComponent<Image>();
+        views.RuneMakeView.TabBtn.AddRange(HeroTabs(views.RuneMakeView, "Race", 4));
+        foreach (var item in HeroItems<RuneMakeViewItem>(views.RuneMakeView, "Make", 2))
+        {
+            item.gameObject.AddComponent<Button>();
+            HeroUnder(item.PanelBtns, item.BtnOk, item.BtnCancel);
+            HeroUnder(item.PanelLock, item.DesLimit);
+            HeroUnder(item.PanelInfo, item.DesCoin, item.DesStone);
+            views.RuneMakeView.Items.Add(item);
+        }
+        views.RuneMakeSubView.Items.AddRange(HeroItems<RuneItem>(views.RuneMakeSubView, "Title", 4));
+
+        var castle = views.CastleView;
+        castle.BtnRace.AddRange(HeroTabs(castle, "Race", 5));
+        foreach (var item in HeroItems<CastleItem>(castle, "Hero", 4))
+        {
+            item.Stars.AddRange(HeroObjects(item, "Star", 5));
+            HeroUnder(item.PanelNormal, item.DesCurCount, item.DesCostFood, item.DesCostCoin, item.BtnBuy);
+            HeroUnder(item.PanelNeutral, item.DesHeroState, item.BtnEmploy, item.BtnNeutralRecruit);
+            HeroUnder(item.ObjLimitP, item.DesLimit);
+            castle.Items.Add(item);
+        }
+        views.HeroMakeView.DesHeroSkill.AddRange(HeroItems<Text>(views.HeroMakeView, "Skill", 4));
+        views.HeroMakeView.Stars.AddRange(HeroObjects(views.HeroMakeView, "Star", 5));
+        views.SelectRaceView.Items.AddRange(HeroItems<SelectRaceViewItem>(views.SelectRaceView, "Race", 4));
+
+        var dialog = views.TipsView.DialogPanelView;
+        foreach (var button in new[] { dialog.BtnYes, dialog.BtnNo })
+        {
+            if (button.GetComponent<Button>() == null)
+            {
+                button.AddComponent<Button>();
+            }
+        }
+        // The settings role tab and the reward panels are shared with other screens: placed last,
+        // and only where nothing placed them yet.
+        EngineLoop.Post(() =>
+        {
+            var role = views.SettingView.SettingRole;
+            if (role.BtnOpenRace.Count == 0)
+            {
+                for (var i = 0; i < 4; i++)
+                {
+                    role.LvRaces.Add(Add<Text>(role.gameObject, "LvRace" + i));
+                    role.ImageRadials.Add(Add<Image>(role.gameObject, "Radial" + i));
+                    role.ObjTipSelect.Add(Add<Image>(role.gameObject, "TipRace" + i).gameObject);
+                    role.BtnOpenRace.Add(Add<Button>(role.gameObject, "Race" + i).gameObject);
+                }
+            }
+            var rewards = views.TipsView.GetRewardsView;
+            if (rewards.Rewards.Count == 0)
+            {
+                rewards.Rewards.AddRange(HeroItems<UiSlot>(rewards, "Reward", 4));
+            }
+            if (!PoolManager.Instance.ContainsPool("RewardTips"))
+            {
+                var tips = new GameObject("RewardTips", typeof(CanvasGroup));
+                tips.SetActive(false);
+                Filled(tips.AddComponent<RewardTips>());
+                PoolManager.Instance.Prefabs.Add(tips);
+            }
+        });
+    }
+
+    /// <summary>N components named name0, name1... under the owner; a script's own fields filled.</summary>
+    static List<T> HeroItems<T>(Component owner, string name, int n) where T : Component
+    {
+        var items = new List<T>();
+        for (var i = 0; i < n; i++)
+        {
+            var item = Add<T>(owner.gameObject, name + i);
+            if (item is MonoBehaviour script)
+            {
+                Filled(script);
+            }
+            items.Add(item);
+        }
+        return items;
+    }
+
+    /// <summary>Moves the parts into the panel that shows and hides them.</summary>
+    static void HeroUnder(GameObject panel, params Component[] parts)
+    {
+        foreach (var part in parts)
+        {
+            part.transform.SetParent(panel.transform, false);
+        }
+    }
+
+    static List<GameObject> HeroObjects(Component owner, string name, int n)
+    {
+        var objects = new List<GameObject>();
+        for (var i = 0; i < n; i++)
+        {
+            var go = new GameObject(name + i);
+            go.transform.SetParent(owner.transform, false);
+            objects.Add(go);
+        }
+        return objects;
+    }
+
+    /// <summary>N tab objects carrying the Toggle and CanvasGroup the managers switch.</summary>
+    static List<GameObject> HeroTabs(Component owner, string name, int n)
+    {
+        var tabs = new List<GameObject>();
+        foreach (var toggle in HeroItems<Toggle>(owner, name, n))
+        {
+            toggle.gameObject.AddComponent<CanvasGroup>();
+            tabs.Add(toggle.gameObject);
+        }
+        return tabs;
+    }
+}

@@ -1,0 +1,231 @@
+using System.IO;
+using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
+using Xunit;
+
+/// <summary>Heroes, equipment, runes, castles and races, from the main view as a player goes.</summary>
+public class HeroTests
+{
+    static int Sent(GameRun run, int code)
+    {
+        return Regex.Matches(run.ServerLog, "PgOp " + code + " ").Count;
+    }
+
+    /// <summary>The requests the client sent, without the escapes of their inner JSON.</summary>
+    static string Requests(GameRun run)
+    {
+        return run.ClientLog.Replace("\\", "");
+    }
+
+    /// <summary>Changes a stored role as a server holding an older one would.</summary>
+    static void Edit(GameRun run, string user, string field, string value)
+    {
+        var file = Path.Combine(run.Folder, "ServerData", "Accounts", user + ".json");
+        var account = JsonNode.Parse(File.ReadAllText(file));
+        account["Role"][field] = value;
+        File.WriteAllText(file, account.ToJsonString());
+    }
+
+    [Fact]
+    public void The_hero_view_pages_through_the_heroes_and_shows_the_selected_one()
+    {
+        using (var run = new GameRun())
+        {
+            var s = run.Client(GameRun.Login("bob", "pw") + "click BtnHero\nscreen\nclick Hero1\nscreen\nclick BtnNextPage\nscreen\n").Split("> screen");
+            Assert.Contains("HeroView/BagMgr/DesPage \"1/2\"", s[1]);
+            Assert.Contains("HeroView/DesName \"精英 炮手\"", s[1]);
+            Assert.Contains("HeroView/DesLv \"lv.5\"", s[1]);
+            Assert.Contains("HeroView/DesHp \"1210\"", s[1]);
+            Assert.Contains("HeroView/Skill0 \"远隔攻击\"", s[1]);
+            Assert.Contains("HeroView/Equip1Skill1 \"致命必杀:10\"", s[1]);
+            Assert.Contains("HeroView/DesRuneSkill1 \"专守防御:5\"", s[1]);
+            Assert.Contains("HeroView/DesName \"精英 骑士\"", s[2]);
+            Assert.Contains("HeroView/BagMgr/DesPage \"2/2\"", s[3]);
+            Assert.Contains("HeroView/DesName \"小怪 怨灵\"", s[3]);
+        }
+    }
+
+    [Fact]
+    public void Gear_and_runes_are_changed_but_not_on_a_hired_hero()
+    {
+        using (var run = new GameRun())
+        {
+            var s = run.Client(GameRun.Login("bob", "pw") + "click BtnHero\nclick BtnNextPage\nclick Hero1\nclick BtnEquip1\nscreen\n" +
+                "click Hero0\nclick BtnEquip1\nclick ItemSelectView/BagMgr/Item1\nscreen\nclick ItemSelectView/BtnEquip\n" +
+                "click BtnLastPage\nclick BtnEquip1\nclick BtnUnEquip\nclick BtnRune1\nclick ItemSelectView/BtnEquip\nscreen\n").Split("> screen");
+            Assert.Contains("TipsView/DesTips \"雇佣的英雄不能装备武器和铭文\"", s[1]);
+            Assert.DoesNotContain("Canvas/AllViews/ItemSelectView", s[1]);
+            Assert.Contains("ItemSelectView/ReplaceItem/DesName \"混沌锈剑\"", s[2]);
+            Assert.Contains("HeroView/DesName \"精英 炮手\"", s[3]);
+            var sent = Requests(run);
+            Assert.Contains("\"HeroId\":\"hero-6\",\"EquipId\":\"equip-4\",\"EquipIndex\":0", sent);
+            Assert.Contains("\"HeroId\":\"hero-4\",\"EquipId\":null,\"EquipIndex\":0", sent);
+            Assert.Contains("\"HeroId\":\"hero-4\",\"RuneIndex\":0,\"RuneId\":\"rune-2\"", sent);
+            Assert.DoesNotContain("\"HeroId\":\"hero-7\"", sent);
+            Assert.Equal(2, Sent(run, 33));
+            Assert.Equal(1, Sent(run, 32));
+        }
+    }
+
+    [Fact]
+    public void A_heros_pieces_show_their_move_ranges()
+    {
+        using (var run = new GameRun())
+        {
+            // A cell of the 5x5 range grid shows when it can be reached: a knight's jump from the
+            // centre reaches Move23 (3, 4), a foot soldier's step Move17 (2, 3).
+            var s = run.Client(GameRun.Login("bob", "pw") + "click BtnHero\nclick Hero1\nclick BtnCharacter\nclick Move23\nscreen\n" +
+                "click ChessSelectView/Tab1\nclick Move23\nclick Move17\nscreen\nclick ChessSelectView/BtnBack\nscreen\n").Split("> screen");
+            Assert.Contains("ChessSelectView/DesCharactName \"骑兵\"", s[1]);
+            Assert.Contains("! nothing at Move23 takes a click", s[0]);
+            Assert.Contains("ChessSelectView/DesCharactName \"步兵\"", s[2]);
+            Assert.Contains("! no active object at Move23", s[1]);
+            Assert.Contains("! nothing at Move17 takes a click", s[1]);
+            Assert.Contains("HeroView/DesName \"精英 骑士\"", s[3]);
+        }
+    }
+
+    [Fact]
+    public void Equipment_is_upgraded_when_below_the_top_level_with_stones_enough()
+    {
+        using (var run = new GameRun())
+        {
+            var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnEquip\nclick EquipView/BtnForge\nscreen\n" +
+                "click EquipView/BagMgr/BtnNextPage\nclick EquipView/BtnForge\nscreen\nclick EquipView/BagMgr/BtnLastPage\nclick Equip2\nclick EquipView/BtnForge\nscreen\n").Split("> screen");
+            Assert.Contains("EquipView/DesName \"圣痕神弓\"", s[1]);
+            Assert.Contains("EquipView/DesStone \"0\"", s[1]);
+            Assert.Contains("EquipView/DesFname \"混沌锈剑剑Max\"", s[2]);
+            Assert.Contains("EquipView/DesCostCoin \"∞\"", s[2]);
+            Assert.DoesNotContain("强化成功", s[1] + s[2]);
+            Assert.Contains("EquipView/DesName \"圣痕短弓\"", s[3]);
+            Assert.Contains("TipsView/DesTips \"强化成功\"", s[3]);
+            Assert.Equal(1, Sent(run, 38));
+            Assert.Contains("EquipUpgrade</color> \n {\"Code\":38,\"Json\":\"{\"EquipId\":\"equip-1\"", Requests(run));
+        }
+    }
+
+    [Fact]
+    public void Rare_equipment_is_sold_only_once_confirmed()
+    {
+        using (var run = new GameRun())
+        {
+            var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnEquip\nclick Equip2\nclick EquipView/BtnSell\n" +
+                "click Equip0\nclick EquipView/BtnSell\nscreen\nclick DialogPanelView/BtnNo\nclick EquipView/BtnSell\nclick DialogPanelView/BtnYes\nscreen\n").Split("> screen");
+            Assert.Contains("DialogPanelView/DesInfo \"这个武器比较稀有,确定需要进行分解吗?\"", s[1]);
+            Assert.DoesNotContain("DialogPanelView", s[2]);
+            Assert.Equal(2, Sent(run, 37));
+            var sent = Requests(run);
+            Assert.Contains("\"Code\":37,\"Json\":\"{\"EquipId\":\"equip-1\"", sent);
+            Assert.Contains("\"Code\":37,\"Json\":\"{\"EquipId\":\"equip-5\"", sent);
+        }
+    }
+
+    [Fact]
+    public void Equipment_is_crafted_with_the_stones_of_its_rarity()
+    {
+        using (var run = new GameRun())
+        {
+            var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnEquip\nclick EquipView/BtnGoMake\nclick EquipMakeView/Make0\nclick BtnMake\nscreen\n" +
+                "click BtnMaskClose\nclick EquipMakeView/BtnRare\nclick EquipMakeView/Make0\nclick BtnMake\nscreen\n").Split("> screen");
+            Assert.Contains("EquipMakeSubView/DesName \"圣痕长弓\"", s[1]);
+            Assert.Contains("TipsView/DesTips \"资源不足\"", s[1]);
+            Assert.Contains("EquipMakeView/Make0/DesName \"圣痕短弓弓 - 圣痕短弓\"", s[2]);
+            Assert.Contains("TipsView/RewardTips/DesName \"圣痕短弓\"", s[2]);
+            Assert.Equal(1, Sent(run, 36));
+            Assert.Contains("\"MakeId\":\"equip00\"", Requests(run));
+        }
+    }
+
+    [Fact]
+    public void Runes_are_reforged_sold_and_made_up_to_the_castle_level()
+    {
+        using (var run = new GameRun())
+        {
+            var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnRune\nscreen\nclick RuneView/BtnForge\nclick Rune2\nclick RuneView/BtnSell\n" +
+                "click RuneView/BtnGoMake\nclick RuneMakeView/Make0\nclick RuneMakeSubView/BtnMake\nclick RuneMakeView/Race1\nclick RuneMakeView/Make1\nscreen\n").Split("> screen");
+            Assert.Contains("RuneView/DesName \"圣痕B (2号)\"", s[1]);
+            Assert.Contains("RuneView/DesTitle \"祭司\"", s[1]);
+            Assert.Contains("RuneMakeView/Make1/PanelLock/DesLimit \"需要城堡3级才能制作\"", s[2]);
+            Assert.DoesNotContain("RuneMakeSubView", s[2]);
+            var sent = Requests(run);
+            Assert.Contains("\"Code\":42,\"Json\":\"{\"RuneId\":\"rune-2\"", sent);
+            Assert.Contains("\"Code\":41,\"Json\":\"{\"RuneId\":\"rune-1\"", sent);
+            Assert.Contains("\"Code\":40,\"Json\":\"{\"MakeId\":\"rune00\"", sent);
+            Assert.Equal(1, Sent(run, 40));
+        }
+    }
+
+    [Fact]
+    public void Castles_upgrade_recruit_within_their_limits_and_pay_income_when_due()
+    {
+        using (var run = new GameRun())
+        {
+            var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnCastle\nclick BtnCastleUpgrade\nscreen\n" +
+                "click Hero0/PanelNormal/BtnBuy\nscreen\nclick Hero3/PanelNormal/BtnBuy\nscreen\nclick Hero2/PanelNormal/BtnBuy\nscreen\n" +
+                "click CastleView/Race1\nclick BtnCastleUpgrade\nscreen\n").Split("> screen");
+            Assert.Contains("CastleView/DesNameRace \"人族城堡  lv.4\"", s[1]);
+            Assert.Contains("TipsView/DesTips \"没有足够的荣誉点\"", s[1]);
+            Assert.Contains("TipsView/DesTips \"成功招募单位:<color=yellow>铁卫</color>\"", s[2]);
+            Assert.Contains("TipsView/DesTips \"升级城堡可以提高招募上限\"", s[3]);
+            Assert.Contains("TipsView/DesTips \"没有足够的食物\"", s[4]);
+            Assert.Contains("CastleView/DesNameRace \"不死要塞  lv.1\"", s[5]);
+            Assert.Contains("\"HeroGuid\":\"hero000\",\"Count\":1", Requests(run));
+            Assert.Contains("\"Code\":53,\"Json\":\"{\"CastleId\":\"castle1\"", Requests(run));
+            Assert.Equal(1, Sent(run, 39));
+            Assert.Equal(1, Sent(run, 54));
+
+            Edit(run, "bob", "LastCastleGainTime", "2000-01-01T00:00:00");
+            var income = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnCastle\nscreen\n");
+            Assert.Equal(2, Sent(run, 54));
+            Assert.Matches("CastleView/DesTime \"59:5\\d\"", income);
+        }
+    }
+
+    [Fact]
+    public void Neutral_heroes_are_bought_for_diamonds_and_hired_for_goods()
+    {
+        using (var run = new GameRun())
+        {
+            var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnCastle\nclick CastleView/Race4\nclick Hero1/PanelNeutral/BtnNeutralRecruit\n" +
+                "click EmployHeroView/BtnRecruit\nscreen\nclick EmployHeroView/BtnBuy\nscreen\nclick Hero2/PanelNeutral/BtnEmploy\nclick EmployHeroView/BtnBuy\nscreen\n" +
+                "click EmployHeroView/BtnEmploy\nscreen\nclick CastleView/Hero2/BtnSelf\nscreen\n").Split("> screen");
+            Assert.Contains("EmployHeroView/DesName \"英雄 剑圣\"", s[1]);
+            Assert.Contains("TipsView/DesTips \"这个生物的数量已经到达最大值\"", s[1]);
+            Assert.Contains("TipsView/DesTips \"已购买英雄\"", s[2]);
+            Assert.Contains("EmployHeroView/DesCostDiamond \"300\"", s[3]);
+            Assert.Contains("TipsView/DesTips \"没有足够的钻石\"", s[3]);
+            Assert.Contains("TipsView/DesTips \"已雇佣英雄\"", s[4]);
+            Assert.Contains("HeroMakeView/DesName \"英雄 圣骑士\"", s[5]);
+            Assert.Contains("HeroMakeView/Skill0 \"神圣攻击:20\"", s[5]);
+            var sent = Requests(run);
+            Assert.Contains("\"RecruitHeroId\":\"hero008\",\"RecruitType\":0", sent);
+            Assert.Contains("\"RecruitHeroId\":\"hero009\",\"RecruitType\":1", sent);
+            Assert.Equal(2, Sent(run, 68));
+        }
+    }
+
+    [Fact]
+    public void A_role_past_enough_bosses_opens_another_race_and_one_without_castles_picks_its_first()
+    {
+        using (var run = new GameRun())
+        {
+            const string role = "click MainView/BtnSetting\nclick SettingView/BtnRole\nclick SettingRole/Race3\nscreen\n";
+            var early = run.Client(GameRun.Login("ann", "pw") + role);
+            Assert.Contains("SettingRole/DesTip \"通关第<color=yellow>2</color>号Boss可以在这里开启下一种族\"", early);
+            Assert.DoesNotContain("DialogPanelView", early);
+
+            Edit(run, "ann", "WinBossCountJson", "{\"tavern01\":1,\"tavern02\":1}");
+            var later = run.Client(GameRun.Login("ann", "pw") + role + "click DialogPanelView/BtnYes\nscreen\n").Split("> screen");
+            Assert.Contains("DialogPanelView/DesInfo \"您确定要开启新种族 <color=yellow>恶魔族</color> 吗?\"", later[1]);
+            Assert.Contains("TipsView/DesTips \"开启的新的种族!\"", later[2]);
+            Assert.Contains("\"TargetRace\":3", Requests(run));
+
+            Edit(run, "ann", "CastleJson", "[]");
+            var s = run.Client(GameRun.Login("ann", "pw") + "screen\nclick Race2/BtnSelect\nclick Race2/BtnGo\nclick MainView/BtnEquip\nclick BtnGoMake\nscreen\n").Split("> screen");
+            Assert.Contains("SelectRaceView/Race2/DesName \"精灵  暗夜族\"", s[1]);
+            Assert.Contains("TipsView/DesTips \"城堡需要到达<color=orange>2</color>级才能开启制作功能\"", s[2]);
+            Assert.Contains("\"TargetRace\":2", Requests(run));
+            Assert.Equal(2, Sent(run, 28));
+        }
+    }
+}
