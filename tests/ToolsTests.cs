@@ -80,7 +80,7 @@ public class ToolsTests
             }, "uploaddatapackage ->");
             var package = File.ReadAllText(Path.Combine(run.Folder, "ServerData", "DataPackage.json"));
             Assert.Contains("\"ServerCloseTime\":\"2099-12-31 23:59:59\"", package);
-            Assert.Contains("\"CastleUnlockSettings\":[{\"Count\":1,\"RoleLv\":0},{\"Count\":2,\"RoleLv\":10}", package);
+            Assert.Contains("\"CastleUnlockSettings\":[{\"Count\":1,\"RoleLv\":0},{\"Count\":2,\"RoleLv\":1}", package);
 
             dynamic data = HotType("Game.GameGloble").GetField("Data").GetValue(null);
             data.Game[0].ServerCloseTime = "2099-13-31";
