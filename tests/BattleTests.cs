@@ -30,7 +30,7 @@ public class BattleTests
     }
 
     /// <summary>Sets a number of the role the server stand-in keeps, as the server's own data would hold it.</summary>
-    static void SetRole(GameRun run, string key, int value)
+    static void SetRole(GameRun run, string key, JsonNode value)
     {
         var file = Path.Combine(run.Folder, "ServerData", "Accounts", "bob.json");
         var account = JsonNode.Parse(File.ReadAllText(file));
@@ -39,21 +39,30 @@ public class BattleTests
     }
 
     [Fact]
-    public void The_stage_screen_shows_boss_and_team_and_a_boss_picked_in_the_tavern_is_kept()
+    public void The_stage_screen_shows_boss_and_team_and_a_cleared_boss_picked_in_the_tavern_is_kept_and_swept_while_power_lasts()
     {
         using (var run = new GameRun())
         {
-            var screen = run.Client(Enter() + "screen\nclick BtnGoTavern\nclick BtnSelect\nscreen\nclick TavernView/Item1\nclick BtnSelect\nwait 3\nscreen\n");
+            var screen = run.Client(Enter() + "screen\nclick BtnGoTavern\nclick BtnSelect\nscreen\n");
             Assert.Contains(Map + "DesManName \"<color=orange>(1号Boss)</color>腐尸车\"", screen);
             Assert.Contains(Map + "DesStage \"1\"", screen);
             Assert.Contains(Map + "Teamer1/DesCount \"x5\"", screen);
+            // One boss won so far opens one more; BtnSelect before a pick leaves the tavern open.
+            Assert.Contains("TavernView/Item0/DesName \"<color=#7CFF46FF>(精英)</color>影刃\"", Last(screen));
+            Assert.DoesNotContain("Item1/DesName", Last(screen));
+            SetRole(run, "WinBossCountJson", "{\"tavern01\":1,\"tavern02\":3}");
+            screen = run.Client(Enter() + "click BtnGoTavern\nscreen\nclick TavernView/Item1\nclick BtnSelect\nwait 3\nclick BtnStart\nscreen\nclick BtnQuickMore\nscreen\n");
             Assert.Contains("TavernView/Item0/DesName \"<color=#EB2DFFFF>(领主)</color>炎魔\"", screen);
-            Assert.Contains("TavernView/Item1/DesName \"<color=#7CFF46FF>(精英)</color>影刃\"", screen);
-            // BtnSelect before a boss is picked leaves the tavern open.
-            Assert.Contains("TavernView/BtnSelect (button)", screen);
-            Assert.Contains(Map + "DesStage \"通关\"", Last(screen));
-            screen = run.Client(Enter() + "screen\n");
             Assert.Contains(Map + "DesManName \"<color=orange>(2号Boss)</color>影刃\"", screen);
+            Assert.Contains(Map + "DesStage \"通关\"", screen);
+            Assert.Contains(Map + "ObjPanelQuickFight/QuickReward3/DesCount \"900\"", screen);
+            Assert.Contains("DesTips \"成功扫荡,奖励已获得\"", Last(screen));
+            SetRole(run, "Power", 0);
+            screen = run.Client(Enter() + "screen\nclick BtnStart\nclick BtnQuickMore\nclick BtnNormalFight\nscreen\n");
+            Assert.Contains(Map + "DesManName \"<color=orange>(2号Boss)</color>影刃\"", screen);
+            Assert.Contains("DesTips \"体力不足\"", Last(screen));
+            Assert.Single(Regex.Matches(run.ServerLog, "PgOp 73 "));
+            Assert.DoesNotContain("PgOp 81", run.ServerLog);
         }
     }
 
@@ -64,7 +73,7 @@ public class BattleTests
         {
             // The leader (hero003) leaves; the first pick, hero012 (x2), leads; hero003 comes back
             // fifth; a sixth pick is refused.
-            var screen = run.Client(Enter() + "click BtnEditor\nclick TeamItem0\nclick BagItem2\nclick BagItem0\nclick BagItem0\n" +
+            var screen = run.Client(Enter() + "click BtnEditor\nclick TeamItem0\nclick BagItem4\nclick BagItem0\nclick BagItem0\n" +
                 "click BtnSetPos\nclick BtnStore\nclick EditorTeamView/BtnBack\nwait 1\nscreen\n");
             Assert.Contains(Map + "Teamer0/DesCount \"x2\"", screen);
             Assert.Contains(Map + "Teamer1/DesCount \"x5\"", screen);
@@ -125,25 +134,6 @@ public class BattleTests
             Assert.Contains("\"Win\\\":false", run.ClientLog);
             Assert.Contains(Win + "ObjLostPanel/DesLostNameE \"<color=#00DFFFFF>(头目)</color>腐尸车\"", screen);
             Assert.Contains(Map + "BtnStart (button)", Last(screen));
-        }
-    }
-
-    [Fact]
-    public void A_cleared_boss_is_swept_and_without_power_neither_sweep_nor_stage_starts()
-    {
-        using (var run = new GameRun())
-        {
-            var sweep = Enter() + "click BtnGoTavern\nclick TavernView/Item1\nclick BtnSelect\nwait 3\nclick BtnStart\nscreen\nclick BtnQuickMore\nscreen\n";
-            var screen = run.Client(sweep);
-            Assert.Contains(Map + "ObjPanelQuickFight/QuickReward3/DesName \"金币\"", screen);
-            Assert.Contains(Map + "ObjPanelQuickFight/QuickReward3/DesCount \"900\"", screen);
-            Assert.Contains("DesTips \"成功扫荡,奖励已获得\"", Last(screen));
-            Assert.Contains("PgOp 73 ", run.ServerLog);
-            SetRole(run, "Power", 0);
-            screen = run.Client(sweep + "click BtnNormalFight\nscreen\n");
-            Assert.Contains("DesTips \"体力不足\"", Last(screen));
-            Assert.Single(Regex.Matches(run.ServerLog, "PgOp 73 "));
-            Assert.DoesNotContain("PgOp 81", run.ServerLog);
         }
     }
 }
