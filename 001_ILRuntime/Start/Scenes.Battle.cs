@@ -40,14 +40,6 @@ public static partial class Scenes
         BattleQuiet(Filled(tavern.ImageTreasure));
         tavern.ObjSelect.SetActive(false);
         tavern.ObjCurTip.SetActive(false);
-        var dialog = Filled(views.TipsView.DialogPanelView);
-        foreach (var button in new[] { dialog.BtnYes, dialog.BtnNo })
-        {
-            if (button.GetComponent<Button>() == null)
-            {
-                button.AddComponent<Button>();
-            }
-        }
         BuildFightView(views.FightView);
         BuildFightWin(views.FightWinView);
         views.FightHeroDetailView.ObjStars = BattleObjects(views.FightHeroDetailView.gameObject, "Star", 5);
@@ -187,10 +179,8 @@ public static partial class Scenes
         {
             BattleChild(prefabs, name).AddComponent<TMPro.TextMeshPro>();
         }
-        var arrow = Filled(BattleChild(prefabs, "FxArrow").AddComponent<FxArrow>());
-        arrow.Speed = 20f;
-        Filled(BattleChild(prefabs, "RewardTips").AddComponent<RewardTips>());
-        pool.Prefabs = new List<GameObject>();
+        Filled(BattleChild(prefabs, "FxArrow").AddComponent<FxArrow>()).Speed = 20f;
+        pool.Prefabs = pool.Prefabs ?? new List<GameObject>();
         foreach (Transform prefab in prefabs.transform)
         {
             pool.Prefabs.Add(prefab.gameObject);
