@@ -400,9 +400,9 @@ namespace UnityEngine
     /// <summary>The scene stand-in: fills the serialized fields of a component that are still
     /// null, as a scene would hold them. In a scene, a component or GameObject field gets a new
     /// blank child named after the field and carrying that component, unless that component is
-    /// already in the scene: a screen (View) or a singleton manager anywhere, any other one only
-    /// where the scene's builder placed it. Lists and arrays get empty ones and strings "", which
-    /// is all a component added at run time gets.</summary>
+    /// already in the scene: a screen (View) or a singleton manager anywhere, any other game
+    /// component where the scene's builder placed just one. Lists and arrays get empty ones and
+    /// strings "", which is all a component added at run time gets.</summary>
     public static class SceneStandIn
     {
         internal static int s_Filling;
@@ -449,13 +449,12 @@ namespace UnityEngine
         static Component Reused(Type type)
         {
             bool unique = IsScreen(type) || type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Any(f => f.FieldType == type);
-            foreach (var go in GameObject.s_All)
-            {
-                if (go.m_Destroyed) continue;
-                var c = go.GetComponent(type);
-                if (c != null && (unique || c.m_Placed)) return c;
-            }
-            return null;
+            var found = GameObject.s_All.Where(go => !go.m_Destroyed).Select(go => go.GetComponent(type)).Where(c => c != null).ToList();
+            if (unique) return found.FirstOrDefault();
+            // Any other game component counts as the scene's one only where the builder placed
+            // exactly one; engine parts (images, texts...) always belong to their own objects.
+            var placed = found.Where(c => c.m_Placed).ToList();
+            return placed.Count == 1 && type.Assembly != typeof(Object).Assembly ? placed[0] : null;
         }
 
         static bool IsScreen(Type type)
