@@ -11,7 +11,7 @@ public class DragCamera : MonoBehaviour
     public bool Limit;
 
     private Vector2 _lastPos;
-    private bool _dragging;
+    private LeanFinger _finger;
 
     void Awake()
     {
@@ -22,16 +22,19 @@ public class DragCamera : MonoBehaviour
     {
         if (Limit || LeanTouch.Fingers.Count != 1)
         {
-            _dragging = false;
+            _finger = null;
             return;
         }
-        var pos = LeanTouch.Fingers[0].ScreenPosition;
-        if (_dragging)
+        // Only the finger seen last frame drags: a new finger, or one that went down while this
+        // was switched off, starts from where it is.
+        var finger = LeanTouch.Fingers[0];
+        var pos = finger.ScreenPosition;
+        if (_finger == finger)
         {
             var camera = Camera.main;
             transform.position += camera.ScreenToWorldPoint(_lastPos) - camera.ScreenToWorldPoint(pos);
         }
         _lastPos = pos;
-        _dragging = true;
+        _finger = finger;
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the FoW fog-of-war component (a renderer, not rebuilt): the fog is a square grid of
 // one byte per world unit (255 fogged, 0 clear) centred on the map, which IsInFog reads and
-// fogValues saves and restores; nothing is drawn. Nothing in this project clears fog (units that
-// see are set up in scenes), so it changes only through fogValues.
+// fogValues saves and restores; nothing is drawn. A FogOfWarUnit that a scene places clears the
+// fog around itself.
 using UnityEngine;
 
 namespace FoW
@@ -51,6 +51,16 @@ namespace FoW
                 }
                 m_Values = (byte[])value.Clone();
             }
+        }
+
+        /// <summary>Clears the cells whose centres lie within radius of the point.</summary>
+        internal void Unfog(Vector3 position, float radius)
+        {
+            float left = m_Centre.x - m_Size * 0.5f, bottom = m_Centre.y - m_Size * 0.5f;
+            for (int y = 0; y < m_Size; y++)
+                for (int x = 0; x < m_Size; x++)
+                    if (new Vector2(left + x + 0.5f - position.x, bottom + y + 0.5f - position.y).magnitude <= radius)
+                        m_Values[y * m_Size + x] = 0;
         }
 
         /// <summary>Whether the fog at the point is thicker than minFog (0 clear to 1 fogged);

@@ -101,8 +101,8 @@ namespace HotFix_Project.Model.Middle
         }
 
         /// <summary>
-        /// Setting the state also drives the scene animation. Attack changes no animation here.
-        /// Magic plays Attack once and then queues a looping Idle.
+        /// Setting the state also drives the scene animation. Attack and Magic play Attack once and
+        /// then queue a looping Idle; the attack's hit and end events come from that animation.
         /// </summary>
         public HeroState State
         {
@@ -118,7 +118,6 @@ namespace HotFix_Project.Model.Middle
                             break;
                         }
                     case HeroState.Attack:
-                        break;
                     case HeroState.Magic:
                         {
                             SkeletonInScene.AnimationState.SetAnimation(0, "Attack", false);
