@@ -82,14 +82,18 @@ public class AdventureTests
     {
         using (var run = Player("tia"))
         {
-            var screen = run.Client(Story("tia", Repeat("click Story0/BtnAdd\n", 5) + "click Story1/BtnSub\nclick Story1/ImageIcon\n" +
+            var screen = run.Client(Story("tia", Repeat("click Story0/BtnAdd\n", 5) + "click Story1/BtnSub\nscreen\nclick Story3/ImageIcon\n" +
                 "click AdventureHeroSelectView/BagMgr/Hero0\nclick BtnSetTitile\nclick Bless1\nscreen\nclick BlessingPanel/BtnSelect\nscreen\nclick BtnArrowGo\nscreen\n"));
-            var team = screen.Substring(0, screen.IndexOf("click BlessingPanel/BtnSelect"));
-            // Five owned: the fifth add is refused. The removed horn player comes back in the knight's place.
+            var team = screen.Substring(0, screen.IndexOf("click Story3/ImageIcon"));
+            // Five owned: the fifth add is refused. The horn player leaves; the knight and the
+            // gunner move up (food 5, 3 and 4 an action) and the fourth place is free.
             Assert.Contains("Story0/DesCount \"5\"", team);
-            Assert.Contains("Story1/DesCostFood \"2\"", team);
-            Assert.Contains("StoryGameView/DesActionCostFood \": 11\"", team);
-            Assert.Contains("BlessingPanel/DesInfo \"出发时额外获得10个灵魂\"", team);
+            Assert.Contains("Story1/DesCostFood \"3\"", team);
+            Assert.Contains("StoryGameView/DesActionCostFood \": 12\"", team);
+            Assert.DoesNotContain("Story3/DesCount", team);
+            // A hero picked from the bag fills it.
+            Assert.Contains("Story3/DesCount \"1\"", screen.Substring(screen.IndexOf("click Story3/ImageIcon")));
+            Assert.Contains("BlessingPanel/DesInfo \"出发时额外获得10个灵魂\"", screen);
             var blessed = screen.Substring(screen.IndexOf("click BlessingPanel/BtnSelect"));
             Assert.Contains("StoryGameView/DesGetSoul \": 30\"", blessed);
             Assert.Contains("StoryGameView/DesTotalTakeCount \": 300\"", blessed);
