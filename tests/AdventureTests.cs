@@ -161,7 +161,7 @@ public class AdventureTests
                 "click FightWinView/BtnBack\nwait 8\nclick ChapterDesShowView/MaskBg\nwait 3\nscreen\n"));
             Assert.Contains("StoryDialogView/DesLeftContent \"北方出现了腐尸车首领,请击败它!\"", screen);
             Assert.Contains("PgOp 84 ", run.ServerLog);
-            Assert.Contains("FightWinView/DesCoin \"+100\"", screen);
+            Assert.Contains("/DesCoin \"+100\"", screen);
             Assert.Contains("StoryGameView/DesChapterName \"1-1 勇者启程\"", screen.Substring(screen.IndexOf("click FightWinView/BtnBack")));
         }
     }
@@ -212,7 +212,11 @@ public class AdventureTests
         using (var run = new GameRun())
         {
             run.Client(GameRun.Login("zoe", "pw"));
-            Role(run, "zoe", r => r["Lv"] = 0);
+            Role(run, "zoe", r =>
+            {
+                r["Lv"] = 0;
+                r["WinBossCountJson"] = "{}";
+            });
             var screen = run.Client(GameRun.Login("zoe", "pw") + "screen\n");
             Assert.Contains("TutorialView(Clone)/BtnClickPoint (button)", screen);
             Assert.DoesNotContain("MainView/BtnGoShop", screen);

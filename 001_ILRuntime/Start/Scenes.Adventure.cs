@@ -27,39 +27,39 @@ public static partial class Scenes
         var main = views.MainView;
         for (var i = main.TabModels.Count; i < 4; i++)
         {
-            main.TabModels.Add(Child(main, "Tab" + i));
+            main.TabModels.Add(AdChild(main, "Tab" + i));
         }
         views.ChapterDesShowView.TypeWriterFade.Target = views.ChapterDesShowView.Des;
 
         var story = views.StoryGameView;
         for (var i = 0; i < 4; i++)
         {
-            story.StoryItem.Add(Part<StoryItem>(story, "Story" + i));
-            story.ObjRaceMaps.Add(Child(story, "RaceMap" + i));
+            story.StoryItem.Add(AdPart<StoryItem>(story, "Story" + i));
+            story.ObjRaceMaps.Add(AdChild(story, "RaceMap" + i));
         }
-        story.HumPoints.Add(Child(story, "HumPoint").transform);
-        story.UnDeadPoints.Add(Child(story, "UnDeadPoint").transform);
-        story.NightPoints.Add(Child(story, "NightPoint").transform);
-        story.DemoPoints.Add(Child(story, "DemoPoint").transform);
-        Own(story.BtnSetTitile);
-        Own(story.YuanZhengPanel);
-        Own(story.BlessingPanel);
+        story.HumPoints.Add(AdChild(story, "HumPoint").transform);
+        story.UnDeadPoints.Add(AdChild(story, "UnDeadPoint").transform);
+        story.NightPoints.Add(AdChild(story, "NightPoint").transform);
+        story.DemoPoints.Add(AdChild(story, "DemoPoint").transform);
+        AdOwn(story.BtnSetTitile);
+        AdOwn(story.YuanZhengPanel);
+        AdOwn(story.BlessingPanel);
         for (var i = 0; i < 4; i++)
         {
             // The blessing icons carry the blessing ids as their sprite names.
-            var item = Part<UiSlot>(story.BlessingPanel, "Bless" + i);
+            var item = AdPart<UiSlot>(story.BlessingPanel, "Bless" + i);
             item.ImageIcon.sprite = Resources.Load<Sprite>("Sprites/godBless0" + i);
             story.BlessingPanel.Items.Add(item);
         }
-        Slots(story.YuanZhengPanel.YuanZhenRewards, story.YuanZhengPanel, "Reward", 3);
+        AdSlots(story.YuanZhengPanel.YuanZhenRewards, story.YuanZhengPanel, "Reward", 3);
 
         var bag = views.AdventureHeroSelectView.BagMgr;
         for (var i = 0; i < 8; i++)
         {
-            var item = Part<BagItem>(bag, "Hero" + i);
+            var item = AdPart<BagItem>(bag, "Hero" + i);
             for (var s = 0; s < 6; s++)
             {
-                item.Stars.Add(Child(item, "Star" + s));
+                item.Stars.Add(AdChild(item, "Star" + s));
             }
             bag.Items.Add(item);
         }
@@ -69,32 +69,32 @@ public static partial class Scenes
         {
             if (i < 4)
             {
-                adventure.DayNightPos.Add(Child(adventure, "DayNight" + i).transform);
+                adventure.DayNightPos.Add(AdChild(adventure, "DayNight" + i).transform);
             }
             if (i < 5)
             {
-                adventure.HeroItemsPlayer.Add(Part<AdventureHeroItem>(adventure, "Hero" + i));
+                adventure.HeroItemsPlayer.Add(AdPart<AdventureHeroItem>(adventure, "Hero" + i));
             }
-            adventure.HeroItemsEnemy.Add(Part<AdventureHeroItem>(adventure.CanvasGroupEnemyPanel, "Enemy" + i));
+            adventure.HeroItemsEnemy.Add(AdPart<AdventureHeroItem>(adventure.CanvasGroupEnemyPanel, "Enemy" + i));
         }
         adventure.BtnAttack.AddComponent<Image>();
-        Own(adventure.ProPropItem.AddComponent<UiSlot>());
+        AdOwn(adventure.ProPropItem.AddComponent<UiSlot>());
         adventure.ProPropItem.SetActive(false);
 
         var title = views.TitleActivateView;
         for (var i = 0; i < 3; i++)
         {
             // A title slot shows nothing until a title fills it: its icon has a sprite without a name.
-            var slot = Part<UiSlot>(title, "Title" + i);
+            var slot = AdPart<UiSlot>(title, "Title" + i);
             slot.ImageIcon.sprite = new Sprite();
-            Slots(slot.IconList, slot, "Star", 3);
+            AdSlots(slot.IconList, slot, "Star", 3);
             title.TakeTitles.Add(slot);
         }
-        Slots(title.RoleFreeTitles, title, "FreeTitle", 3);
-        Slots(title.Heros, title, "Hero", 5);
+        AdSlots(title.RoleFreeTitles, title, "FreeTitle", 3);
+        AdSlots(title.Heros, title, "Hero", 5);
 
         var magic = views.MagicBookView;
-        Slots(magic.Items, magic, "Magic", 6);
+        AdSlots(magic.Items, magic, "Magic", 6);
         for (var i = 0; i < 5; i++)
         {
             magic.TabType.Add(Add<Toggle>(magic.gameObject, "Type" + i).gameObject);
@@ -102,11 +102,11 @@ public static partial class Scenes
         }
         magic.ObjTip.AddComponent<Text>();
 
-        var offer = Own(views.TipsView.AdGetPropView);
+        var offer = AdOwn(views.TipsView.AdGetPropView);
         offer.MaskBg.gameObject.AddComponent<Button>();
         offer.BtnOk.AddComponent<Button>();
         offer.BtnNo.AddComponent<Button>();
-        Slots(offer.Rewards, offer, "Reward", 3);
+        AdSlots(offer.Rewards, offer, "Reward", 3);
         foreach (var slot in offer.Rewards)
         {
             slot.gameObject.AddComponent<Button>();
@@ -120,27 +120,34 @@ public static partial class Scenes
         }
         for (var i = win.FightWinItems.Count; i < 5; i++)
         {
-            win.FightWinItems.Add(Part<FightWinItem>(win.ObjWinPanel.transform, "Hero" + i));
+            win.FightWinItems.Add(AdPart<FightWinItem>(win.ObjWinPanel.transform, "Hero" + i));
         }
         for (var i = win.RewardItems.Count; i < 4; i++)
         {
-            win.RewardItems.Add(Part<FightRewardItem>(win.ObjWinPanel.transform, "Reward" + i));
+            win.RewardItems.Add(AdPart<FightRewardItem>(win.ObjWinPanel.transform, "Reward" + i));
         }
         // The chests a cleared stage gives: the stage's, a perfect clear's, a title's, a blessing's.
         for (var i = win.TreasureItems.Count; i < 4; i++)
         {
-            var chest = Part<UiSlot>(win.ObjWinPanel.transform, "Treasure" + i);
-            chest.ImageIcon.gameObject.AddComponent<CanvasGroup>();
+            var chest = AdPart<UiSlot>(win.ObjWinPanel.transform, "Treasure" + i);
             chest.gameObject.SetActive(false);
             win.TreasureItems.Add(chest);
         }
-        PlaceMap();
+        foreach (var chest in win.TreasureItems)
+        {
+            // Each chest's icon fades in by a group of its own.
+            if (chest.ImageIcon.GetComponent<CanvasGroup>() == null)
+            {
+                chest.ImageIcon.gameObject.AddComponent<CanvasGroup>();
+            }
+        }
+        PlaceAdventureMap();
     }
 
     /// <summary>
     /// The map scene: the leader, the grid's parent, the layer scene and the pooled map pieces.
     /// </summary>
-    static void PlaceMap()
+    static void PlaceAdventureMap()
     {
         // The night tint of each race's scene, which the map's day and night read too.
         var night = U3dFightMgr.Instance.NightColorsScene;
@@ -152,31 +159,31 @@ public static partial class Scenes
         // The scene's camera follows the leader; the stand-in's stays put, so taps far from the
         // leader must still count.
         map.LimitFollowDic = 20f;
-        map.GridBlankParent = Child(map, "GridBlankParent").transform;
+        map.GridBlankParent = AdChild(map, "GridBlankParent").transform;
         var mover = map.AdventureMover;
-        mover.FollowPoint = Child(mover, "FollowPoint").transform;
-        mover.SpTip = Part<SpriteRenderer>(mover, "SpTip");
-        Figure(mover, out mover.SkeletonAnimation, out mover.FighterAni);
+        mover.FollowPoint = AdChild(mover, "FollowPoint").transform;
+        mover.SpTip = AdPart<SpriteRenderer>(mover, "SpTip");
+        AdFigure(mover, out mover.SkeletonAnimation, out mover.FighterAni);
         mover.gameObject.AddComponent<FoW.FogOfWarUnit>();
 
-        var scene = Prefab("PreAdSceneBg").AddComponent<AdSceneBg>();
+        var scene = AdPrefab("PreAdSceneBg").AddComponent<AdSceneBg>();
         foreach (var f in typeof(AdSceneBg).GetFields())
         {
             if (f.FieldType == typeof(Transform))
             {
-                f.SetValue(scene, Child(scene, f.Name).transform);
+                f.SetValue(scene, AdChild(scene, f.Name).transform);
             }
         }
         AdventureScene.Instance.PreAdSceneBg = scene.gameObject;
 
-        Pool("PreGround", typeof(SpriteRenderer));
-        Pool("PreImage", typeof(SpriteRenderer));
-        Pool("PreAdBlankInfo", typeof(AdventureBlankInfo));
+        AdPool("PreGround", typeof(SpriteRenderer));
+        AdPool("PreImage", typeof(SpriteRenderer));
+        AdPool("PreAdBlankInfo", typeof(AdventureBlankInfo));
         // The damage and healing numbers over the figures, in fights and on the map.
-        Pool("HudFightText", typeof(TMPro.TextMeshPro));
-        Pool("HudFightRecoverText", typeof(TMPro.TextMeshPro));
+        AdPool("HudFightText", typeof(TMPro.TextMeshPro));
+        AdPool("HudFightRecoverText", typeof(TMPro.TextMeshPro));
         // A tile's first child is what stands on it, so the tap mark is on the tile itself.
-        var blank = Pool("PreAdBlank", typeof(SpriteRenderer), typeof(AdventureBlank))?.GetComponent<AdventureBlank>();
+        var blank = AdPool("PreAdBlank", typeof(SpriteRenderer), typeof(AdventureBlank))?.GetComponent<AdventureBlank>();
         if (blank != null)
         {
             blank.SpriteRenderer = blank.GetComponent<SpriteRenderer>();
@@ -184,14 +191,14 @@ public static partial class Scenes
         }
         foreach (var name in new[] { "PreAdMonster", "PreAdNpc" })
         {
-            var figure = Pool(name, typeof(AdventureMonster))?.GetComponent<AdventureMonster>();
+            var figure = AdPool(name, typeof(AdventureMonster))?.GetComponent<AdventureMonster>();
             if (figure == null)
             {
                 continue;
             }
-            Figure(figure, out figure.SkeletonAnimation, out figure.FighterAni);
-            figure.SpriteRenderer = Part<SpriteRenderer>(figure, "Ring");
-            figure.ObjAttackTip = Child(figure, "AttackTip");
+            AdFigure(figure, out figure.SkeletonAnimation, out figure.FighterAni);
+            figure.SpriteRenderer = AdPart<SpriteRenderer>(figure, "Ring");
+            figure.ObjAttackTip = AdChild(figure, "AttackTip");
             figure.ObjAttackTip.SetActive(false);
             figure.ColorNeutral = Color.white;
             figure.ColorTreasure = Color.yellow;
@@ -201,19 +208,19 @@ public static partial class Scenes
     }
 
     /// <summary>A pool's prefab, made unless the pool is there already.</summary>
-    static GameObject Pool(string name, params System.Type[] components)
+    static GameObject AdPool(string name, params System.Type[] components)
     {
         if (PoolManager.Instance.ContainsPool(name))
         {
             return null;
         }
-        var prefab = Prefab(name, components);
+        var prefab = AdPrefab(name, components);
         PoolManager.Instance.Prefabs.Add(prefab);
         return prefab;
     }
 
     /// <summary>A figure's spine skeleton and the animator that hears its events, on its own object.</summary>
-    static void Figure(Component figure, out SkeletonAnimation skeleton, out FighterAni ani)
+    static void AdFigure(Component figure, out SkeletonAnimation skeleton, out FighterAni ani)
     {
         skeleton = figure.gameObject.AddComponent<SkeletonAnimation>();
         ani = figure.gameObject.AddComponent<FighterAni>();
@@ -221,7 +228,7 @@ public static partial class Scenes
     }
 
     /// <summary>A hidden root object kept as a prefab.</summary>
-    static GameObject Prefab(string name, params System.Type[] components)
+    static GameObject AdPrefab(string name, params System.Type[] components)
     {
         var go = new GameObject(name);
         go.SetActive(false);
@@ -232,7 +239,7 @@ public static partial class Scenes
         return go;
     }
 
-    static GameObject Child(Component owner, string name)
+    static GameObject AdChild(Component owner, string name)
     {
         var go = new GameObject(name);
         go.transform.SetParent(owner.transform, false);
@@ -240,20 +247,20 @@ public static partial class Scenes
     }
 
     /// <summary>A child carrying T, with parts of its own.</summary>
-    static T Part<T>(Component owner, string name) where T : Component
+    static T AdPart<T>(Component owner, string name) where T : Component
     {
-        return Own(Add<T>(owner.gameObject, name));
+        return AdOwn(Add<T>(owner.gameObject, name));
     }
 
-    static void Slots(System.Collections.Generic.List<UiSlot> slots, Component owner, string name, int n)
+    static void AdSlots(System.Collections.Generic.List<UiSlot> slots, Component owner, string name, int n)
     {
         for (var i = 0; i < n; i++)
         {
-            slots.Add(Part<UiSlot>(owner, name + i));
+            slots.Add(AdPart<UiSlot>(owner, name + i));
         }
     }
 
-    static void Slots(System.Collections.Generic.List<Image> images, Component owner, string name, int n)
+    static void AdSlots(System.Collections.Generic.List<Image> images, Component owner, string name, int n)
     {
         for (var i = 0; i < n; i++)
         {
@@ -265,7 +272,7 @@ public static partial class Scenes
     /// Gives each empty object or component field of c a child of its own, and so each field that
     /// the scene stand-in filled with a part of another object: a slot's icon is its own.
     /// </summary>
-    static T Own<T>(T c) where T : Component
+    static T AdOwn<T>(T c) where T : Component
     {
         foreach (var f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
@@ -279,11 +286,11 @@ public static partial class Scenes
             }
             if (type == typeof(GameObject))
             {
-                f.SetValue(c, Child(c, f.Name));
+                f.SetValue(c, AdChild(c, f.Name));
             }
             else if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
             {
-                f.SetValue(c, type == typeof(Transform) ? Child(c, f.Name).transform : Child(c, f.Name).AddComponent(type));
+                f.SetValue(c, type == typeof(Transform) ? AdChild(c, f.Name).transform : AdChild(c, f.Name).AddComponent(type));
             }
         }
         return c;
