@@ -207,7 +207,7 @@ public class AdventureTests
     }
 
     [Fact]
-    public void The_tutorial_guides_a_new_role_until_story_mode_opens()
+    public void The_tutorial_guides_a_new_role_step_by_step_until_story_mode_opens()
     {
         using (var run = new GameRun())
         {
@@ -216,14 +216,18 @@ public class AdventureTests
             {
                 r["Lv"] = 0;
                 r["WinBossCountJson"] = "{}";
+                r["Honor"] = 100000;
             });
-            var screen = run.Client(GameRun.Login("zoe", "pw") + "screen\n");
-            Assert.Contains("TutorialView(Clone)/BtnClickPoint (button)", screen);
-            Assert.DoesNotContain("MainView/BtnGoShop", screen);
-            // With the first boss beaten three times the guide is at its stage step; story mode ends it.
+            // The guide's first steps hide the shop and chests; the castle's upgrade brings them back.
+            var screen = run.Client(GameRun.Login("zoe", "pw") + "screen\nclick BtnCastle\nclick BtnCastleUpgrade\nwait 2\n" +
+                "click CastleView/BtnBack\nwait 1\nscreen\n");
+            var start = screen.Substring(0, screen.IndexOf("click BtnCastle"));
+            Assert.Contains("TutorialView(Clone)/BtnClickPoint (button)", start);
+            Assert.DoesNotContain("MainView/BtnGoShop", start);
+            Assert.Contains("MainView/BtnGoShop (button)", screen.Substring(screen.IndexOf("click CastleView/BtnBack")));
+            // With the first boss beaten three times, opening story mode ends the guide.
             Role(run, "zoe", r => r["WinBossCountJson"] = "{\"tavern01\":3}");
-            screen = run.Client(GameRun.Login("zoe", "pw") + "screen\nclick Tab1\nclick BtnGoStage\nwait 1\nscreen\n");
-            Assert.Contains("MainView/BtnGoShop (button)", screen);
+            screen = run.Client(Story("zoe", "screen\n"));
             Assert.Contains("StoryGameView/DesName", screen);
             screen = run.Client(GameRun.Login("zoe", "pw") + "screen\n");
             Assert.DoesNotContain("TutorialView", screen);
