@@ -106,6 +106,7 @@ public static partial class Scenes
         BuildMainView(views.MainView);
         BuildSettingInfo(views);
         BuildHeroes(views);
+        BuildAdventure(views);
     }
 
     /// <summary>
