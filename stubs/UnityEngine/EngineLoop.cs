@@ -400,10 +400,10 @@ namespace UnityEngine
     /// <summary>The scene stand-in: fills the serialized fields of a component that are still
     /// null, as a scene would hold them. In a scene, a component or GameObject field gets a new
     /// blank child named after the field and carrying that component, unless that component is
-    /// already in the scene: a screen (View) or a singleton manager anywhere, any other one where
-    /// the scene's builder placed it as the one of its type (several placed are items of lists).
-    /// A field of the component's own type links to another of its kind and stays empty. Lists
-    /// and arrays get empty ones and strings "", which is all a component added at run time gets.</summary>
+    /// already in the scene: a screen (View) or a singleton manager anywhere, any other game
+    /// component where the scene's builder placed just one. A field of the component's own type
+    /// links to another of its kind and stays empty. Lists and arrays get empty ones and strings
+    /// "", which is all a component added at run time gets.</summary>
     public static class SceneStandIn
     {
         internal static int s_Filling;
@@ -450,18 +450,12 @@ namespace UnityEngine
         static Component Reused(Type type)
         {
             bool unique = IsScreen(type) || type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Any(f => f.FieldType == type);
-            Component placed = null;
-            foreach (var go in GameObject.s_All)
-            {
-                if (go.m_Destroyed) continue;
-                var c = go.GetComponent(type);
-                if (c == null) continue;
-                if (unique) return c;
-                if (!c.m_Placed) continue;
-                if (placed != null) return null;
-                placed = c;
-            }
-            return placed;
+            var found = GameObject.s_All.Where(go => !go.m_Destroyed).Select(go => go.GetComponent(type)).Where(c => c != null).ToList();
+            if (unique) return found.FirstOrDefault();
+            // Any other game component counts as the scene's one only where the builder placed
+            // exactly one; engine parts (images, texts...) always belong to their own objects.
+            var placed = found.Where(c => c.m_Placed).ToList();
+            return placed.Count == 1 && type.Assembly != typeof(Object).Assembly ? placed[0] : null;
         }
 
         static bool IsScreen(Type type)
