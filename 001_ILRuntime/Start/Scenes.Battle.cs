@@ -7,7 +7,8 @@ using UnityEngine.UI;
 /// <summary>
 /// The stage battle: the map select, tavern, team and formation screens, the fight screens, and
 /// the fight scene on U3dFightMgr (a 5x9 board of blanks, six fighters and huds a side, the drag
-/// control and the pooled floating texts), with the prefabs the fight loads.
+/// control and the pooled floating texts), with the scene prefabs the fight loads (the heroes'
+/// spine data, HeroRelation/, comes with the adventure's part).
 /// </summary>
 public static partial class Scenes
 {
@@ -16,12 +17,6 @@ public static partial class Scenes
 
     static void BuildBattle(AllViews views)
     {
-        Resources.RegisterPrefab("HeroRelation/", path =>
-        {
-            var go = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
-            go.AddComponent<HeroRelation>().SkeletonDataAsset = new SkeletonDataAsset();
-            return go;
-        });
         foreach (var race in new[] { "Hum", "UnDead", "Night", "Demon" })
         {
             Resources.RegisterPrefab("FightScene-" + race, path =>
