@@ -108,6 +108,7 @@ public static partial class Scenes
         BuildHeroes(views);
         BuildAdventure(views);
         BuildBattle(views);
+        BuildArena(views);
     }
 
     /// <summary>
