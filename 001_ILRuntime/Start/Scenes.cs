@@ -103,6 +103,7 @@ public static partial class Scenes
             }
         }
         BuildMainView(views.MainView);
+        BuildShop(views);
     }
 
     /// <summary>

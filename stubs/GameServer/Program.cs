@@ -181,10 +181,18 @@ public static class Program
                     data = "{\"Ranks\":[]}";
                     break;
                 case 58:
-                    data = "{\"SimpleRoles\":[]}";
+                    var others = Roles().Where(r => (string)r["_id"] != (string)request["RoleId"]).Take((int?)request["Count"] ?? 0);
+                    data = new JObject { ["SimpleRoles"] = new JArray(others.Select(SimpleRole)) }.ToString(Formatting.None);
+                    break;
+                case 61:
+                    var found = Roles().FirstOrDefault(r => (long)r["UserID"] == (long)request["SearchId"]);
+                    (result, msg) = found == null ? (805, "找不到该玩家") : (0, "");
+                    data = found == null ? null : new JObject { ["FriendItem"] = SimpleRole(found) }.ToString(Formatting.None);
                     break;
                 case 64:
-                    data = "{\"Friends\":[]}";
+                    var me = Roles().FirstOrDefault(r => (string)r["_id"] == (string)request["RoleId"]);
+                    var ids = (me?["Friends"] as JArray ?? new JArray()).Select(f => (string)f["OtherGuid"]).ToList();
+                    data = new JObject { ["Friends"] = new JArray(Roles().Where(r => ids.Contains((string)r["_id"])).Select(SimpleRole)) }.ToString(Formatting.None);
                     break;
                 case 63:
                     data = "{\"AnyUpdate\":false}";
@@ -239,6 +247,21 @@ public static class Program
             role["_id"] = Guid.NewGuid().ToString();
             role["UserID"] = NextUserId();
             role["NickName"] = name;
+            // The template's friends are the accounts kept so far, oldest first; those left over go.
+            var friends = (JArray)role["Friends"];
+            var kept = Roles().ToList();
+            for (var i = friends.Count - 1; i >= 0; i--)
+            {
+                if (i < kept.Count)
+                {
+                    friends[i]["MeGuid"] = role["_id"];
+                    friends[i]["OtherGuid"] = kept[i]["_id"];
+                }
+                else
+                {
+                    friends.RemoveAt(i);
+                }
+            }
             foreach (var field in RoleTimes)
             {
                 role[field] = now;
@@ -247,6 +270,20 @@ public static class Program
             File.WriteAllText(file, account.ToString());
         }
         return (0, "", account["Role"].ToString(Formatting.None));
+    }
+
+    /// <summary>
+    /// The roles of all accounts kept, oldest first.
+    /// </summary>
+    private static IEnumerable<JObject> Roles()
+    {
+        return Directory.GetFiles(Path.Combine(dataDir, "Accounts"), "*.json").Select(f => (JObject)Parse(File.ReadAllText(f))["Role"])
+            .OrderBy(r => (long)r["UserID"]);
+    }
+
+    private static JObject SimpleRole(JObject role)
+    {
+        return new JObject { ["Guid"] = role["_id"], ["Name"] = role["NickName"], ["Lv"] = role["Lv"], ["Icon"] = role["IconImageId"] };
     }
 
     private static long NextUserId()
