@@ -18,7 +18,7 @@ public static partial class Scenes
     static void PlaceShop(AllViews views)
     {
         var treasure = views.TreasureView;
-        treasure.TreasureItemFree.AddRange(ShopItems<UiSlot>(treasure, "TreasureItem", 4));
+        treasure.TreasureItemFree.AddRange(ShopItems<UiSlot>(treasure.PanelTreasureItem, "TreasureItem", 4));
         treasure.RewardsLittle.AddRange(ShopItems<UiSlot>(treasure, "RewardLittle", 2));
 
         var shop = views.ShopView;
@@ -53,7 +53,7 @@ public static partial class Scenes
             role.ObjTipSelect.Add(Add<Image>(role.gameObject, "TipRace" + i).gameObject);
             role.BtnOpenRace.Add(Add<Button>(role.gameObject, "Race" + i).gameObject);
         }
-        foreach (var icon in ShopItems<UiSlot>(role.ObjPanelSelectIcon.transform, "Icon", 4))
+        foreach (var icon in ShopItems<UiSlot>(role.ObjPanelSelectIcon.transform, "Icon", 6))
         {
             // The picked icon's sprite name is the icon id sent, so each slot needs an image of its own.
             icon.ImageIcon = Add<Image>(icon.gameObject, "ImageIcon");
