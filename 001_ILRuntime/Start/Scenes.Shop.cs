@@ -51,11 +51,12 @@ public static partial class Scenes
             role.LvRaces.Add(Add<Text>(role.gameObject, "LvRace" + i));
             role.ImageRadials.Add(Add<Image>(role.gameObject, "Radial" + i));
             role.ObjTipSelect.Add(Add<Image>(role.gameObject, "TipRace" + i).gameObject);
-            role.BtnOpenRace.Add(Add<Button>(role.gameObject, "Race" + i).gameObject);
+            role.BtnOpenRace.Add(Add<Image>(role.gameObject, "Race" + i).gameObject);
         }
         foreach (var icon in ShopItems<UiSlot>(role.ObjPanelSelectIcon.transform, "Icon", 6))
         {
-            // The picked icon's sprite name is the icon id sent, so each slot needs an image of its own.
+            // The scene stand-in gives every slot the one image placed on the main view, but the picked
+            // slot's sprite name is the icon id sent: each needs its own.
             icon.ImageIcon = Add<Image>(icon.gameObject, "ImageIcon");
             role.ItemsIcon.Add(icon);
         }
