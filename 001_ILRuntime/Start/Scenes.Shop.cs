@@ -41,10 +41,6 @@ public static partial class Scenes
         give.BagMgr.Items.AddRange(ShopItems<BagItem>(give.BagMgr, "Bag", 8));
 
         var setting = views.SettingView;
-        foreach (var toggle in ShopToggles(setting.SettingInfo, "Notice", 3))
-        {
-            setting.SettingInfo.Toggles.Add(toggle.GetComponent<Toggle>());
-        }
         var role = setting.SettingRole;
         for (var i = 0; i < 4; i++)
         {
