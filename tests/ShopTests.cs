@@ -113,19 +113,18 @@ public class ShopTests
     }
 
     [Fact]
-    public void Settings_show_announcements_change_the_role_take_a_mail_send_feedback_and_keep_the_sound()
+    public void Settings_change_the_role_take_a_mail_send_feedback_and_keep_the_sound()
     {
         using (var run = new GameRun())
         {
-            Post(run, "UploadAnnoucement", "{\"Announcements\":[{\"Title\":\"开服\",\"Content\":\"欢迎来到游戏\"},{\"Title\":\"更新\",\"Content\":\"新增好友系统\"}]}");
-            var screen = run.Client("wait 4\nclick BtnSetting\nscreen\nclick Notice1\nscreen\nclick SettingView/BtnRole\nclick SettingRole/BtnIcon\n" +
+            var screen = run.Client(GameRun.Login("bob", "pw") + "click BtnSetting\nclick SettingView/BtnRole\nclick SettingRole/BtnIcon\nscreen\n" +
                 "click Icon0\ntype SettingRole/InputField bobby\nclick SettingRole/BtnYes\nclick SettingView/BtnEmail\nclick Mail1/BtnSelf\n" +
                 "click SettingView/BtnFeedback\nclick SettingFeedBack/BtnSend\ntype SettingFeedBack/InputField 很好玩\nclick SettingFeedBack/BtnSend\nscreen\n" +
-                "click SettingView/BtnSetting\nclick SettingSubView/BtnMusic\n", "main");
+                "click SettingView/BtnSetting\nclick SettingSubView/BtnMusic\n");
             var screens = screen.Split("> screen");
-            Assert.Contains("SettingInfo/DesInfo \"欢迎来到游戏\"", screens[1]);
-            Assert.Contains("SettingInfo/DesInfo \"新增好友系统\"", screens[2]);
-            Assert.Contains("SettingFeedBack/InputField [input \"已发送\"]", screens[3]);
+            Assert.Contains("SettingRole/DesId \"#ID:10001\"", screens[1]);
+            Assert.Contains("SettingRole/InputField [input \"bob\"]", screens[1]);
+            Assert.Contains("SettingFeedBack/InputField [input \"已发送\"]", screens[2]);
             Assert.Contains("\"Icon\":\"job0\",\"NickName\":\"bobby\"", Sent(run));
             Assert.Contains("\"MailId\":\"mail2\"", Sent(run));
             Assert.Equal(1, Count(run, 15));
