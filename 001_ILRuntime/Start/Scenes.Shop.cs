@@ -6,7 +6,8 @@ public static partial class Scenes
 {
     /// <summary>
     /// The chest, shop, task, friend, settings and rank screens: the list items their managers
-    /// fill, the toggles they read off tab objects, and the reward panels and toasts they open.
+    /// fill and the toggles they read off tab objects. The reward panel, the reward toast and the
+    /// race tabs of the settings are placed with the hero screens.
     /// </summary>
     static void BuildShop(AllViews views)
     {
@@ -41,20 +42,12 @@ public static partial class Scenes
         give.BagMgr.Items.AddRange(ShopItems<BagItem>(give.BagMgr, "Bag", 8));
 
         var setting = views.SettingView;
-        var role = setting.SettingRole;
-        for (var i = 0; i < 4; i++)
+        foreach (var icon in ShopItems<UiSlot>(setting.SettingRole.ObjPanelSelectIcon.transform, "Icon", 6))
         {
-            role.LvRaces.Add(Add<Text>(role.gameObject, "LvRace" + i));
-            role.ImageRadials.Add(Add<Image>(role.gameObject, "Radial" + i));
-            role.ObjTipSelect.Add(Add<Image>(role.gameObject, "TipRace" + i).gameObject);
-            role.BtnOpenRace.Add(Add<Image>(role.gameObject, "Race" + i).gameObject);
-        }
-        foreach (var icon in ShopItems<UiSlot>(role.ObjPanelSelectIcon.transform, "Icon", 6))
-        {
-            // The scene stand-in gives every slot the one image placed on the main view, but the picked
-            // slot's sprite name is the icon id sent: each needs its own.
+            // The picked slot's sprite name is the icon id sent, so each slot keeps an image of its
+            // own rather than one the scene stand-in may hand to every slot.
             icon.ImageIcon = Add<Image>(icon.gameObject, "ImageIcon");
-            role.ItemsIcon.Add(icon);
+            setting.SettingRole.ItemsIcon.Add(icon);
         }
         foreach (var mail in ShopItems<EmailItem>(setting.SettingEmail, "Mail", 3))
         {
@@ -63,19 +56,6 @@ public static partial class Scenes
         }
 
         views.RankView.Items.AddRange(ShopItems<RankItem>(views.RankView, "Rank", 3));
-
-        var rewards = views.TipsView.GetRewardsView;
-        if (rewards.Rewards.Count == 0)
-        {
-            rewards.Rewards.AddRange(ShopItems<UiSlot>(rewards, "Reward", 4));
-        }
-        if (!PoolManager.Instance.ContainsPool("RewardTips"))
-        {
-            var tips = new GameObject("RewardTips", typeof(CanvasGroup));
-            tips.SetActive(false);
-            Filled(tips.AddComponent<RewardTips>());
-            PoolManager.Instance.Prefabs.Add(tips);
-        }
     }
 
     /// <summary>N list items named name0, name1... under the owner, each with its fields filled.</summary>
@@ -89,13 +69,16 @@ public static partial class Scenes
         return items;
     }
 
-    /// <summary>N tab objects carrying the Toggle the managers switch.</summary>
+    /// <summary>N tab objects carrying the Toggle the managers switch, one group for the owner.</summary>
     static List<GameObject> ShopToggles(Component owner, string name, int n)
     {
+        var group = owner.gameObject.AddComponent<ToggleGroup>();
         var tabs = new List<GameObject>();
         for (var i = 0; i < n; i++)
         {
-            tabs.Add(Add<Toggle>(owner.gameObject, name + i).gameObject);
+            var tab = Add<Toggle>(owner.gameObject, name + i);
+            tab.group = group;
+            tabs.Add(tab.gameObject);
         }
         return tabs;
     }
