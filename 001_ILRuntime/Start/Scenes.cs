@@ -107,6 +107,7 @@ public static partial class Scenes
         BuildSettingInfo(views);
         BuildHeroes(views);
         BuildShop(views);
+        BuildAdventure(views);
     }
 
     /// <summary>
