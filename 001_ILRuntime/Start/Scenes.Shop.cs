@@ -11,13 +11,6 @@ public static partial class Scenes
     /// </summary>
     static void BuildShop(AllViews views)
     {
-        // Placed once the scene is built: the scene stand-in hands a part placed while building to
-        // every empty field of its type, so these would stand in for other objects' texts and tabs.
-        EngineLoop.Post(() => PlaceShop(views));
-    }
-
-    static void PlaceShop(AllViews views)
-    {
         var treasure = views.TreasureView;
         treasure.TreasureItemFree.AddRange(ShopItems<UiSlot>(treasure.PanelTreasureItem, "TreasureItem", 4));
         treasure.RewardsLittle.AddRange(ShopItems<UiSlot>(treasure, "RewardLittle", 2));
@@ -39,20 +32,15 @@ public static partial class Scenes
         friend.StateToggles.AddRange(ShopToggles(friend, "State", 2));
         var give = views.FriendGiveView;
         give.TabList.AddRange(ShopToggles(give, "Tab", 2));
-        give.BagMgr.Items.AddRange(ShopItems<BagItem>(give.BagMgr, "Bag", 8));
+        Filled(give.BagMgr).Items.AddRange(ShopItems<BagItem>(give.BagMgr, "Bag", 8));
 
-        var setting = views.SettingView;
-        foreach (var icon in ShopItems<UiSlot>(setting.SettingRole.ObjPanelSelectIcon.transform, "Icon", 6))
-        {
-            // The picked slot's sprite name is the icon id sent, so each slot keeps an image of its
-            // own rather than one the scene stand-in may hand to every slot.
-            icon.ImageIcon = Add<Image>(icon.gameObject, "ImageIcon");
-            setting.SettingRole.ItemsIcon.Add(icon);
-        }
-        foreach (var mail in ShopItems<EmailItem>(setting.SettingEmail, "Mail", 3))
+        var role = Filled(views.SettingView.SettingRole);
+        role.ItemsIcon.AddRange(ShopItems<UiSlot>(role.ObjPanelSelectIcon.transform, "Icon", 6));
+        var email = Filled(views.SettingView.SettingEmail);
+        foreach (var mail in ShopItems<EmailItem>(email, "Mail", 3))
         {
             mail.Rewards.AddRange(ShopItems<UiSlot>(mail, "Reward", 2));
-            setting.SettingEmail.EmailItems.Add(mail);
+            email.EmailItems.Add(mail);
         }
 
         views.RankView.Items.AddRange(ShopItems<RankItem>(views.RankView, "Rank", 3));
