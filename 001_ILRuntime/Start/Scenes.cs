@@ -108,6 +108,7 @@ public static partial class Scenes
         BuildHeroes(views);
         BuildShop(views);
         BuildAdventure(views);
+        BuildBattle(views);
     }
 
     /// <summary>

@@ -401,8 +401,9 @@ namespace UnityEngine
     /// null, as a scene would hold them. In a scene, a component or GameObject field gets a new
     /// blank child named after the field and carrying that component, unless that component is
     /// already in the scene: a screen (View) or a singleton manager anywhere, any other game
-    /// component where the scene's builder placed just one. Lists and arrays get empty ones and
-    /// strings "", which is all a component added at run time gets.</summary>
+    /// component where the scene's builder placed just one. A field of the component's own type
+    /// links to another of its kind and stays empty. Lists and arrays get empty ones and strings
+    /// "", which is all a component added at run time gets.</summary>
     public static class SceneStandIn
     {
         internal static int s_Filling;
@@ -427,7 +428,7 @@ namespace UnityEngine
                 else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(mb, Activator.CreateInstance(ft));
                 else if (!inScene || f.IsDefined(typeof(HideInInspector), true) || Depth(mb.transform) > 12) continue;
                 else if (ft == typeof(GameObject)) f.SetValue(mb, NewChild(mb, f.Name));
-                else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract)
+                else if (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract && ft != type)
                     f.SetValue(mb, Reused(ft) ?? NewChild(mb, f.Name).AddComponent(ft));
             }
         }
