@@ -134,6 +134,23 @@ public class ShopTests
     }
 
     [Fact]
+    public void The_score_rank_of_a_tavern_boss_comes_from_the_server_and_the_boss_rank_waits_for_entries()
+    {
+        using (var run = new GameRun())
+        {
+            var screen = run.Client(GameRun.Login("bob", "pw") + "click BtnGoStage\nwait 2\nclick BtnGoTavern\nscreen\n" +
+                "click TavernView/Item0\nclick BtnRankScore\nscreen\n");
+            var tavern = screen.Split("> screen")[1];
+            Assert.Contains("RankView/DesRewardTip0 \"钻石x50.金币x500.\"", screen);
+            Assert.Contains("RankView/RankItemSelf/DesName \"bob\"", screen);
+            Assert.Contains("\"Stage\":\"stage6\"", Sent(run));
+            Assert.Equal(1, Count(run, 12));
+            Assert.Contains("TavernView/BtnRankScore (button)", tavern);
+            Assert.DoesNotContain("BtnRankBoss", tavern);
+        }
+    }
+
+    [Fact]
     public void A_returning_role_runs_each_background_check_once()
     {
         using (var run = new GameRun())
