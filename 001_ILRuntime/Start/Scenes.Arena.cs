@@ -6,8 +6,7 @@ public static partial class Scenes
 {
     /// <summary>
     /// The arena screen: the opponents, the chosen one's team with its stars, the win-count chests
-    /// and the daily treasure; of the rank and shop screens it opens, only the parts no other
-    /// builder placed (the own row's team, the goods and tabs).
+    /// and the daily treasure; and the team of the own row on the rank screen.
     /// </summary>
     static void BuildArena(AllViews views)
     {
@@ -18,20 +17,7 @@ public static partial class Scenes
         ArenaQuiet(Filled(arena.ImageTreasure));
         arena.ObjSelect.SetActive(false);
         var self = Filled(views.RankView.RankItemSelf);
-        if (self.TeamItems.Count == 0)
-        {
-            self.TeamItems.AddRange(ArenaSlots(self, "Team", 5));
-        }
-        if (views.RankView.Items.Count == 0)
-        {
-            views.RankView.Items.AddRange(ArenaItems<RankItem>(views.RankView, "Rank", 3));
-        }
-        var shop = views.ShopView;
-        if (shop.Items.Count == 0)
-        {
-            shop.Items.AddRange(ArenaItems<GoodsItem>(shop, "Goods", 4).ConvertAll(p => p.gameObject));
-            shop.Tabs.AddRange(ArenaItems<Toggle>(shop, "Tab", 3).ConvertAll(p => p.gameObject));
-        }
+        self.TeamItems.AddRange(ArenaSlots(self, "Team", 5));
     }
 
     /// <summary>N components named name0, name1... under the owner, a script's own fields filled.</summary>
