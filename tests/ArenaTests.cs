@@ -63,7 +63,7 @@ public class ArenaTests
             Assert.DoesNotContain("ArenaView", screen);
             Role(run, r => r["WinBossCountJson"] = "{\"tavern01\":3}");
             // Chest 0 is taken and chest 2 needs 6 wins; chest 1 needs the 3 won.
-            var s = run.Client(Arena("screen\nclick Chest0\nclick Chest2\nclick Chest1\nclick BtnRefresh\nwait 1\nscreen\n")).Split("> screen");
+            var s = run.Client(Arena("screen\nclick Chest0\nclick Chest2\nclick Chest1\nclick BtnRefresh\nwait 1\n")).Split("> screen");
             Assert.Contains(View + "Man0/DesName \"墓园守夜人\"", s[1]);
             Assert.Contains(View + "Man1/DesName \"20002\"", s[1]);
             Assert.Contains(View + "DesTargetMan \"墓园守夜人\\n实力:<color=lime>战力碾压</color>\\n积分:40\"", s[1]);
