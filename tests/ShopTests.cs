@@ -147,6 +147,19 @@ public class ShopTests
             Assert.Equal(1, Count(run, 12));
             Assert.Contains("TavernView/BtnRankScore (button)", tavern);
             Assert.DoesNotContain("BtnRankBoss", tavern);
+
+            // Once another player has cleared a stage, the progress rank sent at login has an entry.
+            run.Client(GameRun.Login("ann", "pw"));
+            var file = Path.Combine(run.Folder, "ServerData", "Accounts", "ann.json");
+            var account = JObject.Parse(File.ReadAllText(file));
+            account["Role"]["MaxStage"] = 2;
+            account["Role"]["MaxStageScore"] = 900;
+            File.WriteAllText(file, account.ToString());
+            screen = run.Client(GameRun.Login("bob", "pw") + "click BtnGoStage\nwait 2\nclick BtnGoTavern\nclick BtnRankBoss\nscreen\n");
+            Assert.Contains("RankView/Rank0/DesName \"ann\"", screen);
+            Assert.Contains("RankView/Rank0/DesScore \"900\"", screen);
+            Assert.Contains("RankView/Rank0/DesBossNum \"1号Boss\"", screen);
+            Assert.Equal(4, Count(run, 11));
         }
     }
 

@@ -176,6 +176,18 @@ public static class Program
                     note = (string)request["Key1"];
                     break;
                 case 11:
+                    // The boss progress of the accounts kept that have cleared a stage.
+                    var progress = Roles().Where(r => ((int?)r["MaxStage"] ?? 0) > 0)
+                        .OrderByDescending(r => (int)r["MaxStage"]).ThenByDescending(r => (int?)r["MaxStageScore"] ?? 0).ToList();
+                    data = new JObject
+                    {
+                        ["Ranks"] = new JArray(progress.Select((r, i) => new JObject
+                        {
+                            ["RoleId"] = r["_id"], ["NickName"] = r["NickName"], ["ImageIcon"] = r["IconImageId"], ["RankIndex"] = i,
+                            ["StageIndex"] = r["MaxStage"], ["Score"] = r["MaxStageScore"] ?? 0, ["HerosJson"] = r["MaxStageHerosJson"] ?? "[]"
+                        }))
+                    }.ToString(Formatting.None);
+                    break;
                 case 12:
                 case 95:
                     data = "{\"Ranks\":[]}";
