@@ -27,25 +27,12 @@ public class AdventureTests
     {
         return string.Concat(Enumerable.Repeat(lines, n));
     }
-
-    /// <summary>
-    /// Edits the role the server stand-in keeps for the account, as the server would after the
-    /// boss wins and expeditions that the stand-in does not compute.
-    /// </summary>
-    static void Role(GameRun run, string user, Action<JsonNode> edit)
-    {
-        var file = Path.Combine(run.Folder, "ServerData", "Accounts", user + ".json");
-        var account = JsonNode.Parse(File.ReadAllText(file));
-        edit(account["Role"]);
-        File.WriteAllText(file, account.ToJsonString());
-    }
-
     /// <summary>A new account that has beaten the first boss three times, which opens story mode.</summary>
     static GameRun Player(string user)
     {
         var run = new GameRun();
         run.Client(GameRun.Login(user, "pw"));
-        Role(run, user, r => r["WinBossCountJson"] = "{\"tavern01\":3}");
+        run.EditRole(user, r => r["WinBossCountJson"] = "{\"tavern01\":3}");
         return run;
     }
 
@@ -63,7 +50,7 @@ public class AdventureTests
             Assert.Contains("TipsView/DesTips \"通关第1个boss开启\"", screen);
             Assert.DoesNotContain("StoryGameView", screen);
             // A player of one race: the game's start is told before the first chapter.
-            Role(run, "sam", r =>
+            run.EditRole("sam", r =>
             {
                 r["WinBossCountJson"] = "{\"tavern01\":3}";
                 var castles = JsonNode.Parse((string)r["CastleJson"]).AsArray();
@@ -192,7 +179,7 @@ public class AdventureTests
             Assert.Equal(1, Count(run.ServerLog, "PgOp 88 "));
             Assert.Contains("TipsView/DesTips \"没有足够的骨头\"", screen);
             // The server's answer to the start: the human leader's expedition, over by now.
-            Role(run, "yan", r =>
+            run.EditRole("yan", r =>
             {
                 var castles = JsonNode.Parse((string)r["CastleJson"]).AsArray();
                 var leader = castles[0]["Leader"];
@@ -212,7 +199,7 @@ public class AdventureTests
         using (var run = new GameRun())
         {
             run.Client(GameRun.Login("zoe", "pw"));
-            Role(run, "zoe", r =>
+            run.EditRole("zoe", r =>
             {
                 r["Lv"] = 0;
                 r["WinBossCountJson"] = "{}";
@@ -226,7 +213,7 @@ public class AdventureTests
             Assert.DoesNotContain("MainView/BtnGoShop", start);
             Assert.Contains("MainView/BtnGoShop (button)", screen.Substring(screen.IndexOf("click CastleView/BtnBack")));
             // With the first boss beaten three times, opening story mode ends the guide.
-            Role(run, "zoe", r => r["WinBossCountJson"] = "{\"tavern01\":3}");
+            run.EditRole("zoe", r => r["WinBossCountJson"] = "{\"tavern01\":3}");
             screen = run.Client(Story("zoe", "screen\n"));
             Assert.Contains("StoryGameView/DesName", screen);
             screen = run.Client(GameRun.Login("zoe", "pw") + "screen\n");

@@ -18,41 +18,18 @@ public class ArenaTests
         return GameRun.Login("ann", "pw") + "click Tab3\nclick BtnGoStage\nwait 1\n" + lines;
     }
 
-    /// <summary>
-    /// Edits the role the server stand-in keeps, as the server would after the boss wins, fights
-    /// and spending that the stand-in does not compute.
-    /// </summary>
-    static void Role(GameRun run, Action<JsonNode> edit)
-    {
-        var file = Path.Combine(run.Folder, "ServerData", "Accounts", "ann.json");
-        var account = JsonNode.Parse(File.ReadAllText(file));
-        edit(account["Role"]);
-        File.WriteAllText(file, account.ToJsonString());
-    }
-
     /// <summary>A new account whose first boss is beaten three times, which opens the arena.</summary>
     static GameRun Player(Action<JsonNode> edit = null)
     {
         var run = new GameRun();
         run.Client(GameRun.Login("ann", "pw"));
-        Role(run, r =>
+        run.EditRole("ann", r =>
         {
             r["WinBossCountJson"] = "{\"tavern01\":3}";
             edit?.Invoke(r);
         });
         return run;
     }
-
-    static int Sent(GameRun run, int code)
-    {
-        return Regex.Matches(run.ServerLog, "PgOp " + code + " -> ").Count;
-    }
-
-    static string Requests(GameRun run)
-    {
-        return run.ClientLog.Replace("\\", "");
-    }
-
     [Fact]
     public void The_arena_opens_after_three_boss_wins_refreshes_its_opponents_for_diamonds_and_claims_a_reached_chest()
     {
@@ -61,7 +38,7 @@ public class ArenaTests
             var screen = run.Client(Arena("screen\n"));
             Assert.Contains("TipsView/DesTips \"通关第1个boss开启\"", screen);
             Assert.DoesNotContain("ArenaView", screen);
-            Role(run, r => r["WinBossCountJson"] = "{\"tavern01\":3}");
+            run.EditRole("ann", r => r["WinBossCountJson"] = "{\"tavern01\":3}");
             // Chest 0 is taken and chest 2 needs 6 wins; chest 1 needs the 3 won.
             var s = run.Client(Arena("screen\nclick Chest0\nclick Chest2\nclick Chest1\nclick BtnRefresh\nwait 1\n")).Split("> screen");
             Assert.Contains(View + "Man0/DesName \"墓园守夜人\"", s[1]);
@@ -70,13 +47,13 @@ public class ArenaTests
             Assert.Contains(View + "Team1/DesCount \"Lv.2\"", s[1]);
             Assert.Contains(View + "DesChallengeCount \"4\"", s[1]);
             Assert.Contains(View + "DesRefreshCost \"10\"", s[1]);
-            Assert.Equal(1, Sent(run, 94));
-            Assert.Contains("{\"RewardGuid\":\"arenaReward01\"", Requests(run));
-            Assert.Equal(1, Sent(run, 90));
-            Role(run, r => r["Diamond"] = 5);
+            Assert.Equal(1, run.Sent(94));
+            Assert.Contains("{\"RewardGuid\":\"arenaReward01\"", run.Requests);
+            Assert.Equal(1, run.Sent(90));
+            run.EditRole("ann", r => r["Diamond"] = 5);
             screen = run.Client(Arena("click BtnRefresh\nscreen\n"));
             Assert.Contains("TipsView/DesTips \"钻石不足\"", screen);
-            Assert.Equal(1, Sent(run, 90));
+            Assert.Equal(1, run.Sent(90));
         }
     }
 
@@ -93,15 +70,15 @@ public class ArenaTests
             Assert.Contains("ObjWinPanel/Reward0/DesName \"银币\"", s[3]);
             Assert.Contains("ObjWinPanel/Reward0/DesCount \"10\"", s[3]);
             Assert.Contains(View + "BtnSelect (button)", s[4]);
-            var sent = Requests(run);
+            var sent = run.Requests;
             Assert.Contains("{\"Code\":92,\"Json\":\"{\"TargetOpponentGuid\":\"arena-role-2\"", sent);
             Assert.Contains("{\"Code\":91,\"Json\":\"{\"TargetOpponentGuid\":\"arena-role-2\",\"Result\":true", sent);
-            Assert.Equal(1, Sent(run, 96));
-            Role(run, r => r["ArenaBattleCount"] = 5);
+            Assert.Equal(1, run.Sent(96));
+            run.EditRole("ann", r => r["ArenaBattleCount"] = 5);
             var screen = run.Client(Arena("click Man1\nclick BtnSelect\nscreen\n"));
             Assert.Contains(View + "DesChallengeCount \"0\"", screen);
             Assert.Contains("TipsView/DesTips \"今日挑战次数已经用完\"", screen);
-            Assert.Equal(1, Sent(run, 92));
+            Assert.Equal(1, run.Sent(92));
         }
     }
 
@@ -114,25 +91,25 @@ public class ArenaTests
                 "click Goods1/BtnBuy\nclick Goods0/BtnBuy\nclick Tab1\nclick Goods1/BtnBuy\nclick BtnRefresh\nclick ShopView/BtnClose\nwait 1\nscreen\n")).Split("> screen");
             Assert.Contains("RankItemSelf/DesScore \"30\"", s[1]);
             Assert.Contains("RankItemSelf/Team3/DesCountTextPro \"Lv.5\"", s[1]);
-            Assert.Equal(1, Sent(run, 95));
+            Assert.Equal(1, run.Sent(95));
             Assert.Contains("ShopView/DesCoin \"100\"", s[2]);
             Assert.Contains("ShopView/Goods0/DesCost \"60\"", s[2]);
             Assert.Contains("ShopView/Goods1/DesName \"圣痕长弓\"", s[2]);
             Assert.DoesNotContain("ShopView/Tab2", s[2]);
             // The bow at 300 and the sold rune are refused; the bow at 60 is bought.
-            Assert.Equal(1, Sent(run, 71));
-            Assert.Contains("{\"ShopItemId\":\"shopEquip00\"", Requests(run));
-            Assert.Equal(1, Sent(run, 66));
+            Assert.Equal(1, run.Sent(71));
+            Assert.Contains("{\"ShopItemId\":\"shopEquip00\"", run.Requests);
+            Assert.Equal(1, run.Sent(66));
             Assert.Contains(View + "BtnGoShop (button)", s[3]);
-            Role(run, r =>
+            run.EditRole("ann", r =>
             {
                 r["Diamond"] = 5;
                 r["ShopArenaUpdateTime"] = "2000-01-01T00:00:00";
             });
             var screen = run.Client(Arena("click BtnGoShop\nwait 2\nclick BtnRefresh\nscreen\n"));
             Assert.Contains("TipsView/DesTips \"钻石不足\"", screen);
-            Assert.Equal(1, Sent(run, 67));
-            Assert.Equal(1, Sent(run, 66));
+            Assert.Equal(1, run.Sent(67));
+            Assert.Equal(1, run.Sent(66));
         }
     }
 }

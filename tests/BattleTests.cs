@@ -28,16 +28,6 @@ public class BattleTests
     {
         return Regex.Matches(text, Regex.Escape(part)).Count;
     }
-
-    /// <summary>Sets a number of the role the server stand-in keeps, as the server's own data would hold it.</summary>
-    static void SetRole(GameRun run, string key, JsonNode value)
-    {
-        var file = Path.Combine(run.Folder, "ServerData", "Accounts", "bob.json");
-        var account = JsonNode.Parse(File.ReadAllText(file));
-        account["Role"][key] = value;
-        File.WriteAllText(file, account.ToJsonString());
-    }
-
     [Fact]
     public void The_stage_screen_shows_boss_and_team_and_a_cleared_boss_picked_in_the_tavern_is_kept_and_swept_while_power_lasts()
     {
@@ -50,14 +40,14 @@ public class BattleTests
             // One boss won so far opens one more; BtnSelect before a pick leaves the tavern open.
             Assert.Contains("TavernView/Item0/DesName \"<color=#7CFF46FF>(精英)</color>影刃\"", Last(screen));
             Assert.DoesNotContain("Item1/DesName", Last(screen));
-            SetRole(run, "WinBossCountJson", "{\"tavern01\":1,\"tavern02\":3}");
+            run.EditRole("bob", r => r["WinBossCountJson"] = "{\"tavern01\":1,\"tavern02\":3}");
             screen = run.Client(Enter() + "click BtnGoTavern\nscreen\nclick TavernView/Item1\nclick BtnSelect\nwait 3\nclick BtnStart\nscreen\nclick BtnQuickMore\nscreen\n");
             Assert.Contains("TavernView/Item0/DesName \"<color=#EB2DFFFF>(领主)</color>炎魔\"", screen);
             Assert.Contains(Map + "DesManName \"<color=orange>(2号Boss)</color>影刃\"", screen);
             Assert.Contains(Map + "DesStage \"通关\"", screen);
             Assert.Contains(Map + "ObjPanelQuickFight/QuickReward3/DesCount \"900\"", screen);
             Assert.Contains("DesTips \"成功扫荡,奖励已获得\"", Last(screen));
-            SetRole(run, "Power", 0);
+            run.EditRole("bob", r => r["Power"] = 0);
             screen = run.Client(Enter() + "screen\nclick BtnStart\nclick BtnQuickMore\nclick BtnNormalFight\nscreen\n");
             Assert.Contains(Map + "DesManName \"<color=orange>(2号Boss)</color>影刃\"", screen);
             Assert.Contains("DesTips \"体力不足\"", Last(screen));
@@ -96,7 +86,7 @@ public class BattleTests
         using (var run = new GameRun())
         {
             run.Client(GameRun.Login("bob", "pw"));
-            SetRole(run, "Lv", 5);
+            run.EditRole("bob", r => r["Lv"] = 5);
             // The soldier steps forward; the cannon leaves its seat to fire past the knight.
             var screen = run.Client(Enter() + Start + "click GridBlankMgr/2x2\nclick GridBlankMgr/2x3\nwait 2\n" +
                 "click GridBlankMgr/2x0\nclick GridBlankMgr/1x7\nwait 4\nscreen\nclick BtnAutoFight\nwait 150\nscreen\nclick BtnAds\nwait 3\nscreen\n" +

@@ -1,31 +1,9 @@
-using System.IO;
-using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using Xunit;
 
 /// <summary>Heroes, equipment, runes, castles and races, from the main view as a player goes.</summary>
 public class HeroTests
 {
-    static int Sent(GameRun run, int code)
-    {
-        return Regex.Matches(run.ServerLog, "PgOp " + code + " ").Count;
-    }
-
-    /// <summary>The requests the client sent, without the escapes of their inner JSON.</summary>
-    static string Requests(GameRun run)
-    {
-        return run.ClientLog.Replace("\\", "");
-    }
-
-    /// <summary>Changes a stored role as a server holding an older one would.</summary>
-    static void Edit(GameRun run, string user, string field, string value)
-    {
-        var file = Path.Combine(run.Folder, "ServerData", "Accounts", user + ".json");
-        var account = JsonNode.Parse(File.ReadAllText(file));
-        account["Role"][field] = value;
-        File.WriteAllText(file, account.ToJsonString());
-    }
-
     [Fact]
     public void The_hero_view_pages_through_the_heroes_and_shows_the_selected_one()
     {
@@ -57,13 +35,13 @@ public class HeroTests
             Assert.DoesNotContain("Canvas/AllViews/ItemSelectView", s[1]);
             Assert.Contains("ItemSelectView/ReplaceItem/DesName \"混沌锈剑\"", s[2]);
             Assert.Contains("HeroView/DesName \"精英 炮手\"", s[3]);
-            var sent = Requests(run);
+            var sent = run.Requests;
             Assert.Contains("\"HeroId\":\"hero-6\",\"EquipId\":\"equip-4\",\"EquipIndex\":0", sent);
             Assert.Contains("\"HeroId\":\"hero-4\",\"EquipId\":null,\"EquipIndex\":0", sent);
             Assert.Contains("\"HeroId\":\"hero-4\",\"RuneIndex\":0,\"RuneId\":\"rune-2\"", sent);
             Assert.DoesNotContain("\"HeroId\":\"hero-7\"", sent);
-            Assert.Equal(2, Sent(run, 33));
-            Assert.Equal(1, Sent(run, 32));
+            Assert.Equal(2, run.Sent(33));
+            Assert.Equal(1, run.Sent(32));
         }
     }
 
@@ -99,8 +77,8 @@ public class HeroTests
             Assert.DoesNotContain("强化成功", s[1] + s[2]);
             Assert.Contains("EquipView/DesName \"圣痕短弓\"", s[3]);
             Assert.Contains("TipsView/DesTips \"强化成功\"", s[3]);
-            Assert.Equal(1, Sent(run, 38));
-            Assert.Contains("EquipUpgrade</color> \n {\"Code\":38,\"Json\":\"{\"EquipId\":\"equip-1\"", Requests(run));
+            Assert.Equal(1, run.Sent(38));
+            Assert.Contains("EquipUpgrade</color> \n {\"Code\":38,\"Json\":\"{\"EquipId\":\"equip-1\"", run.Requests);
         }
     }
 
@@ -113,8 +91,8 @@ public class HeroTests
                 "click Equip0\nclick EquipView/BtnSell\nscreen\nclick DialogPanelView/BtnNo\nclick EquipView/BtnSell\nclick DialogPanelView/BtnYes\nscreen\n").Split("> screen");
             Assert.Contains("DialogPanelView/DesInfo \"这个武器比较稀有,确定需要进行分解吗?\"", s[1]);
             Assert.DoesNotContain("DialogPanelView", s[2]);
-            Assert.Equal(2, Sent(run, 37));
-            var sent = Requests(run);
+            Assert.Equal(2, run.Sent(37));
+            var sent = run.Requests;
             Assert.Contains("\"Code\":37,\"Json\":\"{\"EquipId\":\"equip-1\"", sent);
             Assert.Contains("\"Code\":37,\"Json\":\"{\"EquipId\":\"equip-5\"", sent);
         }
@@ -131,8 +109,8 @@ public class HeroTests
             Assert.Contains("TipsView/DesTips \"资源不足\"", s[1]);
             Assert.Contains("EquipMakeView/Make0/DesName \"圣痕短弓弓 - 圣痕短弓\"", s[2]);
             Assert.Contains("TipsView/RewardTips/DesName \"圣痕短弓\"", s[2]);
-            Assert.Equal(1, Sent(run, 36));
-            Assert.Contains("\"MakeId\":\"equip00\"", Requests(run));
+            Assert.Equal(1, run.Sent(36));
+            Assert.Contains("\"MakeId\":\"equip00\"", run.Requests);
         }
     }
 
@@ -147,11 +125,11 @@ public class HeroTests
             Assert.Contains("RuneView/DesTitle \"祭司\"", s[1]);
             Assert.Contains("RuneMakeView/Make1/PanelLock/DesLimit \"需要城堡3级才能制作\"", s[2]);
             Assert.DoesNotContain("RuneMakeSubView", s[2]);
-            var sent = Requests(run);
+            var sent = run.Requests;
             Assert.Contains("\"Code\":42,\"Json\":\"{\"RuneId\":\"rune-2\"", sent);
             Assert.Contains("\"Code\":41,\"Json\":\"{\"RuneId\":\"rune-1\"", sent);
             Assert.Contains("\"Code\":40,\"Json\":\"{\"MakeId\":\"rune00\"", sent);
-            Assert.Equal(1, Sent(run, 40));
+            Assert.Equal(1, run.Sent(40));
         }
     }
 
@@ -169,14 +147,14 @@ public class HeroTests
             Assert.Contains("TipsView/DesTips \"升级城堡可以提高招募上限\"", s[3]);
             Assert.Contains("TipsView/DesTips \"没有足够的食物\"", s[4]);
             Assert.Contains("CastleView/DesNameRace \"不死要塞  lv.1\"", s[5]);
-            Assert.Contains("\"HeroGuid\":\"hero000\",\"Count\":1", Requests(run));
-            Assert.Contains("\"Code\":53,\"Json\":\"{\"CastleId\":\"castle1\"", Requests(run));
-            Assert.Equal(1, Sent(run, 39));
-            Assert.Equal(1, Sent(run, 54));
+            Assert.Contains("\"HeroGuid\":\"hero000\",\"Count\":1", run.Requests);
+            Assert.Contains("\"Code\":53,\"Json\":\"{\"CastleId\":\"castle1\"", run.Requests);
+            Assert.Equal(1, run.Sent(39));
+            Assert.Equal(1, run.Sent(54));
 
-            Edit(run, "bob", "LastCastleGainTime", "2000-01-01T00:00:00");
+            run.EditRole("bob", r => r["LastCastleGainTime"] = "2000-01-01T00:00:00");
             var income = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnCastle\nscreen\n");
-            Assert.Equal(2, Sent(run, 54));
+            Assert.Equal(2, run.Sent(54));
             Assert.Matches("CastleView/DesTime \"59:5\\d\"", income);
         }
     }
@@ -197,10 +175,10 @@ public class HeroTests
             Assert.Contains("TipsView/DesTips \"已雇佣英雄\"", s[4]);
             Assert.Contains("HeroMakeView/DesName \"英雄 圣骑士\"", s[5]);
             Assert.Contains("HeroMakeView/Skill0 \"神圣攻击:20\"", s[5]);
-            var sent = Requests(run);
+            var sent = run.Requests;
             Assert.Contains("\"RecruitHeroId\":\"hero008\",\"RecruitType\":0", sent);
             Assert.Contains("\"RecruitHeroId\":\"hero009\",\"RecruitType\":1", sent);
-            Assert.Equal(2, Sent(run, 68));
+            Assert.Equal(2, run.Sent(68));
         }
     }
 
@@ -214,18 +192,18 @@ public class HeroTests
             Assert.Contains("SettingRole/DesTip \"通关第<color=yellow>2</color>号Boss可以在这里开启下一种族\"", early);
             Assert.DoesNotContain("DialogPanelView", early);
 
-            Edit(run, "ann", "WinBossCountJson", "{\"tavern01\":1,\"tavern02\":1}");
+            run.EditRole("ann", r => r["WinBossCountJson"] = "{\"tavern01\":1,\"tavern02\":1}");
             var later = run.Client(GameRun.Login("ann", "pw") + role + "click DialogPanelView/BtnYes\nscreen\n").Split("> screen");
             Assert.Contains("DialogPanelView/DesInfo \"您确定要开启新种族 <color=yellow>恶魔族</color> 吗?\"", later[1]);
             Assert.Contains("TipsView/DesTips \"开启的新的种族!\"", later[2]);
-            Assert.Contains("\"TargetRace\":3", Requests(run));
+            Assert.Contains("\"TargetRace\":3", run.Requests);
 
-            Edit(run, "ann", "CastleJson", "[]");
+            run.EditRole("ann", r => r["CastleJson"] = "[]");
             var s = run.Client(GameRun.Login("ann", "pw") + "screen\nclick Race2/BtnSelect\nclick Race2/BtnGo\nclick MainView/BtnEquip\nclick BtnGoMake\nscreen\n").Split("> screen");
             Assert.Contains("SelectRaceView/Race2/DesName \"精灵  暗夜族\"", s[1]);
             Assert.Contains("TipsView/DesTips \"城堡需要到达<color=orange>2</color>级才能开启制作功能\"", s[2]);
-            Assert.Contains("\"TargetRace\":2", Requests(run));
-            Assert.Equal(2, Sent(run, 28));
+            Assert.Contains("\"TargetRace\":2", run.Requests);
+            Assert.Equal(2, run.Sent(28));
         }
     }
 }

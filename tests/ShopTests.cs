@@ -9,17 +9,6 @@ using Xunit;
 /// <summary>Chests, the shop, tasks, friends, settings and the background checks, run from the start.</summary>
 public class ShopTests
 {
-    static int Count(GameRun run, int code)
-    {
-        return Regex.Matches(run.ServerLog, "PgOp " + code + " -> ").Count;
-    }
-
-    /// <summary>The requests the client logged, their JSON unescaped.</summary>
-    static string Sent(GameRun run)
-    {
-        return run.ClientLog.Replace("\\\"", "\"");
-    }
-
     /// <summary>Posts to the server stand-in as another client would.</summary>
     static void Post(GameRun run, string api, string body)
     {
@@ -39,8 +28,8 @@ public class ShopTests
             Assert.Contains("TreasureSubView/DesInfo \"开启可获得金币等奖励\\n立即开启需要<color=yellow>200</color>钻石\"", screen);
             Assert.Contains("TreasureSubView/DesCount \"宝箱数量:2\"", screen);
             Assert.Contains("TipsView/DesTips \"没有足够的钻石\"", screen);
-            Assert.Equal(1, Count(run, 16));
-            Assert.Equal(1, Count(run, 20));
+            Assert.Equal(1, run.Sent(16));
+            Assert.Equal(1, run.Sent(20));
             Assert.Contains("TreasureView/BtnOk (button)", screen.Split("> screen")[3]);
         }
     }
@@ -54,10 +43,10 @@ public class ShopTests
                 "click Tab2\nclick Goods1/BtnBuy\nclick Goods0/BtnBuy\nclick BtnRefresh\n");
             Assert.Contains("ShopView/Goods0/DesName \"圣痕短弓\"", screen);
             Assert.Contains("ShopView/Goods1/DesCost \"5000\"", screen);
-            Assert.Equal(2, Count(run, 43));
-            Assert.Equal(1, Count(run, 13));
-            Assert.Contains("\"ShopItemId\":\"shopGoods00\"", Sent(run));
-            Assert.DoesNotContain("shopGoods01", Sent(run));
+            Assert.Equal(2, run.Sent(43));
+            Assert.Equal(1, run.Sent(13));
+            Assert.Contains("\"ShopItemId\":\"shopGoods00\"", run.Requests);
+            Assert.DoesNotContain("shopGoods01", run.Requests);
         }
     }
 
@@ -71,10 +60,10 @@ public class ShopTests
             Assert.Contains("TaskView/Task0/DesTitle \"每日登录\"", screen);
             Assert.Contains("TipsView/RewardTips/DesName \"经验\"", screen);
             Assert.Contains("ItemInfoTips/DesLittleTipInfo \"活跃度50:金币x200\"", screen);
-            Assert.Equal(1, Count(run, 25));
-            Assert.Equal(1, Count(run, 27));
-            Assert.Equal(1, Count(run, 45));
-            Assert.Contains("\"ActivityId\":\"dailyactvity00\"", Sent(run));
+            Assert.Equal(1, run.Sent(25));
+            Assert.Equal(1, run.Sent(27));
+            Assert.Equal(1, run.Sent(45));
+            Assert.Contains("\"ActivityId\":\"dailyactvity00\"", run.Requests);
             Assert.Contains("Canvas/AllViews/ShopView/BtnRefresh", screen.Split("> screen")[3]);
         }
     }
@@ -104,11 +93,11 @@ public class ShopTests
             Assert.Contains("Friend0/DesName \"cat\"", screens[5]);
             foreach (var code in new[] { 63, 64, 59, 57, 60, 65, 58, 56 })
             {
-                Assert.Equal(1, Count(run, code));
+                Assert.Equal(1, run.Sent(code));
             }
-            Assert.Equal(2, Count(run, 62));
-            Assert.Contains("\"GiftType\":2,\"Gift2Guid\":\"equip-1\"", Sent(run));
-            Assert.Equal(2, Count(run, 61));
+            Assert.Equal(2, run.Sent(62));
+            Assert.Contains("\"GiftType\":2,\"Gift2Guid\":\"equip-1\"", run.Requests);
+            Assert.Equal(2, run.Sent(61));
         }
     }
 
@@ -125,9 +114,9 @@ public class ShopTests
             Assert.Contains("SettingRole/DesId \"#ID:10001\"", screens[1]);
             Assert.Contains("SettingRole/InputField [input \"bob\"]", screens[1]);
             Assert.Contains("SettingFeedBack/InputField [input \"已发送\"]", screens[2]);
-            Assert.Contains("\"Icon\":\"job0\",\"NickName\":\"bobby\"", Sent(run));
-            Assert.Contains("\"MailId\":\"mail2\"", Sent(run));
-            Assert.Equal(1, Count(run, 15));
+            Assert.Contains("\"Icon\":\"job0\",\"NickName\":\"bobby\"", run.Requests);
+            Assert.Contains("\"MailId\":\"mail2\"", run.Requests);
+            Assert.Equal(1, run.Sent(15));
             var prefs = JObject.Parse(File.ReadAllText(Path.Combine(run.Folder, "PlayerData", "PlayerPrefs.json")));
             Assert.Equal("1", (string)prefs["10001_Music"]);
         }
@@ -143,8 +132,8 @@ public class ShopTests
             var tavern = screen.Split("> screen")[1];
             Assert.Contains("RankView/DesRewardTip0 \"钻石x50.金币x500.\"", screen);
             Assert.Contains("RankView/RankItemSelf/DesName \"bob\"", screen);
-            Assert.Contains("\"Stage\":\"stage6\"", Sent(run));
-            Assert.Equal(1, Count(run, 12));
+            Assert.Contains("\"Stage\":\"stage6\"", run.Requests);
+            Assert.Equal(1, run.Sent(12));
             Assert.Contains("TavernView/BtnRankScore (button)", tavern);
             Assert.DoesNotContain("BtnRankBoss", tavern);
 
@@ -159,7 +148,7 @@ public class ShopTests
             Assert.Contains("RankView/Rank0/DesName \"ann\"", screen);
             Assert.Contains("RankView/Rank0/DesScore \"900\"", screen);
             Assert.Contains("RankView/Rank0/DesBossNum \"1号Boss\"", screen);
-            Assert.Equal(4, Count(run, 11));
+            Assert.Equal(4, run.Sent(11));
         }
     }
 
@@ -184,7 +173,7 @@ public class ShopTests
             Assert.Contains("MainView/DesPower \"20/30\"", screen);
             foreach (var code in new[] { 22, 23, 14, 69, 44, 26, 46, 48 })
             {
-                Assert.Equal(1, Count(run, code));
+                Assert.Equal(1, run.Sent(code));
             }
         }
     }

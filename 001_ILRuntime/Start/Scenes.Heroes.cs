@@ -22,16 +22,16 @@ public static partial class Scenes
     static void PlaceHeroes(AllViews views)
     {
         var hero = views.HeroView;
-        hero.BagMgr.Items.AddRange(HeroItems<BagItem>(hero.BagMgr, "Hero", 4));
+        hero.BagMgr.Items.AddRange(Items<BagItem>(hero.BagMgr, "Hero", 4));
         hero.BagHeroTips.AddRange(HeroObjects(hero, "BagTip", 4));
         hero.Stars.AddRange(HeroObjects(hero, "Star", 5));
-        hero.DesHeroSkill.AddRange(HeroItems<Text>(hero, "Skill", 4));
-        hero.DesEquip1Skill.AddRange(HeroItems<Text>(hero, "Equip1Skill", 2));
-        hero.DesEquip2Skill.AddRange(HeroItems<Text>(hero, "Equip2Skill", 2));
-        hero.DesProChange.AddRange(HeroItems<Text>(hero, "ProChange", 5));
-        hero.ObjProChange.AddRange(HeroItems<Image>(hero, "ProArrow", 5));
-        views.ItemSelectView.BagMgr.Items.AddRange(HeroItems<BagItem>(views.ItemSelectView.BagMgr, "Item", 4));
-        foreach (var tab in HeroItems<UiSlot>(views.ChessSelectView, "Tab", 3))
+        hero.DesHeroSkill.AddRange(Items<Text>(hero, "Skill", 4));
+        hero.DesEquip1Skill.AddRange(Items<Text>(hero, "Equip1Skill", 2));
+        hero.DesEquip2Skill.AddRange(Items<Text>(hero, "Equip2Skill", 2));
+        hero.DesProChange.AddRange(Items<Text>(hero, "ProChange", 5));
+        hero.ObjProChange.AddRange(Items<Image>(hero, "ProArrow", 5));
+        views.ItemSelectView.BagMgr.Items.AddRange(Items<BagItem>(views.ItemSelectView.BagMgr, "Item", 4));
+        foreach (var tab in Items<UiSlot>(views.ChessSelectView, "Tab", 3))
         {
             tab.gameObject.AddComponent<Toggle>();
             tab.gameObject.AddComponent<Empty4Raycast>();
@@ -39,11 +39,11 @@ public static partial class Scenes
         }
 
         var equip = views.EquipView;
-        equip.BagMgr.Items.AddRange(HeroItems<BagItem>(equip.BagMgr, "Equip", 4));
+        equip.BagMgr.Items.AddRange(Items<BagItem>(equip.BagMgr, "Equip", 4));
         equip.BtnGoMake.AddComponent<Image>();
         var make = views.EquipMakeView;
         make.TabBtn.AddRange(HeroTabs(make, "Race", 4));
-        foreach (var item in HeroItems<EquipMakeViewItem>(make, "Make", 3))
+        foreach (var item in Items<EquipMakeViewItem>(make, "Make", 3))
         {
             item.gameObject.AddComponent<Button>();
             HeroUnder(item.PanelBtns, item.BtnOk, item.BtnCancel);
@@ -51,11 +51,11 @@ public static partial class Scenes
         }
 
         var rune = views.RuneView;
-        rune.BagMgr.Items.AddRange(HeroItems<BagItem>(rune.BagMgr, "Rune", 4));
-        rune.Items.AddRange(HeroItems<RuneItem>(rune, "Title", 4));
+        rune.BagMgr.Items.AddRange(Items<BagItem>(rune.BagMgr, "Rune", 4));
+        rune.Items.AddRange(Items<RuneItem>(rune, "Title", 4));
         rune.BtnGoMake.AddComponent<Image>();
         views.RuneMakeView.TabBtn.AddRange(HeroTabs(views.RuneMakeView, "Race", 4));
-        foreach (var item in HeroItems<RuneMakeViewItem>(views.RuneMakeView, "Make", 2))
+        foreach (var item in Items<RuneMakeViewItem>(views.RuneMakeView, "Make", 2))
         {
             item.gameObject.AddComponent<Button>();
             HeroUnder(item.PanelBtns, item.BtnOk, item.BtnCancel);
@@ -63,11 +63,11 @@ public static partial class Scenes
             HeroUnder(item.PanelInfo, item.DesCoin, item.DesStone);
             views.RuneMakeView.Items.Add(item);
         }
-        views.RuneMakeSubView.Items.AddRange(HeroItems<RuneItem>(views.RuneMakeSubView, "Title", 4));
+        views.RuneMakeSubView.Items.AddRange(Items<RuneItem>(views.RuneMakeSubView, "Title", 4));
 
         var castle = views.CastleView;
         castle.BtnRace.AddRange(HeroTabs(castle, "Race", 5));
-        foreach (var item in HeroItems<CastleItem>(castle, "Hero", 4))
+        foreach (var item in Items<CastleItem>(castle, "Hero", 4))
         {
             item.Stars.AddRange(HeroObjects(item, "Star", 5));
             HeroUnder(item.PanelNormal, item.DesCurCount, item.DesCostFood, item.DesCostCoin, item.BtnBuy);
@@ -75,9 +75,9 @@ public static partial class Scenes
             HeroUnder(item.ObjLimitP, item.DesLimit);
             castle.Items.Add(item);
         }
-        views.HeroMakeView.DesHeroSkill.AddRange(HeroItems<Text>(views.HeroMakeView, "Skill", 4));
+        views.HeroMakeView.DesHeroSkill.AddRange(Items<Text>(views.HeroMakeView, "Skill", 4));
         views.HeroMakeView.Stars.AddRange(HeroObjects(views.HeroMakeView, "Star", 5));
-        views.SelectRaceView.Items.AddRange(HeroItems<SelectRaceViewItem>(views.SelectRaceView, "Race", 4));
+        views.SelectRaceView.Items.AddRange(Items<SelectRaceViewItem>(views.SelectRaceView, "Race", 4));
 
         var dialog = views.TipsView.DialogPanelView;
         foreach (var button in new[] { dialog.BtnYes, dialog.BtnNo })
@@ -105,7 +105,7 @@ public static partial class Scenes
             var rewards = views.TipsView.GetRewardsView;
             if (rewards.Rewards.Count == 0)
             {
-                rewards.Rewards.AddRange(HeroItems<UiSlot>(rewards, "Reward", 4));
+                rewards.Rewards.AddRange(Items<UiSlot>(rewards, "Reward", 4));
             }
             if (!PoolManager.Instance.ContainsPool("RewardTips"))
             {
@@ -115,22 +115,6 @@ public static partial class Scenes
                 PoolManager.Instance.Prefabs.Add(tips);
             }
         });
-    }
-
-    /// <summary>N components named name0, name1... under the owner; a script's own fields filled.</summary>
-    static List<T> HeroItems<T>(Component owner, string name, int n) where T : Component
-    {
-        var items = new List<T>();
-        for (var i = 0; i < n; i++)
-        {
-            var item = Add<T>(owner.gameObject, name + i);
-            if (item is MonoBehaviour script)
-            {
-                Filled(script);
-            }
-            items.Add(item);
-        }
-        return items;
     }
 
     /// <summary>Moves the parts into the panel that shows and hides them.</summary>
@@ -158,7 +142,7 @@ public static partial class Scenes
     static List<GameObject> HeroTabs(Component owner, string name, int n)
     {
         var tabs = new List<GameObject>();
-        foreach (var toggle in HeroItems<Toggle>(owner, name, n))
+        foreach (var toggle in Items<Toggle>(owner, name, n))
         {
             toggle.gameObject.AddComponent<CanvasGroup>();
             tabs.Add(toggle.gameObject);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -28,6 +29,25 @@ public static partial class Scenes
     {
         SceneStandIn.FillFields(component, true);
         return component;
+    }
+
+    /// <summary>
+    /// N components named name0, name1... under the owner, a script's own fields filled: the items
+    /// of a list as the scene holds them.
+    /// </summary>
+    static List<T> Items<T>(Component owner, string name, int n) where T : Component
+    {
+        var items = new List<T>();
+        for (var i = 0; i < n; i++)
+        {
+            var item = Add<T>(owner.gameObject, name + i);
+            if (item is MonoBehaviour script)
+            {
+                Filled(script);
+            }
+            items.Add(item);
+        }
+        return items;
     }
 
     static GameObject NewGameMgr()
