@@ -27,7 +27,7 @@ public static partial class Scenes
         var main = views.MainView;
         for (var i = main.TabModels.Count; i < 4; i++)
         {
-            main.TabModels.Add(AdChild(main, "Tab" + i));
+            main.TabModels.Add(Child(main.gameObject, "Tab" + i));
         }
         views.ChapterDesShowView.TypeWriterFade.Target = views.ChapterDesShowView.Des;
 
@@ -35,12 +35,12 @@ public static partial class Scenes
         for (var i = 0; i < 4; i++)
         {
             story.StoryItem.Add(AdPart<StoryItem>(story, "Story" + i));
-            story.ObjRaceMaps.Add(AdChild(story, "RaceMap" + i));
+            story.ObjRaceMaps.Add(Child(story.gameObject, "RaceMap" + i));
         }
-        story.HumPoints.Add(AdChild(story, "HumPoint").transform);
-        story.UnDeadPoints.Add(AdChild(story, "UnDeadPoint").transform);
-        story.NightPoints.Add(AdChild(story, "NightPoint").transform);
-        story.DemoPoints.Add(AdChild(story, "DemoPoint").transform);
+        story.HumPoints.Add(Child(story.gameObject, "HumPoint").transform);
+        story.UnDeadPoints.Add(Child(story.gameObject, "UnDeadPoint").transform);
+        story.NightPoints.Add(Child(story.gameObject, "NightPoint").transform);
+        story.DemoPoints.Add(Child(story.gameObject, "DemoPoint").transform);
         AdOwn(story.BtnSetTitile);
         AdOwn(story.YuanZhengPanel);
         AdOwn(story.BlessingPanel);
@@ -59,7 +59,7 @@ public static partial class Scenes
             var item = AdPart<BagItem>(bag, "Hero" + i);
             for (var s = 0; s < 6; s++)
             {
-                item.Stars.Add(AdChild(item, "Star" + s));
+                item.Stars.Add(Child(item.gameObject, "Star" + s));
             }
             bag.Items.Add(item);
         }
@@ -69,7 +69,7 @@ public static partial class Scenes
         {
             if (i < 4)
             {
-                adventure.DayNightPos.Add(AdChild(adventure, "DayNight" + i).transform);
+                adventure.DayNightPos.Add(Child(adventure.gameObject, "DayNight" + i).transform);
             }
             if (i < 5)
             {
@@ -159,9 +159,9 @@ public static partial class Scenes
         // The scene's camera follows the leader; the stand-in's stays put, so taps far from the
         // leader must still count.
         map.LimitFollowDic = 20f;
-        map.GridBlankParent = AdChild(map, "GridBlankParent").transform;
+        map.GridBlankParent = Child(map.gameObject, "GridBlankParent").transform;
         var mover = map.AdventureMover;
-        mover.FollowPoint = AdChild(mover, "FollowPoint").transform;
+        mover.FollowPoint = Child(mover.gameObject, "FollowPoint").transform;
         mover.SpTip = AdPart<SpriteRenderer>(mover, "SpTip");
         AdFigure(mover, out mover.SkeletonAnimation, out mover.FighterAni);
         mover.gameObject.AddComponent<FoW.FogOfWarUnit>();
@@ -171,7 +171,7 @@ public static partial class Scenes
         {
             if (f.FieldType == typeof(Transform))
             {
-                f.SetValue(scene, AdChild(scene, f.Name).transform);
+                f.SetValue(scene, Child(scene.gameObject, f.Name).transform);
             }
         }
         AdventureScene.Instance.PreAdSceneBg = scene.gameObject;
@@ -198,7 +198,7 @@ public static partial class Scenes
             }
             AdFigure(figure, out figure.SkeletonAnimation, out figure.FighterAni);
             figure.SpriteRenderer = AdPart<SpriteRenderer>(figure, "Ring");
-            figure.ObjAttackTip = AdChild(figure, "AttackTip");
+            figure.ObjAttackTip = Child(figure.gameObject, "AttackTip");
             figure.ObjAttackTip.SetActive(false);
             figure.ColorNeutral = Color.white;
             figure.ColorTreasure = Color.yellow;
@@ -236,13 +236,6 @@ public static partial class Scenes
         {
             go.AddComponent(type);
         }
-        return go;
-    }
-
-    static GameObject AdChild(Component owner, string name)
-    {
-        var go = new GameObject(name);
-        go.transform.SetParent(owner.transform, false);
         return go;
     }
 
@@ -286,11 +279,11 @@ public static partial class Scenes
             }
             if (type == typeof(GameObject))
             {
-                f.SetValue(c, AdChild(c, f.Name));
+                f.SetValue(c, Child(c.gameObject, f.Name));
             }
             else if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
             {
-                f.SetValue(c, type == typeof(Transform) ? AdChild(c, f.Name).transform : AdChild(c, f.Name).AddComponent(type));
+                f.SetValue(c, type == typeof(Transform) ? Child(c.gameObject, f.Name).transform : Child(c.gameObject, f.Name).AddComponent(type));
             }
         }
         return c;

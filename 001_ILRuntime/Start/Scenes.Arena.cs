@@ -14,7 +14,7 @@ public static partial class Scenes
         arena.Items.AddRange(Items<TavernViewItem>(arena, "Man", 3));
         arena.TeamHeroItem.AddRange(ArenaSlots(arena, "Team", 5));
         arena.BtnRewards.AddRange(Items<TaskTreasureItem>(arena, "Chest", 3));
-        ArenaQuiet(Filled(arena.ImageTreasure));
+        Quiet(Filled(arena.ImageTreasure));
         arena.ObjSelect.SetActive(false);
         var self = Filled(views.RankView.RankItemSelf);
         self.TeamItems.AddRange(ArenaSlots(self, "Team", 5));
@@ -27,14 +27,8 @@ public static partial class Scenes
         foreach (var slot in slots)
         {
             slot.IconList.AddRange(Items<Image>(slot, "Star", 5));
-            ArenaQuiet(slot);
+            Quiet(slot);
         }
         return slots;
-    }
-
-    static void ArenaQuiet(UiSlot slot)
-    {
-        slot.Toggle.gameObject.SetActive(false);
-        slot.Slider.gameObject.SetActive(false);
     }
 }

@@ -30,14 +30,14 @@ public static partial class Scenes
         BuildTeamEditor(views.EditorTeamView, views.EditorTeamPositionView);
         var tavern = views.TavernView;
         tavern.Items = BattleList<TavernViewItem>(tavern.gameObject, "Item", 3);
-        tavern.WinCountStar = BattleObjects(tavern.gameObject, "Star", 3);
+        tavern.WinCountStar = Objects(tavern.gameObject, "Star", 3);
         tavern.RankItemBoss = BattleList<UiSlot>(tavern.gameObject, "RankItem", 3);
-        BattleQuiet(Filled(tavern.ImageTreasure));
+        Quiet(Filled(tavern.ImageTreasure));
         tavern.ObjSelect.SetActive(false);
         tavern.ObjCurTip.SetActive(false);
         BuildFightView(views.FightView);
         BuildFightWin(views.FightWinView);
-        views.FightHeroDetailView.ObjStars = BattleObjects(views.FightHeroDetailView.gameObject, "Star", 5);
+        views.FightHeroDetailView.ObjStars = Objects(views.FightHeroDetailView.gameObject, "Star", 5);
         BuildFightScene(Object.FindObjectOfType<U3dFightMgr>());
     }
 
@@ -54,7 +54,7 @@ public static partial class Scenes
         }
         view.MapChessP = BattleList<UiSlot>(view.gameObject, "ChessP", 5);
         view.MapChessE = BattleList<UiSlot>(view.gameObject, "ChessE", 6);
-        view.Levels = BattleComponents<Image>(view.gameObject, "Level", 3);
+        view.Levels = Items<Image>(view.gameObject.transform, "Level", 3);
         var panel = view.ObjPanelQuickFight.transform;
         view.QuickFightRewards = BattleList<UiSlot>(view.ObjPanelQuickFight, "QuickReward", 8);
         foreach (var part in new Component[] { view.BtnNormalFight.transform, view.BtnQuickOne.transform, view.BtnQuickMore.transform, view.DesQuickInfo, view.BtnClostYuanZhengMask.transform })
@@ -66,13 +66,13 @@ public static partial class Scenes
 
     static void BuildTeamEditor(EditorTeamView view, EditorTeamPositionView position)
     {
-        view.TabList = BattleComponents<Toggle>(view.gameObject, "Tab", 4).Select(p => p.gameObject).ToList();
-        view.MapShow = BattleComponents<Image>(view.gameObject, "Seat", 20);
+        view.TabList = Items<Toggle>(view.gameObject.transform, "Tab", 4).Select(p => p.gameObject).ToList();
+        view.MapShow = Items<Image>(view.gameObject.transform, "Seat", 20);
         view.Items = BattleList<EditorTeamItem>(view.gameObject, "TeamItem", 5);
         view.BagMgr.Items = BattleList<BagItem>(view.BagMgr.gameObject, "BagItem", 6);
         foreach (var item in view.Items.Select(p => p.BagItem).Concat(view.BagMgr.Items))
         {
-            item.Stars = BattleObjects(item.gameObject, "Star", 5);
+            item.Stars = Objects(item.gameObject, "Star", 5);
         }
         position.DropItems = BattleList<MyDropUi>(position.gameObject, "Drop", 20);
         for (var i = 0; i < 20; i++)
@@ -93,8 +93,8 @@ public static partial class Scenes
             slot.DesCount.gameObject.AddComponent<Shadow>();
             slot.gameObject.SetActive(false);
         }
-        view.HeroInfo.ImagesBuff = BattleComponents<Image>(view.HeroInfo.gameObject, "Buff", 5);
-        view.HeroInfo.DesBuff = BattleComponents<Text>(view.HeroInfo.gameObject, "DesBuff", 5);
+        view.HeroInfo.ImagesBuff = Items<Image>(view.HeroInfo.gameObject.transform, "Buff", 5);
+        view.HeroInfo.DesBuff = Items<Text>(view.HeroInfo.gameObject.transform, "DesBuff", 5);
         var dayNight = view.ObjDayAndNightPanel.transform;
         view.DayNightPosObjs = new List<Transform>();
         for (var i = 0; i < 6; i++)
@@ -117,7 +117,7 @@ public static partial class Scenes
         view.ObjLostPanel.AddComponent<CanvasGroup>();
         view.RewardItems = BattleList<FightRewardItem>(view.ObjWinPanel, "Reward", 6);
         view.FightWinItems = BattleList<FightWinItem>(view.ObjWinPanel, "Hero", 5);
-        view.StageStar = BattleObjects(view.ObjWinPanel, "Star", 3);
+        view.StageStar = Objects(view.ObjWinPanel, "Star", 3);
         view.TreasureItems = BattleList<UiSlot>(view.ObjWinPanel, "Treasure", 3);
         view.RewardLostItems = BattleList<FightRewardItem>(view.ObjLostPanel, "Reward", 6);
         foreach (var part in new Component[] { view.DesNamePlayer, view.DesNameEnemy, view.IconPlayer, view.IconEnemy, view.DesCoin, view.DesExp,
@@ -141,20 +141,20 @@ public static partial class Scenes
         var bg = new GameObject("ObjFightSceneBg");
         bg.transform.SetParent(fight.transform, false);
         fight.ObjFightSceneBg = bg;
-        fight.ObjFightSceneTable = BattleChild(bg, "ObjFightSceneTable");
-        fight.GridBlankMgr = BattleChild(bg, "GridBlankMgr").AddComponent<GridBlankMgr>();
+        fight.ObjFightSceneTable = Child(bg, "ObjFightSceneTable");
+        fight.GridBlankMgr = Child(bg, "GridBlankMgr").AddComponent<GridBlankMgr>();
         fight.GridBlankMgr.Blanks = new List<FightBlank>();
         for (var i = 0; i < 45; i++)
         {
-            var blank = BattleChild(fight.GridBlankMgr.gameObject, i % 5 + "x" + i / 5);
+            var blank = Child(fight.GridBlankMgr.gameObject, i % 5 + "x" + i / 5);
             blank.transform.localPosition = new Vector3((i % 5 - 2) * BattleBlankSpace, (i / 5 - 4) * BattleBlankSpace + 1f, 0);
             var fightBlank = blank.AddComponent<FightBlank>();
             fightBlank.PosXy = new Vector2Int(i % 5, i / 5);
             fight.GridBlankMgr.Blanks.Add(fightBlank);
         }
         bg.SetActive(false);
-        fight.ObjScene = BattleChild(fight.gameObject, "ObjScene");
-        fight.ObjBossTips = BattleChild(fight.ObjScene, "ObjBossTips");
+        fight.ObjScene = Child(fight.gameObject, "ObjScene");
+        fight.ObjBossTips = Child(fight.ObjScene, "ObjBossTips");
         fight.ObjBossTips.SetActive(false);
         fight.Colors = new List<Color> { Color.white, Color.red, Color.green, Color.yellow, Color.cyan };
         fight.NightColorsScene = new List<Color> { Color.gray, Color.gray, Color.gray, Color.gray, Color.gray };
@@ -163,18 +163,18 @@ public static partial class Scenes
         fight.PlayerHeroHuds = BattleList<FightHeroHud>(fight.ObjScene, "PlayerHud", 6);
         fight.EnemyHeroHuds = BattleList<FightHeroHud>(fight.ObjScene, "EnemyHud", 6);
         fight.ObjScene.SetActive(false);
-        fight.DragControl = BattleChild(fight.gameObject, "DragControl").AddComponent<DragControl>();
+        fight.DragControl = Child(fight.gameObject, "DragControl").AddComponent<DragControl>();
         // Blanks the fight sets at run time; a board blank holds their place until then.
         fight.HeroIsDoing = fight.DragControl.SourceBlank = fight.DragControl.CurBlank = fight.GridBlankMgr.Blanks[0];
         Filled(fight);
         var pool = Object.FindObjectOfType<PoolManager>();
-        var prefabs = BattleChild(pool.gameObject, "[Prefabs]");
+        var prefabs = Child(pool.gameObject, "[Prefabs]");
         prefabs.SetActive(false);
         foreach (var name in new[] { "HudFightText", "HudFightRecoverText" })
         {
-            BattleChild(prefabs, name).AddComponent<TMPro.TextMeshPro>();
+            Child(prefabs, name).AddComponent<TMPro.TextMeshPro>();
         }
-        Filled(BattleChild(prefabs, "FxArrow").AddComponent<FxArrow>()).Speed = 20f;
+        Filled(Child(prefabs, "FxArrow").AddComponent<FxArrow>()).Speed = 20f;
         pool.Prefabs = pool.Prefabs ?? new List<GameObject>();
         foreach (Transform prefab in prefabs.transform)
         {
@@ -188,8 +188,8 @@ public static partial class Scenes
         var result = new List<FightHero>();
         for (var i = 0; i < 6; i++)
         {
-            var hero = BattleChild(parent, name + i).AddComponent<FightHero>();
-            var skeleton = BattleChild(hero.gameObject, "SkeletonAnimation");
+            var hero = Child(parent, name + i).AddComponent<FightHero>();
+            var skeleton = Child(hero.gameObject, "SkeletonAnimation");
             hero.SkeletonAnimation = skeleton.AddComponent<SkeletonAnimation>();
             // The scene's skeletons start on a looping idle.
             hero.SkeletonAnimation.skeletonDataAsset = new SkeletonDataAsset();
@@ -199,7 +199,7 @@ public static partial class Scenes
             Filled(hero);
             hero.ObjPosition.gameObject.AddComponent<HeroLink>().MyHero = hero;
             hero.ObjChangeTip.AddComponent<SpriteRenderer>();
-            hero.SpriteGhost.PreGhost = BattleChild(hero.SpriteGhost.gameObject, "PreGhost");
+            hero.SpriteGhost.PreGhost = Child(hero.SpriteGhost.gameObject, "PreGhost");
             hero.SpriteGhost.PreGhost.AddComponent<SpriteRenderer>();
             foreach (var tip in new[] { hero.ObjSelect, hero.ObjFlashTip, hero.ObjChangeTip, hero.ImageTipCanAttack.gameObject, hero.ObjTipWillAttack })
             {
@@ -211,55 +211,13 @@ public static partial class Scenes
         return result;
     }
 
-    static GameObject BattleChild(GameObject parent, string name)
-    {
-        var go = new GameObject(name);
-        go.transform.SetParent(parent.transform, false);
-        return go;
-    }
-
     /// <summary>count items on new children of parent named name0, name1..., their own fields filled.</summary>
     static List<T> BattleList<T>(GameObject parent, string name, int count) where T : MonoBehaviour
     {
-        var result = BattleComponents<T>(parent, name, count);
-        foreach (var item in result)
+        var result = Items<T>(parent.transform, name, count);
+        foreach (var slot in result.OfType<UiSlot>())
         {
-            if (Filled(item) is UiSlot slot)
-            {
-                BattleQuiet(slot);
-            }
-        }
-        return result;
-    }
-
-    /// <summary>A slot's toggle and slider, which these lists do not use, start hidden.</summary>
-    static void BattleQuiet(UiSlot slot)
-    {
-        foreach (var part in new Component[] { slot.Toggle, slot.Slider })
-        {
-            if (part.transform.parent == slot.transform)
-            {
-                part.gameObject.SetActive(false);
-            }
-        }
-    }
-
-    static List<T> BattleComponents<T>(GameObject parent, string name, int count) where T : Component
-    {
-        var result = new List<T>();
-        for (var i = 0; i < count; i++)
-        {
-            result.Add(Add<T>(parent, name + i));
-        }
-        return result;
-    }
-
-    static List<GameObject> BattleObjects(GameObject parent, string name, int count)
-    {
-        var result = new List<GameObject>();
-        for (var i = 0; i < count; i++)
-        {
-            result.Add(BattleChild(parent, name + i));
+            Quiet(slot);
         }
         return result;
     }

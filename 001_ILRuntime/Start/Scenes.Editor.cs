@@ -41,9 +41,12 @@ public static partial class Scenes
         editor.FieldToolsDropdown.AddOptions(new List<string> { "文件", "新建地图", "打开地图", "重置地图", "保存地图", "另存为", "从文件打开" });
         editor.FieldToolsDropdown.onValueChanged.AddListener(editor.OnFieldToolsChanged);
         editor.DropdownList.onValueChanged.AddListener(editor.OnDropDownValueChange);
-        Into(editor.CreatWindowPanel, editor.InputX, editor.InputY, editor.ConfirmBtn, editor.CancelBtn, editor.CreatWindowPanel_list.transform);
-        Into(editor.SelectConfigWindow, editor.DropdownList, editor.DeleteBtn, editor.ConfigSelect, editor.CancelSelect);
-        Into(editor.ConfirmWindow, editor.Y, editor.N);
+        Under(editor.CreatWindowPanel, editor.InputX, editor.InputY, editor.ConfirmBtn, editor.CancelBtn, editor.CreatWindowPanel_list.transform);
+        editor.CreatWindowPanel.SetActive(false);
+        Under(editor.SelectConfigWindow, editor.DropdownList, editor.DeleteBtn, editor.ConfigSelect, editor.CancelSelect);
+        editor.SelectConfigWindow.SetActive(false);
+        Under(editor.ConfirmWindow, editor.Y, editor.N);
+        editor.ConfirmWindow.SetActive(false);
         editor.DeleteBtn.gameObject.SetActive(false);
         Filled(Add<AdventureEditorLeftPanel>(canvas, "LeftPanel"));
         var staff = Filled(Add<AdventureEditorRightPanel>(canvas, "RightPanel")).StaffBtn;
@@ -55,18 +58,6 @@ public static partial class Scenes
     static Texture2D Art(string name)
     {
         return new Texture2D(64, 64) { name = name };
-    }
-
-    /// <summary>
-    /// Puts the parts of a window into it; the window starts hidden.
-    /// </summary>
-    static void Into(GameObject window, params Component[] parts)
-    {
-        foreach (var part in parts)
-        {
-            part.transform.SetParent(window.transform, false);
-        }
-        window.SetActive(false);
     }
 
     /// <summary>

@@ -13,7 +13,7 @@ public static partial class Scenes
     {
         // The move-range grid is keyed by ChessSelectView.Init when AllViews wakes.
         var chess = views.ChessSelectView;
-        chess.MoveRangesBlank.AddRange(HeroObjects(chess, "Move", 25));
+        chess.MoveRangesBlank.AddRange(Objects(chess.gameObject, "Move", 25));
         // Components are placed once the scene is built: the scene stand-in would hand one placed
         // while building to every empty field of its type.
         EngineLoop.Post(() => PlaceHeroes(views));
@@ -23,8 +23,8 @@ public static partial class Scenes
     {
         var hero = views.HeroView;
         hero.BagMgr.Items.AddRange(Items<BagItem>(hero.BagMgr, "Hero", 4));
-        hero.BagHeroTips.AddRange(HeroObjects(hero, "BagTip", 4));
-        hero.Stars.AddRange(HeroObjects(hero, "Star", 5));
+        hero.BagHeroTips.AddRange(Objects(hero.gameObject, "BagTip", 4));
+        hero.Stars.AddRange(Objects(hero.gameObject, "Star", 5));
         hero.DesHeroSkill.AddRange(Items<Text>(hero, "Skill", 4));
         hero.DesEquip1Skill.AddRange(Items<Text>(hero, "Equip1Skill", 2));
         hero.DesEquip2Skill.AddRange(Items<Text>(hero, "Equip2Skill", 2));
@@ -46,7 +46,7 @@ public static partial class Scenes
         foreach (var item in Items<EquipMakeViewItem>(make, "Make", 3))
         {
             item.gameObject.AddComponent<Button>();
-            HeroUnder(item.PanelBtns, item.BtnOk, item.BtnCancel);
+            Under(item.PanelBtns, item.BtnOk, item.BtnCancel);
             make.Items.Add(item);
         }
 
@@ -58,9 +58,9 @@ public static partial class Scenes
         foreach (var item in Items<RuneMakeViewItem>(views.RuneMakeView, "Make", 2))
         {
             item.gameObject.AddComponent<Button>();
-            HeroUnder(item.PanelBtns, item.BtnOk, item.BtnCancel);
-            HeroUnder(item.PanelLock, item.DesLimit);
-            HeroUnder(item.PanelInfo, item.DesCoin, item.DesStone);
+            Under(item.PanelBtns, item.BtnOk, item.BtnCancel);
+            Under(item.PanelLock, item.DesLimit);
+            Under(item.PanelInfo, item.DesCoin, item.DesStone);
             views.RuneMakeView.Items.Add(item);
         }
         views.RuneMakeSubView.Items.AddRange(Items<RuneItem>(views.RuneMakeSubView, "Title", 4));
@@ -69,14 +69,14 @@ public static partial class Scenes
         castle.BtnRace.AddRange(HeroTabs(castle, "Race", 5));
         foreach (var item in Items<CastleItem>(castle, "Hero", 4))
         {
-            item.Stars.AddRange(HeroObjects(item, "Star", 5));
-            HeroUnder(item.PanelNormal, item.DesCurCount, item.DesCostFood, item.DesCostCoin, item.BtnBuy);
-            HeroUnder(item.PanelNeutral, item.DesHeroState, item.BtnEmploy, item.BtnNeutralRecruit);
-            HeroUnder(item.ObjLimitP, item.DesLimit);
+            item.Stars.AddRange(Objects(item.gameObject, "Star", 5));
+            Under(item.PanelNormal, item.DesCurCount, item.DesCostFood, item.DesCostCoin, item.BtnBuy);
+            Under(item.PanelNeutral, item.DesHeroState, item.BtnEmploy, item.BtnNeutralRecruit);
+            Under(item.ObjLimitP, item.DesLimit);
             castle.Items.Add(item);
         }
         views.HeroMakeView.DesHeroSkill.AddRange(Items<Text>(views.HeroMakeView, "Skill", 4));
-        views.HeroMakeView.Stars.AddRange(HeroObjects(views.HeroMakeView, "Star", 5));
+        views.HeroMakeView.Stars.AddRange(Objects(views.HeroMakeView.gameObject, "Star", 5));
         views.SelectRaceView.Items.AddRange(Items<SelectRaceViewItem>(views.SelectRaceView, "Race", 4));
 
         var dialog = views.TipsView.DialogPanelView;
@@ -115,27 +115,6 @@ public static partial class Scenes
                 PoolManager.Instance.Prefabs.Add(tips);
             }
         });
-    }
-
-    /// <summary>Moves the parts into the panel that shows and hides them.</summary>
-    static void HeroUnder(GameObject panel, params Component[] parts)
-    {
-        foreach (var part in parts)
-        {
-            part.transform.SetParent(panel.transform, false);
-        }
-    }
-
-    static List<GameObject> HeroObjects(Component owner, string name, int n)
-    {
-        var objects = new List<GameObject>();
-        for (var i = 0; i < n; i++)
-        {
-            var go = new GameObject(name + i);
-            go.transform.SetParent(owner.transform, false);
-            objects.Add(go);
-        }
-        return objects;
     }
 
     /// <summary>N tab objects carrying the Toggle and CanvasGroup the managers switch.</summary>

@@ -20,15 +20,58 @@ public static partial class Scenes
 
     static T Add<T>(GameObject parent, string name) where T : Component
     {
-        var go = new GameObject(name);
-        go.transform.SetParent(parent.transform, false);
-        return go.AddComponent<T>();
+        return Child(parent, name).AddComponent<T>();
     }
 
     static T Filled<T>(T component) where T : MonoBehaviour
     {
         SceneStandIn.FillFields(component, true);
         return component;
+    }
+
+    static GameObject Child(GameObject parent, string name)
+    {
+        var go = new GameObject(name);
+        go.transform.SetParent(parent.transform, false);
+        return go;
+    }
+
+    /// <summary>
+    /// N blank objects named name0, name1... under the parent.
+    /// </summary>
+    static List<GameObject> Objects(GameObject parent, string name, int n)
+    {
+        var objects = new List<GameObject>();
+        for (var i = 0; i < n; i++)
+        {
+            objects.Add(Child(parent, name + i));
+        }
+        return objects;
+    }
+
+    /// <summary>
+    /// Moves the parts into the panel that shows and hides them.
+    /// </summary>
+    static void Under(GameObject panel, params Component[] parts)
+    {
+        foreach (var part in parts)
+        {
+            part.transform.SetParent(panel.transform, false);
+        }
+    }
+
+    /// <summary>
+    /// A slot's own toggle and slider, which the lists here do not use, start hidden.
+    /// </summary>
+    static void Quiet(UiSlot slot)
+    {
+        foreach (var part in new Component[] { slot.Toggle, slot.Slider })
+        {
+            if (part.transform.parent == slot.transform)
+            {
+                part.gameObject.SetActive(false);
+            }
+        }
     }
 
     /// <summary>
