@@ -1,4 +1,3 @@
-using System.Reflection;
 using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;
@@ -262,29 +261,18 @@ public static partial class Scenes
     }
 
     /// <summary>
-    /// Gives each empty object or component field of c a child of its own, and so each field that
-    /// the scene stand-in filled with a part of another object: a slot's icon is its own.
+    /// Fills c's empty fields as the scene does; a slot's toggle, which none of these screens
+    /// switches, starts hidden.
     /// </summary>
     static T AdOwn<T>(T c) where T : Component
     {
-        foreach (var f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+        if (c is MonoBehaviour script)
         {
-            var type = f.FieldType;
-            var value = f.GetValue(c) as Object;
-            var at = value as GameObject ?? (value as Component)?.gameObject;
-            // A slot's toggle is optional, and none of these screens switches one.
-            if (at != null && at.transform.IsChildOf(c.transform) || typeof(View).IsAssignableFrom(type) || type == typeof(Toggle) || f.IsDefined(typeof(HideInInspector)))
-            {
-                continue;
-            }
-            if (type == typeof(GameObject))
-            {
-                f.SetValue(c, Child(c.gameObject, f.Name));
-            }
-            else if (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
-            {
-                f.SetValue(c, type == typeof(Transform) ? Child(c.gameObject, f.Name).transform : Child(c.gameObject, f.Name).AddComponent(type));
-            }
+            Filled(script);
+        }
+        if (c is UiSlot slot && slot.Toggle.transform.parent == slot.transform)
+        {
+            slot.Toggle.gameObject.SetActive(false);
         }
         return c;
     }
