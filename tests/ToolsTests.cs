@@ -15,7 +15,6 @@ using Xunit;
 public class ToolsTests
 {
     internal const string DevLogin = "login-dev";
-    static readonly string Config = new DirectoryInfo(AppContext.BaseDirectory).Parent.Name;
     readonly StringBuilder _log = new StringBuilder();
 
     [Fact]
@@ -27,11 +26,11 @@ public class ToolsTests
             var player = BuildPlayer(dir, "0.0.2");
             using (var run = new GameRun())
             {
-                var screen = Play(run, player, "wait 3\nscreen\nclick BtnGo\n", "");
+                var screen = run.Client("wait 3\nscreen\nclick BtnGo\n", "", player);
                 Assert.Contains("ObjFrame/Des \"当前版本:0.0.2\\n最新版本:0.0.1\\n", screen);
                 Assert.EndsWith("> click BtnGo\nOpenURL http://downloads.example/download\nApplication.Quit\n", screen);
                 Assert.DoesNotContain("LoginView", screen);
-                screen = Play(run, player, "wait 3\nscreen\n", DevLogin);
+                screen = run.Client("wait 3\nscreen\n", DevLogin, player, typeof(StartupHook).Assembly.Location);
                 Assert.Contains("Canvas/LoginView/BtnEnter (button)", screen);
                 Assert.DoesNotContain("ObjFrame", screen);
             }
@@ -128,11 +127,11 @@ public class ToolsTests
         }
         File.Copy(Path.Combine(GameRun.Root, "Directory.Build.props"), Path.Combine(dir, "Directory.Build.props"));
         var project = Path.Combine(dir, "001_ILRuntime", "Assembly-CSharp.csproj");
-        var build = Process.Start(new ProcessStartInfo("dotnet", $"build \"{project}\" -c {Config} -p:InformationalVersion={version}") { RedirectStandardOutput = true });
+        var build = Process.Start(new ProcessStartInfo("dotnet", $"build \"{project}\" -c {GameRun.Config} -p:InformationalVersion={version}") { RedirectStandardOutput = true });
         var output = build.StandardOutput.ReadToEnd();
         build.WaitForExit();
         Assert.True(build.ExitCode == 0, output);
-        return Path.Combine(dir, "001_ILRuntime", "bin", Config, "net10.0", "Assembly-CSharp.dll");
+        return Path.Combine(dir, "001_ILRuntime", "bin", GameRun.Config, "net10.0", "Assembly-CSharp.dll");
     }
 
     static void Copy(string from, string to)
@@ -145,31 +144,6 @@ public class ToolsTests
         foreach (var sub in Directory.GetDirectories(from).Where(d => !new[] { "bin", "obj", "GameServer" }.Contains(Path.GetFileName(d))))
         {
             Copy(sub, Path.Combine(to, Path.GetFileName(sub)));
-        }
-    }
-
-    /// <summary>
-    /// Runs a player in the run's folder; the scene "login-dev" comes from <see cref="StartupHook"/>.
-    /// </summary>
-    static string Play(GameRun run, string player, string commands, string scene)
-    {
-        var info = new ProcessStartInfo("dotnet", $"\"{player}\" {scene}")
-        {
-            WorkingDirectory = run.Folder,
-            RedirectStandardInput = true,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-            StandardOutputEncoding = Encoding.UTF8
-        };
-        if (scene == DevLogin) info.Environment["DOTNET_STARTUP_HOOKS"] = typeof(StartupHook).Assembly.Location;
-        using (var p = Process.Start(info))
-        {
-            p.BeginErrorReadLine();
-            p.StandardInput.Write(commands);
-            p.StandardInput.Close();
-            var output = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return output;
         }
     }
 
@@ -213,7 +187,7 @@ public class ToolsTests
         {
             new GameObject("GameMgr").AddComponent<GameMgr>();
             GameMgr.ILMgr.Init(() => { });
-            var dll = Path.Combine(GameRun.Root, "001_ILRuntime", "bin", Config, "net10.0", "Assets", "StreamingAssets", "HotFix_Project.dll");
+            var dll = Path.Combine(GameRun.Root, "001_ILRuntime", "bin", GameRun.Config, "net10.0", "Assets", "StreamingAssets", "HotFix_Project.dll");
             GameMgr.ILMgr.LoadAssembly(File.ReadAllBytes(dll), null);
         }
         return GameMgr.ILMgr.appdomain.Invoke(type, method, null, args);
