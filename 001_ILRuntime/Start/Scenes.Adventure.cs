@@ -17,7 +17,8 @@ public static partial class Scenes
             return go;
         });
         Resources.RegisterPrefab("TutorialView", path => new GameObject(path).AddComponent<TutorialView>().gameObject);
-        // Placed once the scene is built, so no part here stands in for other objects' fields.
+        // Placed once the scene is built and awake: the screens' fields are filled then, and the
+        // managers' Instance fields set.
         EngineLoop.Post(() => PlaceAdventure(views));
     }
 

@@ -14,8 +14,8 @@ public static partial class Scenes
         // The move-range grid is keyed by ChessSelectView.Init when AllViews wakes.
         var chess = views.ChessSelectView;
         chess.MoveRangesBlank.AddRange(Objects(chess.gameObject, "Move", 25));
-        // Components are placed once the scene is built: the scene stand-in would hand one placed
-        // while building to every empty field of its type.
+        // The rest is placed once the scene is built, when the scene stand-in has filled the
+        // screens' fields (their bags, panels and buttons) that it is placed on.
         EngineLoop.Post(() => PlaceHeroes(views));
     }
 
