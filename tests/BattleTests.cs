@@ -35,9 +35,9 @@ public class BattleTests
         {
             var screen = run.Client(Enter() + "screen\nclick BtnGoTavern\nclick BtnSelect\nscreen\n");
             Assert.Contains(Map + "DesManName \"<color=orange>(1号Boss)</color>腐尸车\"", screen);
-            Assert.Contains(Map + "DesStage \"1\"", screen);
+            Assert.Contains(Map + "DesStage \"0\"", screen);
             Assert.Contains(Map + "Teamer1/DesCount \"x5\"", screen);
-            // One boss won so far opens one more; BtnSelect before a pick leaves the tavern open.
+            // The tavern opens one more boss; BtnSelect before a pick leaves the tavern open.
             Assert.Contains("TavernView/Item0/DesName \"<color=#7CFF46FF>(精英)</color>影刃\"", Last(screen));
             Assert.DoesNotContain("Item1/DesName", Last(screen));
             run.EditRole("bob", r => r["WinBossCountJson"] = "{\"tavern01\":1,\"tavern02\":3}");
@@ -81,7 +81,7 @@ public class BattleTests
     }
 
     [Fact]
-    public void Taps_move_and_attack_and_the_auto_fight_wins_the_stage_with_its_rewards_and_no_ad()
+    public void Taps_move_and_attack_and_the_auto_fight_wins_the_stage_with_its_star_rewards_and_no_ad_and_moves_on()
     {
         using (var run = new GameRun())
         {
@@ -95,13 +95,15 @@ public class BattleTests
             Assert.Contains("EnemyHud1/DesHp", fight);
             Assert.DoesNotContain("EnemyHud1/DesHp \"652\"", fight);
             Assert.Contains("/DesCount \"远隔攻击\"", fight);
-            Assert.Contains("\"Win\\\":true,\\\"StageGuid\\\":\\\"stage2\\\"", run.ClientLog);
+            Assert.Contains("\"Win\\\":true,\\\"StageGuid\\\":\\\"stage1\\\"", run.ClientLog);
             Assert.Contains("PgOp 81 ", run.ServerLog);
             Assert.Contains(Win + "ObjWinPanel/Reward2/DesName \"钻石\"", screen);
             // No ad plays off a phone: the SDK manager says so again and the rewards stay single.
             Assert.Equal(2, Count(run.ClientLog, "TGSDKMgr 初始化未完成"));
-            Assert.Equal(2, Count(screen, Win + "ObjWinPanel/DesCoin \"+150\""));
-            Assert.Contains(Map + "DesManName", Last(screen));
+            Assert.Equal(2, Count(screen, Win + "ObjWinPanel/DesCoin \"+100\""));
+            // The win counts for the boss: its first star shows and the next stage is up.
+            Assert.DoesNotContain("Exception", run.ClientLog);
+            Assert.Contains(Map + "DesStage \"1\"", Last(screen));
         }
     }
 

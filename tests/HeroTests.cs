@@ -146,7 +146,7 @@ public class HeroTests
             Assert.Contains("TipsView/DesTips \"成功招募单位:<color=yellow>铁卫</color>\"", s[2]);
             Assert.Contains("TipsView/DesTips \"升级城堡可以提高招募上限\"", s[3]);
             Assert.Contains("TipsView/DesTips \"没有足够的食物\"", s[4]);
-            Assert.Contains("CastleView/DesNameRace \"不死要塞  lv.1\"", s[5]);
+            Assert.Contains("CastleView/DesNameRace \"不死要塞  lv.2\"", s[5]);
             Assert.Contains("\"HeroGuid\":\"hero000\",\"Count\":1", run.Requests);
             Assert.Contains("\"Code\":53,\"Json\":\"{\"CastleId\":\"castle1\"", run.Requests);
             Assert.Equal(1, run.Sent(39));
@@ -169,7 +169,7 @@ public class HeroTests
                 "click EmployHeroView/BtnEmploy\nscreen\nclick CastleView/Hero2/BtnSelf\nscreen\n").Split("> screen");
             Assert.Contains("EmployHeroView/DesName \"英雄 剑圣\"", s[1]);
             Assert.Contains("TipsView/DesTips \"这个生物的数量已经到达最大值\"", s[1]);
-            Assert.Contains("TipsView/DesTips \"已购买英雄\"", s[2]);
+            Assert.Contains("TipsView/DesTips \"英雄星级提升\"", s[2]);
             Assert.Contains("EmployHeroView/DesCostDiamond \"300\"", s[3]);
             Assert.Contains("TipsView/DesTips \"没有足够的钻石\"", s[3]);
             Assert.Contains("TipsView/DesTips \"已雇佣英雄\"", s[4]);
@@ -179,6 +179,14 @@ public class HeroTests
             Assert.Contains("\"RecruitHeroId\":\"hero008\",\"RecruitType\":0", sent);
             Assert.Contains("\"RecruitHeroId\":\"hero009\",\"RecruitType\":1", sent);
             Assert.Equal(2, run.Sent(68));
+
+            // With diamonds enough, a hero not yet owned joins the hero bag.
+            run.EditRole("bob", r => r["Diamond"] = 300);
+            var bag = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnCastle\nclick CastleView/Race4\nclick Hero2/PanelNeutral/BtnEmploy\n" +
+                "click EmployHeroView/BtnBuy\nscreen\nclick CastleView/BtnBack\nclick BtnHero\nclick HeroView/BagMgr/Hero1\nscreen\n").Split("> screen");
+            Assert.Contains("TipsView/DesTips \"已购买英雄\"", bag[1]);
+            Assert.Contains("HeroView/DesName \"英雄 圣骑士\"", bag[2]);
+            Assert.DoesNotContain("Exception", run.ClientLog);
         }
     }
 
@@ -199,9 +207,15 @@ public class HeroTests
             Assert.Contains("\"TargetRace\":3", run.Requests);
 
             run.EditRole("ann", r => r["CastleJson"] = "[]");
-            var s = run.Client(GameRun.Login("ann", "pw") + "screen\nclick Race2/BtnSelect\nclick Race2/BtnGo\nclick MainView/BtnEquip\nclick BtnGoMake\nscreen\n").Split("> screen");
+            var s = run.Client(GameRun.Login("ann", "pw") + "screen\nclick Race2/BtnSelect\nclick Race2/BtnGo\nclick MainView/BtnEquip\nclick BtnGoMake\nscreen\n" +
+                "click EquipView/BtnBack\nclick MainView/BtnCastle\nscreen\nclick BtnCastleUpgrade\nwait 1\nscreen\n").Split("> screen");
             Assert.Contains("SelectRaceView/Race2/DesName \"精灵  暗夜族\"", s[1]);
             Assert.Contains("TipsView/DesTips \"城堡需要到达<color=orange>2</color>级才能开启制作功能\"", s[2]);
+            // The first castle opens at level 0 and its upgrade collects the income.
+            Assert.Contains("CastleView/DesNameRace \"精灵圣所  lv.0\"", s[3]);
+            Assert.Contains("CastleView/DesNameRace \"精灵圣所  lv.1\"", s[4]);
+            Assert.Equal(1, run.Sent(54));
+            Assert.DoesNotContain("Exception", run.ClientLog);
             Assert.Contains("\"TargetRace\":2", run.Requests);
             Assert.Equal(2, run.Sent(28));
         }

@@ -78,7 +78,7 @@ public class ShopTests
                 Post(run, "PgOp", new JObject { ["Code"] = 1, ["Json"] = "{\"LoginType\":1,\"Key1\":\"" + name + "\",\"Key2\":\"k\"}" }.ToString());
             }
             var screen = run.Client(GameRun.Login("bob", "pw") + "click BtnFriend\nscreen\nclick Friend1/BtnGetReward\nclick Friend2/BtnTip\n" +
-                "click Friend0/BtnAllowFriend\nclick Friend1/BtnDel\nscreen\nclick Friend0/BtnDel\nclick BtnGetAllRewards\n" +
+                "click Friend0/BtnAllowFriend\nclick Friend1/BtnDel\nscreen\nclick BtnGetAllRewards\n" +
                 "click Friend2/BtnGive\nclick FriendGiveView/Tab1\nclick Bag0\nclick FriendGiveView/BtnGive\n" +
                 "click State1\nclick Friend3/BtnAddFriend\ntype FriendView/InputField abc\nclick BtnFindFreind\nscreen\n" +
                 "type FriendView/InputField 99999\nclick BtnFindFreind\nscreen\ntype FriendView/InputField 10002\nclick BtnFindFreind\nscreen\n");
@@ -86,7 +86,7 @@ public class ShopTests
             Assert.Contains("Friend0/DesName \"dan\"", screens[1]);
             Assert.Contains("Friend1/BtnGetReward (button)", screens[1]);
             Assert.Contains("Friend2/DesFriend \"好友\"", screens[1]);
-            Assert.Contains("TipsView/DesTips \"今日删除好友达到上限\"", screens[2]);
+            Assert.DoesNotContain("Friend1/", screens[2]);
             Assert.Contains("Friend3/DesName \"eve\"", screens[3]);
             Assert.Contains("TipsView/DesTips \"格式错误\"", screens[3]);
             Assert.Contains("TipsView/DesTips \"找不到该玩家\"", screens[4]);
@@ -98,6 +98,12 @@ public class ShopTests
             Assert.Equal(2, run.Sent(62));
             Assert.Contains("\"GiftType\":2,\"Gift2Guid\":\"equip-1\"", run.Requests);
             Assert.Equal(2, run.Sent(61));
+
+            // At the day's limit of removals a friend stays.
+            run.EditRole("bob", r => r["DelFriendNum"] = 5);
+            screen = run.Client(GameRun.Login("bob", "pw") + "click BtnFriend\nclick Friend1/BtnDel\nscreen\n");
+            Assert.Contains("TipsView/DesTips \"今日删除好友达到上限\"", screen);
+            Assert.Equal(1, run.Sent(60));
         }
     }
 
@@ -144,10 +150,12 @@ public class ShopTests
             account["Role"]["MaxStage"] = 2;
             account["Role"]["MaxStageScore"] = 900;
             File.WriteAllText(file, account.ToString());
+            run.EditRole("bob", r => { r["MaxStage"] = 1; r["MaxStageScore"] = 500; });
             screen = run.Client(GameRun.Login("bob", "pw") + "click BtnGoStage\nwait 2\nclick BtnGoTavern\nclick BtnRankBoss\nscreen\n");
             Assert.Contains("RankView/Rank0/DesName \"ann\"", screen);
             Assert.Contains("RankView/Rank0/DesScore \"900\"", screen);
             Assert.Contains("RankView/Rank0/DesBossNum \"1号Boss\"", screen);
+            Assert.Contains("RankView/RankItemSelf/DesRank \"2\"", screen);
             Assert.Equal(4, run.Sent(11));
         }
     }

@@ -183,7 +183,7 @@ public static class Program
                     {
                         ["Ranks"] = new JArray(progress.Select((r, i) => new JObject
                         {
-                            ["RoleId"] = r["_id"], ["NickName"] = r["NickName"], ["ImageIcon"] = r["IconImageId"], ["RankIndex"] = i,
+                            ["RoleId"] = ((long)r["UserID"]).ToString(), ["NickName"] = r["NickName"], ["ImageIcon"] = r["IconImageId"], ["RankIndex"] = i,
                             ["StageIndex"] = r["MaxStage"], ["Score"] = r["MaxStageScore"] ?? 0, ["HerosJson"] = r["MaxStageHerosJson"] ?? "[]"
                         }))
                     }.ToString(Formatting.None);
@@ -212,11 +212,17 @@ public static class Program
                 case 81:
                     data = new JObject { ["BattleGuid"] = Guid.NewGuid().ToString() }.ToString(Formatting.None);
                     break;
+                case 28:
+                case 53:
+                case 68:
+                case 82:
+                    updates = RoleChange(code, request);
+                    note = updates ?? "";
+                    break;
                 default:
                     if (TimerChecks.TryGetValue(code, out var updateCode))
                     {
-                        var now = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + "Z";
-                        updates = new JArray(new JObject { ["Code"] = updateCode, ["Type"] = 2, ["DataJson"] = now }).ToString(Formatting.None);
+                        updates = Update(updateCode, 2, DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss") + "Z");
                         note = updates;
                     }
                     break;
@@ -228,6 +234,104 @@ public static class Program
         }
         Console.WriteLine($"PgOp {code} -> {result}" + (msg != "" ? " " + msg : "") + (note != "" ? " " + note : ""));
         Reply(context, 200, Respone(code, data, updates, result, msg));
+    }
+
+    /// <summary>
+    /// The one change to the stored role that the client reads right after these replies, kept in
+    /// the account and sent as the DataUpdate that NetMgr.UpdateData applies; null when nothing changes.
+    /// </summary>
+    private static string RoleChange(int code, JObject request)
+    {
+        var file = Directory.GetFiles(Path.Combine(dataDir, "Accounts"), "*.json")
+            .FirstOrDefault(f => (string)Parse(File.ReadAllText(f))["Role"]["_id"] == (string)request["RoleId"]);
+        if (file == null)
+        {
+            return null;
+        }
+        var account = Parse(File.ReadAllText(file));
+        var role = (JObject)account["Role"];
+        var data = Parse(File.ReadAllText(Path.Combine(resDir, "data", "gamedata")));
+        var castles = JArray.Parse((string)role["CastleJson"] ?? "[]");
+        string updates;
+        switch (code)
+        {
+            case 82:
+                // BattleEnd: a win counts for the boss of the stage fought.
+                var boss = (string)data["Stage"].FirstOrDefault(s => (string)s["GuidId"] == (string)request["StageGuid"])?["TavernManId"];
+                if ((bool?)request["Win"] != true || boss == null)
+                {
+                    return null;
+                }
+                var wins = Parse((string)role["WinBossCountJson"] ?? "{}");
+                wins[boss] = ((int?)wins[boss] ?? 0) + 1;
+                role["WinBossCountJson"] = wins.ToString(Formatting.None);
+                updates = Update(6, 2, (string)role["WinBossCountJson"]);
+                break;
+            case 68:
+                // NeutralHeroRecruit, buying (type 0): the hero joins the role, or an owned one rises a star.
+                if ((int?)request["RecruitType"] != 0)
+                {
+                    return null;
+                }
+                var heroes = (JArray)role["Hero"];
+                var hero = heroes.FirstOrDefault(h => (string)h["GuidId"] == (string)request["RecruitHeroId"]);
+                var type = hero == null ? 0 : 2;
+                if (hero != null)
+                {
+                    hero["Star"] = (int)hero["Star"] + 1;
+                }
+                else
+                {
+                    hero = new JObject
+                    {
+                        ["_id"] = Guid.NewGuid().ToString(), ["GuidId"] = request["RecruitHeroId"], ["Lv"] = 0, ["Star"] = 0, ["Count"] = 1,
+                        ["InTeamIndex"] = 0, ["RecruitType"] = 0, ["RunesJson"] = "{}", ["EquipsJson"] = "{}"
+                    };
+                    heroes.Add(hero);
+                }
+                updates = Update(72, type, hero.ToString(Formatting.None));
+                break;
+            case 53:
+                // CastleUpgrade: that castle one level up.
+                var castle = castles.FirstOrDefault(c => (string)c["Id"] == (string)request["CastleId"]);
+                if (castle == null)
+                {
+                    return null;
+                }
+                castle["Lv"] = (int)castle["Lv"] + 1;
+                role["CastleJson"] = castles.ToString(Formatting.None);
+                updates = Update(19, 2, (string)role["CastleJson"]);
+                break;
+            default:
+                // UnlockRace: a castle of that race at level 0, led by the race's job.
+                var race = (int)request["TargetRace"];
+                if (castles.Any(c => (int)c["Race"] == race))
+                {
+                    return null;
+                }
+                castles.Add(new JObject
+                {
+                    ["Id"] = data["Castle"].First(c => (int)c["Race"] == race)["CastleId"], ["Lv"] = 0, ["Race"] = race, ["MaxStage"] = 0,
+                    ["Leader"] = new JObject
+                    {
+                        ["_id"] = Guid.NewGuid().ToString(), ["GuidId"] = data["RoleJob"].First(j => (int)j["Race"] == race)["GuidId"], ["Race"] = race,
+                        ["IsAdventure"] = false
+                    }
+                });
+                role["CastleJson"] = castles.ToString(Formatting.None);
+                updates = Update(19, 2, (string)role["CastleJson"]);
+                break;
+        }
+        File.WriteAllText(file, account.ToString());
+        return updates;
+    }
+
+    /// <summary>
+    /// One DataUpdate (UpdateDataCode, UpdateType Add 0 / Remove 1 / Update 2) as the Updates text of a reply.
+    /// </summary>
+    private static string Update(int code, int type, string dataJson)
+    {
+        return new JArray(new JObject { ["Code"] = code, ["Type"] = type, ["DataJson"] = dataJson }).ToString(Formatting.None);
     }
 
     /// <summary>
