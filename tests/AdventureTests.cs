@@ -95,10 +95,12 @@ public class AdventureTests
         {
             // Two steps to the soul well (food 330 less 10 a step), its offer taken; then the
             // mountain above does not move the leader; six steps more make a day.
-            var screen = run.Client(Story("uma", "click BtnGoFight\nwait 3\nscreen\n" + Tile(2, 0) + Tile(3, 0) +
+            // Fight with no monster beside the leader: the error is logged and the adventure goes on.
+            var screen = run.Client(Story("uma", "click BtnGoFight\nwait 3\nscreen\nclick BtnEnterFight\n" + Tile(2, 0) + Tile(3, 0) +
                 "click AdGetPropView/BtnOk\nwait 1\nclick AdGetPropView/MaskBg\n" + Tile(3, 1) + "screen\n" +
                 Tile(4, 0) + Tile(4, 1) + Tile(4, 2) + Tile(4, 1) + Tile(4, 0) + Tile(4, 1) + "screen\n"));
             Assert.Contains("PgOp 83 ", run.ServerLog);
+            Assert.Contains("OnClickEnterFight", run.ClientLog);
             Assert.Contains("AdventureView/DesStageName \"1-1.勇者启程\"", screen);
             Assert.Contains("AdventureView/DesFood \"330\"", screen);
             var well = screen.Substring(screen.IndexOf("tap 1260 1200"));

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's event system (input, not rebuilt): the pointer handler
 // interfaces and EventTrigger. The touch-screen stand-in sends a click to the first object up
-// the hierarchy that handles it, as Unity's ExecuteEvents does.
+// the hierarchy that handles it, as Unity's ExecuteEvents does; a handler's exception is logged
+// and the game goes on.
 using System;
 
 namespace UnityEngine.EventSystems
@@ -52,7 +53,8 @@ namespace UnityEngine.EventSystems
                 {
                     if (h is Behaviour b && !b.isActiveAndEnabled) continue;
                     any = true;
-                    functor(h, data);
+                    try { functor(h, data); }
+                    catch (Exception e) { Debug.LogException(e); }
                 }
                 if (any) return t.gameObject;
             }
