@@ -53,13 +53,16 @@ public class HeroTests
             // A cell of the 5x5 range grid shows when it can be reached: a knight's jump from the
             // centre reaches Move23 (3, 4), a foot soldier's step Move17 (2, 3).
             var s = run.Client(GameRun.Login("bob", "pw") + "click BtnHero\nclick Hero1\nclick BtnCharacter\nclick Move23\nscreen\n" +
-                "click ChessSelectView/Tab1\nclick Move23\nclick Move17\nscreen\nclick ChessSelectView/BtnBack\nscreen\n").Split("> screen");
+                "click ChessSelectView/Tab1\nclick Move23\nclick Move17\nscreen\nclick ChessSelectView/BtnBack\nscreen\n" +
+                "click Hero3\nclick BtnCharacter\nclick ChessSelectView/Tab1\nscreen\n").Split("> screen");
             Assert.Contains("ChessSelectView/DesCharactName \"骑兵\"", s[1]);
             Assert.Contains("! nothing at Move23 takes a click", s[0]);
             Assert.Contains("ChessSelectView/DesCharactName \"步兵\"", s[2]);
             Assert.Contains("! no active object at Move23", s[1]);
             Assert.Contains("! nothing at Move17 takes a click", s[1]);
             Assert.Contains("HeroView/DesName \"精英 骑士\"", s[3]);
+            // The level-2 horn player's second piece unlocks at level 3: its tab keeps the first.
+            Assert.Contains("ChessSelectView/DesCharactName \"谋士\"", s[4]);
         }
     }
 

@@ -1,7 +1,8 @@
 // Stand-in for the touch screen and the display (a device and a renderer: plain). The player loop
 // reads lines from standard input:
 //   click PATH       Button.onClick, Toggle, pointer-click handlers of the object at that path;
-//                    a world object with none (a map tile, a fight blank) is tapped where it shows
+//                    a world object with none (a map tile, a fight blank) is tapped where it shows;
+//                    an object whose graphics are no raycast target takes no click
 //                    PATH#N names the N-th of the objects at that path (copies of one prefab)
 //   type PATH TEXT   types into the InputField at that path
 //   tap X Y          a finger at a screen point (the map and the battle field)
@@ -124,6 +125,9 @@ namespace UnityEngine
         {
             var go = Find(path, output);
             if (go == null) return;
+            // The finger reaches a raycast target: graphics that are none let the click through.
+            var graphics = go.GetComponents<Graphic>();
+            if (graphics.Length > 0 && !graphics.Any(g => g.raycastTarget)) { output.WriteLine("! " + path + " is no raycast target: it takes no click"); return; }
             var data = new PointerEventData { position = Camera.main != null ? (Vector2)Camera.main.WorldToScreenPoint(go.transform.position) : Vector2.zero };
             data.pointerPress = ExecuteEvents.ExecuteHierarchy<IPointerDownHandler>(go, data, (h, d) => h.OnPointerDown(d));
             ExecuteEvents.ExecuteHierarchy<IPointerUpHandler>(go, data, (h, d) => h.OnPointerUp(d));
