@@ -145,10 +145,11 @@ public class AdventureTests
         {
             var screen = run.Client(Story("wen", "click BtnGoFight\nwait 3\n" + Tile(2, 0) + Tile(2, 1) + Tile(2, 2) +
                 "wait 1\nclick AdGetPropView/MaskBg\n" + Repeat("click BtnAttack\nwait 2\n", 5) + Tile(3, 2) + Tile(4, 2) +
-                "wait 2\nscreen\nclick StoryDialogView/BtnClick\nwait 1\n" + Tile(3, 2) + Tile(3, 3) + Tile(3, 4) + Tile(4, 4) +
-                Repeat("click BtnAttack\nwait 2\n", 6) + "click StoryDialogView/BtnClick\nwait 3\nscreen\n" +
-                "click FightWinView/BtnBack\nwait 8\nclick ChapterDesShowView/MaskBg\nwait 3\nscreen\n"));
+                "wait 2\nscreen\nclick StoryDialogView/BtnClick\nwait 1\n" + Tile(3, 2) + Tile(3, 3) + Tile(3, 4) + Tile(4, 4) + "wait 2\n"));
             Assert.Contains("StoryDialogView/DesLeftContent \"北方出现了腐尸车首领,请击败它!\"", screen);
+            // Left next to the boss, the adventure started again fights on.
+            screen = run.Client(Story("wen", "click BtnGoFight\nwait 3\n" + Repeat("click BtnAttack\nwait 2\n", 6) + "click StoryDialogView/BtnClick\nwait 3\nscreen\n" +
+                "click FightWinView/BtnBack\nwait 8\nclick ChapterDesShowView/MaskBg\nwait 3\nscreen\n"));
             Assert.Contains("PgOp 84 ", run.ServerLog);
             Assert.Contains("/DesCoin \"+100\"", screen);
             Assert.Contains("StoryGameView/DesChapterName \"1-1 勇者启程\"", screen.Substring(screen.IndexOf("click FightWinView/BtnBack")));

@@ -8,7 +8,7 @@
 //   tap X Y          a finger at a screen point (the map and the battle field)
 //   wait SECONDS     lets that much game time pass
 //   screen           prints each active object's path with its text, value or toggle state
-//   quit             ends the player loop; so does the end of the input
+//   quit             ends the player loop; so does the end of the input; then all objects go
 // A command runs once the game has settled: no request in flight and a second of game time gone
 // since the previous command. While the game settles or a wait runs, frames run as fast as they
 // can; while a request is in flight or no command is waiting, game time follows the clock.
@@ -64,6 +64,9 @@ namespace UnityEngine
                 // Waiting on the network or on a person, game time follows the clock.
                 if (busy || idle) Thread.Sleep(TimeSpan.FromSeconds(EngineLoop.FrameTime));
             }
+            // As a player quits, every object goes: their OnDisable and OnDestroy run.
+            foreach (var go in GameObject.s_All.ToArray())
+                if (!go.m_Destroyed && go.transform.parent == null) EngineLoop.DestroyNow(go);
             output.Flush();
         }
 
