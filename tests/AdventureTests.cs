@@ -95,10 +95,12 @@ public class AdventureTests
         {
             // Two steps to the soul well (food 330 less 10 a step), its offer taken; then the
             // mountain above does not move the leader; six steps more make a day.
-            var screen = run.Client(Story("uma", "click BtnGoFight\nwait 3\nscreen\n" + Tile(2, 0) + Tile(3, 0) +
+            // Fight with no monster beside the leader: the error is logged and the adventure goes on.
+            var screen = run.Client(Story("uma", "click BtnGoFight\nwait 3\nscreen\nclick BtnEnterFight\n" + Tile(2, 0) + Tile(3, 0) +
                 "click AdGetPropView/BtnOk\nwait 1\nclick AdGetPropView/MaskBg\n" + Tile(3, 1) + "screen\n" +
                 Tile(4, 0) + Tile(4, 1) + Tile(4, 2) + Tile(4, 1) + Tile(4, 0) + Tile(4, 1) + "screen\n"));
             Assert.Contains("PgOp 83 ", run.ServerLog);
+            Assert.Contains("OnClickEnterFight", run.ClientLog);
             Assert.Contains("AdventureView/DesStageName \"1-1.勇者启程\"", screen);
             Assert.Contains("AdventureView/DesFood \"330\"", screen);
             var well = screen.Substring(screen.IndexOf("tap 1260 1200"));
@@ -143,10 +145,11 @@ public class AdventureTests
         {
             var screen = run.Client(Story("wen", "click BtnGoFight\nwait 3\n" + Tile(2, 0) + Tile(2, 1) + Tile(2, 2) +
                 "wait 1\nclick AdGetPropView/MaskBg\n" + Repeat("click BtnAttack\nwait 2\n", 5) + Tile(3, 2) + Tile(4, 2) +
-                "wait 2\nscreen\nclick StoryDialogView/BtnClick\nwait 1\n" + Tile(3, 2) + Tile(3, 3) + Tile(3, 4) + Tile(4, 4) +
-                Repeat("click BtnAttack\nwait 2\n", 6) + "click StoryDialogView/BtnClick\nwait 3\nscreen\n" +
-                "click FightWinView/BtnBack\nwait 8\nclick ChapterDesShowView/MaskBg\nwait 3\nscreen\n"));
+                "wait 2\nscreen\nclick StoryDialogView/BtnClick\nwait 1\n" + Tile(3, 2) + Tile(3, 3) + Tile(3, 4) + Tile(4, 4) + "wait 2\n"));
             Assert.Contains("StoryDialogView/DesLeftContent \"北方出现了腐尸车首领,请击败它!\"", screen);
+            // Left next to the boss, the adventure started again fights on.
+            screen = run.Client(Story("wen", "click BtnGoFight\nwait 3\n" + Repeat("click BtnAttack\nwait 2\n", 6) + "click StoryDialogView/BtnClick\nwait 3\nscreen\n" +
+                "click FightWinView/BtnBack\nwait 8\nclick ChapterDesShowView/MaskBg\nwait 3\nscreen\n"));
             Assert.Contains("PgOp 84 ", run.ServerLog);
             Assert.Contains("/DesCoin \"+100\"", screen);
             Assert.Contains("StoryGameView/DesChapterName \"1-1 勇者启程\"", screen.Substring(screen.IndexOf("click FightWinView/BtnBack")));
