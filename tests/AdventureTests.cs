@@ -7,7 +7,7 @@ using Xunit;
 
 /// <summary>
 /// Story and adventure mode, the expedition and the tutorial, through the start's scenes. The map
-/// is AdStageInfo/Hum_Chapter0_0: the leader starts at tile 1,0 below the main city.
+/// is AdStageInfo/Hum_Chapter0_0: the leader starts at cell 1,0 below the main city.
 /// </summary>
 public class AdventureTests
 {
@@ -17,10 +17,13 @@ public class AdventureTests
         return GameRun.Login(user, "pw") + "click Tab1\nclick BtnGoStage\nwait 1\n" + lines;
     }
 
-    /// <summary>A finger on the map tile x,y: the map camera shows tile 0,0 at the screen's centre, 240 pixels a tile.</summary>
+    /// <summary>
+    /// A finger on the stage's cell x,y, which the map's border of mountains puts at tile x+2,y+2:
+    /// the map camera shows tile 0,0 at the screen's centre, 240 pixels a tile.
+    /// </summary>
     static string Tile(int x, int y)
     {
-        return "tap " + (540 + 240 * x) + " " + (960 + 240 * y) + "\n";
+        return "tap " + (1020 + 240 * x) + " " + (1440 + 240 * y) + "\n";
     }
 
     static string Repeat(string lines, int n)
@@ -101,7 +104,7 @@ public class AdventureTests
             Assert.Contains("PgOp 83 ", run.ServerLog);
             Assert.Contains("AdventureView/DesStageName \"1-1.勇者启程\"", screen);
             Assert.Contains("AdventureView/DesFood \"330\"", screen);
-            var well = screen.Substring(screen.IndexOf("tap 1260 1200"));
+            var well = screen.Substring(screen.IndexOf("tap 1740 1680"));
             Assert.Contains("AdventureView/DesFood \"300\"", well);
             Assert.Contains("AdventureView/DesSoul \"35\"", well);
             Assert.Contains("搜集到了<color=lime>15</color>个灵魂", well);

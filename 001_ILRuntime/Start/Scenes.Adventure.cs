@@ -156,9 +156,6 @@ public static partial class Scenes
             night.Add(new Color(0.4f, 0.4f, 0.6f));
         }
         var map = AdventureSceneMgr.Instance;
-        // The scene's camera follows the leader; the stand-in's stays put, so taps far from the
-        // leader must still count.
-        map.LimitFollowDic = 20f;
         map.GridBlankParent = Child(map.gameObject, "GridBlankParent").transform;
         var mover = map.AdventureMover;
         mover.FollowPoint = Child(mover.gameObject, "FollowPoint").transform;
