@@ -143,11 +143,14 @@ public class ShopTests
             var account = JObject.Parse(File.ReadAllText(file));
             account["Role"]["MaxStage"] = 2;
             account["Role"]["MaxStageScore"] = 900;
+            account["Role"]["MaxStageHerosJson"] = "[{\"GuidId\":\"hero003\",\"Count\":2,\"Star\":1}]";
             File.WriteAllText(file, account.ToString());
             screen = run.Client(GameRun.Login("bob", "pw") + "click BtnGoStage\nwait 2\nclick BtnGoTavern\nclick BtnRankBoss\nscreen\n");
             Assert.Contains("RankView/Rank0/DesName \"ann\"", screen);
             Assert.Contains("RankView/Rank0/DesScore \"900\"", screen);
             Assert.Contains("RankView/Rank0/DesBossNum \"1号Boss\"", screen);
+            Assert.Contains("RankView/Rank0/Team0/DesCountTextPro \"2\"", screen);
+            Assert.DoesNotContain("Viewitems==0", run.ClientLog);
             Assert.Equal(4, run.Sent(11));
         }
     }

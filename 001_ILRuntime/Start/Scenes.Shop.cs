@@ -43,7 +43,11 @@ public static partial class Scenes
             email.EmailItems.Add(mail);
         }
 
-        views.RankView.Items.AddRange(Items<RankItem>(views.RankView, "Rank", 3));
+        foreach (var rank in Items<RankItem>(views.RankView, "Rank", 3))
+        {
+            rank.TeamItems.AddRange(ArenaSlots(rank, "Team", 5));
+            views.RankView.Items.Add(rank);
+        }
     }
 
     /// <summary>N tab objects carrying the Toggle the managers switch, one group for the owner.</summary>
