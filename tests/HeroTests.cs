@@ -13,7 +13,8 @@ public class HeroTests
             Assert.Contains("HeroView/BagMgr/DesPage \"1/2\"", s[1]);
             Assert.Contains("HeroView/DesName \"精英 炮手\"", s[1]);
             Assert.Contains("HeroView/DesLv \"lv.5\"", s[1]);
-            Assert.Contains("HeroView/DesHp \"1210\"", s[1]);
+            // Two stars add 0.2 of the top Hp 800 to the base 200 and five levels' 50.
+            Assert.Contains("HeroView/DesHp \"410\"", s[1]);
             Assert.Contains("HeroView/Skill0 \"远隔攻击\"", s[1]);
             Assert.Contains("HeroView/Equip1Skill1 \"致命必杀:10\"", s[1]);
             Assert.Contains("HeroView/DesRuneSkill1 \"专守防御:5\"", s[1]);
@@ -79,6 +80,11 @@ public class HeroTests
             Assert.Contains("TipsView/DesTips \"强化成功\"", s[3]);
             Assert.Equal(1, run.Sent(38));
             Assert.Contains("EquipUpgrade</color> \n {\"Code\":38,\"Json\":\"{\"EquipId\":\"equip-1\"", run.Requests);
+            // As the server holds it after the upgrade: level 1 adds a tenth of the bow's attack 8.
+            run.EditRole("bob", r => r["Equip"][0]["Lv"] = 1);
+            var up = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnEquip\nclick Equip2\nscreen\n");
+            Assert.Contains("EquipView/DesFname \"圣痕短弓弓+1\"", up);
+            Assert.Contains("EquipView/Item/DesAtk \"+9\"", up);
         }
     }
 
