@@ -11,7 +11,7 @@ public class MyDragUi : MonoBehaviour, IPointerDownHandler
     /// <summary>
     /// Seat (x, y) on the 5-wide grid; drop cell i is seat (i % 5, i / 5).
     /// </summary>
-    public Vector2Int CurPosition;
+    public Vector2 CurPosition;
     public Image Icon;
     private bool dragging;
     private Vector3 startPos;
@@ -48,7 +48,7 @@ public class MyDragUi : MonoBehaviour, IPointerDownHandler
                 index = i;
             }
         }
-        var seat = new Vector2Int(index % 5, index / 5);
+        var seat = new Vector2(index % 5, index / 5);
         var other = view.DragItems.Find(p => p != this && p.gameObject.activeSelf && p.CurPosition == seat);
         if (other != null)
         {

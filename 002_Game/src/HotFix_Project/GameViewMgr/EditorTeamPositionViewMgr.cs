@@ -59,7 +59,7 @@ namespace HotFix_Project.GameViewMgr
                 var dragUi = View.DragItems[tempIndex];
                 var heroDefine = new HeroDefine(element.Id);
                 ResMgr.Intance.SetSprite(dragUi.Icon, heroDefine.ImageId);
-                dragUi.CurPosition = Vector2Int.RoundToInt(element.Poxy);
+                dragUi.CurPosition = element.Poxy;
                 // Each item starts at the drop slot of its map index, while CurPosition keeps the
                 // hero's Poxy value.
                 var dropItem = View.DropItems[element.MapIndex];
