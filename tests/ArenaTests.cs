@@ -108,6 +108,7 @@ public class ArenaTests
             });
             var screen = run.Client(Arena("click BtnGoShop\nwait 2\nclick BtnRefresh\nscreen\n"));
             Assert.Contains("TipsView/DesTips \"钻石不足\"", screen);
+            Assert.Contains("ShopView/DesTime \"23:59:5", screen);
             Assert.Equal(1, run.Sent(67));
             Assert.Equal(1, run.Sent(66));
         }

@@ -172,8 +172,10 @@ public class ShopTests
             role["Power"] = 20;
             role["Fatigue"] = 20;
             File.WriteAllText(file, account.ToString());
-            var screen = run.Client(GameRun.Login("bob", "pw") + "wait 20\nscreen\nclick BtnGoShop\nclick BtnClose\nclick BtnTask\nwait 20\nclick BtnBack\nwait 300\n");
+            var screen = run.Client(GameRun.Login("bob", "pw") + "wait 20\nscreen\nclick BtnGoShop\nwait 2\nscreen\nclick BtnClose\nclick BtnTask\nwait 20\nclick BtnBack\nwait 300\n");
             Assert.Contains("MainView/DesPower \"20/30\"", screen);
+            // The restock done, the shop counts down to the next one.
+            Assert.Contains("ShopView/DesTime \"23:59:5", screen);
             foreach (var code in new[] { 22, 23, 14, 69, 44, 26, 46, 48 })
             {
                 Assert.Equal(1, run.Sent(code));

@@ -158,11 +158,7 @@ namespace HotFix_Project.GameViewMgr
 					                              respone =>
 					                              {
 						                              Refresh();
-						                              // Stays true after success, so the countdown text
-						                              // stops updating and no further restock checks are
-						                              // sent; only a failed request clears the flag to
-						                              // allow a retry.
-						                              _updating = true;
+						                              _updating = false;
 					                              },
 					                              error => { _updating = false; });
 				}
@@ -183,7 +179,7 @@ namespace HotFix_Project.GameViewMgr
 					                                   respone =>
 					                                   {
 						                                   Refresh();
-						                                   _updatingInArena = true;
+						                                   _updatingInArena = false;
 					                                   },
 					                                   error => { _updatingInArena = false; });
 				}
