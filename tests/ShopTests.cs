@@ -149,6 +149,7 @@ public class ShopTests
             var account = JObject.Parse(File.ReadAllText(file));
             account["Role"]["MaxStage"] = 2;
             account["Role"]["MaxStageScore"] = 900;
+            account["Role"]["MaxStageHerosJson"] = "[{\"GuidId\":\"hero003\",\"Count\":2,\"Star\":1}]";
             File.WriteAllText(file, account.ToString());
             run.EditRole("bob", r => { r["MaxStage"] = 1; r["MaxStageScore"] = 500; });
             screen = run.Client(GameRun.Login("bob", "pw") + "click BtnGoStage\nwait 2\nclick BtnGoTavern\nclick BtnRankBoss\nscreen\n");
@@ -156,6 +157,8 @@ public class ShopTests
             Assert.Contains("RankView/Rank0/DesScore \"900\"", screen);
             Assert.Contains("RankView/Rank0/DesBossNum \"1号Boss\"", screen);
             Assert.Contains("RankView/RankItemSelf/DesRank \"2\"", screen);
+            Assert.Contains("RankView/Rank0/Team0/DesCountTextPro \"2\"", screen);
+            Assert.DoesNotContain("Viewitems==0", run.ClientLog);
             Assert.Equal(4, run.Sent(11));
         }
     }
@@ -177,8 +180,10 @@ public class ShopTests
             role["Power"] = 20;
             role["Fatigue"] = 20;
             File.WriteAllText(file, account.ToString());
-            var screen = run.Client(GameRun.Login("bob", "pw") + "wait 20\nscreen\nclick BtnGoShop\nclick BtnClose\nclick BtnTask\nwait 20\nclick BtnBack\nwait 300\n");
+            var screen = run.Client(GameRun.Login("bob", "pw") + "wait 20\nscreen\nclick BtnGoShop\nwait 2\nscreen\nclick BtnClose\nclick BtnTask\nwait 20\nclick BtnBack\nwait 300\n");
             Assert.Contains("MainView/DesPower \"20/30\"", screen);
+            // The restock done, the shop counts down to the next one.
+            Assert.Contains("ShopView/DesTime \"23:59:5", screen);
             foreach (var code in new[] { 22, 23, 14, 69, 44, 26, 46, 48 })
             {
                 Assert.Equal(1, run.Sent(code));
