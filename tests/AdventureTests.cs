@@ -34,7 +34,7 @@ public class AdventureTests
     static GameRun Player(string user)
     {
         var run = new GameRun();
-        run.Client(GameRun.Login(user, "pw"));
+        run.Returning(user);
         run.EditRole(user, r => r["WinBossCountJson"] = "{\"tavern01\":3}");
         return run;
     }
@@ -49,6 +49,7 @@ public class AdventureTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("sam");
             var screen = run.Client(Story("sam", "screen\n"));
             Assert.Contains("TipsView/DesTips \"通关第1个boss开启\"", screen);
             Assert.DoesNotContain("StoryGameView", screen);
@@ -75,11 +76,11 @@ public class AdventureTests
             var screen = run.Client(Story("tia", Repeat("click Story0/BtnAdd\n", 5) + "click Story1/BtnSub\nscreen\nclick Story3/ImageIcon\n" +
                 "click AdventureHeroSelectView/BagMgr/Hero0\nclick BtnSetTitile\nclick Bless1\nscreen\nclick BlessingPanel/BtnSelect\nscreen\nclick BtnArrowGo\nscreen\n"));
             var team = screen.Substring(0, screen.IndexOf("click Story3/ImageIcon"));
-            // Five owned: the fifth add is refused. The horn player leaves; the knight and the
-            // gunner move up (food 5, 3 and 4 an action) and the fourth place is free.
+            // Five owned: the fifth add is refused. The knight leaves; the gunner and the horn
+            // player move up (food 5, 4 and 2 an action) and the fourth place is free.
             Assert.Contains("Story0/DesCount \"5\"", team);
-            Assert.Contains("Story1/DesCostFood \"3\"", team);
-            Assert.Contains("StoryGameView/DesActionCostFood \": 12\"", team);
+            Assert.Contains("Story1/DesCostFood \"4\"", team);
+            Assert.Contains("StoryGameView/DesActionCostFood \": 11\"", team);
             Assert.DoesNotContain("Story3/DesCount", team);
             // A hero picked from the bag fills it.
             Assert.Contains("Story3/DesCount \"1\"", screen.Substring(screen.IndexOf("click Story3/ImageIcon")));
@@ -193,37 +194,48 @@ public class AdventureTests
                 leader["ExpeditionEndTime"] = "2020-01-01T00:00:00";
                 r["CastleJson"] = castles.ToJsonString();
             });
+            run.Returning("yan");
             screen = run.Client(Story("yan", "click BtnGetYuanZhengRewards\nclick YuanZhengPanel/BtnGetReward\nwait 1\nscreen\n"));
             Assert.Contains("PgOp 89 ", run.ServerLog);
             Assert.Contains("TipsView/DesTips \"奖励已领取\"", screen);
         }
     }
 
+    /// <summary>A fight of the tutorial played by hand: the chariot runs up its file, the turn ends and it takes the enemy's king seat.</summary>
+    const string Chariot = "click GridBlankMgr/0x8\nwait 3\nclick BtnRoundEnd\nwait 15\nclick GridBlankMgr/0x8\nclick GridBlankMgr/2x8\nwait 5\n" +
+        "click FightWinView/BtnBack\nwait 3\n";
+
     [Fact]
-    public void The_tutorial_guides_a_new_role_step_by_step_until_story_mode_opens()
+    public void The_tutorial_guides_a_new_role_through_three_fights_the_castle_a_chest_and_the_tavern_until_story_mode_opens()
     {
         using (var run = new GameRun())
         {
-            run.Client(GameRun.Login("zoe", "pw"));
-            run.EditRole("zoe", r =>
-            {
-                r["Lv"] = 0;
-                r["WinBossCountJson"] = "{}";
-                r["Honor"] = 100000;
-            });
-            // The guide's first steps hide the shop and chests; the castle's upgrade brings them back.
-            var screen = run.Client(GameRun.Login("zoe", "pw") + "screen\nclick BtnCastle\nclick BtnCastleUpgrade\nwait 2\n" +
-                "click CastleView/BtnBack\nwait 1\nscreen\n");
-            var start = screen.Substring(0, screen.IndexOf("click BtnCastle"));
-            Assert.Contains("TutorialView(Clone)/BtnClickPoint (button)", start);
-            Assert.DoesNotContain("MainView/BtnGoShop", start);
-            Assert.Contains("MainView/BtnGoShop (button)", screen.Substring(screen.IndexOf("click CastleView/BtnBack")));
+            // The first fight: the guide's four taps take the chariot up its file and onto the enemy's king seat.
+            var screen = run.Client(GameRun.Login("zoe", "pw") + "screen\nclick BtnGoStage\nwait 2\nclick BtnStart\nwait 25\n" +
+                "click BtnClickPoint\nwait 1\nclick BtnClickPoint\nwait 15\nclick BtnClickPoint\nwait 1\nclick BtnClickPoint\nwait 5\nscreen\n" +
+                "click FightWinView/BtnBack\nwait 3\nclick BtnStart\nwait 10\nclick GridBlankMgr/0x1\nscreen\nclick TutorialChaDetailView/BtnBack\n" + Chariot +
+                "click BtnStart\nwait 10\nclick GridBlankMgr/0x1\n" + Chariot + "screen\nclick MapSelectView/BtnBack\nclick BtnCastle\nclick BtnCastleUpgrade\nwait 2\n" +
+                "click CastleView/BtnBack\nwait 1\nscreen\nclick BtnTreasure\nclick TreasureItem0\nclick BtnJieSuo\nwait 3\nclick BtnOk\nclick TreasureView/BtnBack\n" +
+                "click BtnGoStage\nwait 2\nclick BtnGoTavern\nclick TavernView/Item0\nclick BtnSelect\nwait 3\nscreen\n").Split("> screen");
+            // The guide's first steps hide the shop and chests.
+            Assert.Contains("TutorialView(Clone)/BtnClickPoint (button)", screen[1]);
+            Assert.DoesNotContain("MainView/BtnGoShop", screen[1]);
+            Assert.Contains("FightWinView/ObjWinPanel/DesNameEnemy \"<color=#00DFFFFF>(头目)</color>食尸鬼\"", screen[2]);
+            // The second fight shows each unit's card when it is first chosen.
+            Assert.Contains("TutorialChaDetailView/DesCharacter \"车兵\"", screen[3]);
+            // Three wins over the tutorial's boss send the player to the castle, whose upgrade brings the shop back.
+            Assert.Contains("{\\\"tutorialMan\\\":3}", run.ServerLog);
+            Assert.DoesNotContain("MapSelectView/BtnStart", screen[4]);
+            Assert.Contains("MainView/BtnGoShop (button)", screen[5]);
+            // The chest opens and the tavern's first boss, 1号Boss, is chosen for the last guided fight.
+            Assert.Equal(1, run.Sent(20));
+            Assert.Contains("MapSelectView/DesManName \"<color=orange>(1号Boss)</color>腐尸车\"", screen[6]);
+            Assert.Contains("MapSelectView/BtnStart (button)", screen[6]);
+            Assert.DoesNotContain("Exception", run.ClientLog);
             // With the first boss beaten three times, opening story mode ends the guide.
-            run.EditRole("zoe", r => r["WinBossCountJson"] = "{\"tavern01\":3}");
-            screen = run.Client(Story("zoe", "screen\n"));
-            Assert.Contains("StoryGameView/DesName", screen);
-            screen = run.Client(GameRun.Login("zoe", "pw") + "screen\n");
-            Assert.DoesNotContain("TutorialView", screen);
+            run.EditRole("zoe", r => r["WinBossCountJson"] = "{\"tutorialMan\":3,\"tavern01\":3}");
+            Assert.Contains("StoryGameView/DesName", run.Client(Story("zoe", "screen\n")));
+            Assert.DoesNotContain("TutorialView", run.Client(GameRun.Login("zoe", "pw") + "screen\n"));
         }
     }
 }

@@ -22,7 +22,7 @@ public class ArenaTests
     static GameRun Player(Action<JsonNode> edit = null)
     {
         var run = new GameRun();
-        run.Client(GameRun.Login("ann", "pw"));
+        run.Returning("ann");
         run.EditRole("ann", r =>
         {
             r["WinBossCountJson"] = "{\"tavern01\":3}";

@@ -33,12 +33,13 @@ public class BattleTests
     {
         using (var run = new GameRun())
         {
-            var screen = run.Client(Enter() + "screen\nclick BtnGoTavern\nclick BtnSelect\nscreen\n");
+            run.Returning("bob");
+            var screen = run.Client(Enter() + "screen\nclick BtnGoTavern\nscreen\n");
             Assert.Contains(Map + "DesManName \"<color=orange>(1号Boss)</color>腐尸车\"", screen);
             Assert.Contains(Map + "DesStage \"0\"", screen);
             Assert.Contains(Map + "Teamer1/DesCount \"x5\"", screen);
-            // The tavern opens one more boss; BtnSelect before a pick leaves the tavern open.
-            Assert.Contains("TavernView/Item0/DesName \"<color=#7CFF46FF>(精英)</color>影刃\"", Last(screen));
+            // Past the tutorial's boss the tavern opens the first one.
+            Assert.Contains("TavernView/Item0/DesName \"<color=#00DFFFFF>(头目)</color>腐尸车\"", Last(screen));
             Assert.DoesNotContain("Item1/DesName", Last(screen));
             run.EditRole("bob", r => r["WinBossCountJson"] = "{\"tavern01\":1,\"tavern02\":3}");
             screen = run.Client(Enter() + "click BtnGoTavern\nscreen\nclick TavernView/Item1\nclick BtnSelect\nwait 3\nclick BtnStart\nscreen\nclick BtnQuickMore\nscreen\n");
@@ -61,15 +62,16 @@ public class BattleTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             // The leader (hero003) leaves; the first pick, hero012 (x2), leads; hero003 comes back
             // fifth; a sixth pick is refused.
-            var screen = run.Client(Enter() + "click BtnEditor\nclick TeamItem0\nclick BagItem4\nclick BagItem0\nclick BagItem0\n" +
+            var screen = run.Client(Enter() + "click BtnEditor\nclick TeamItem0\nclick BagItem5\nclick BagItem0\nclick BagItem0\n" +
                 "click BtnSetPos\nclick BtnStore\nclick EditorTeamView/BtnBack\nwait 1\nscreen\n");
             Assert.Contains(Map + "Teamer0/DesCount \"x2\"", screen);
             Assert.Contains(Map + "Teamer1/DesCount \"x5\"", screen);
             var prefs = File.ReadAllText(Path.Combine(run.Folder, "PlayerData", "PlayerPrefs.json"));
             Assert.Contains("-king-Normal-Hum\": \"hero012\"", prefs);
-            Assert.Contains("-seat-Normal-Hum\": \"hero000;hero001;hero002;hero003;\"", prefs);
+            Assert.Contains("-seat-Normal-Hum\": \"hero000;hero017;hero002;hero003;\"", prefs);
             screen = run.Client(Enter() + "screen\nclick BtnChangeTeam\nclick BtnChangeTeam\nscreen\n" +
                 "click BtnEditor\nclick TeamItem0\nclick TeamItem1\nclick TeamItem1\nclick TeamItem1\nclick TeamItem1\nclick EditorTeamView/BtnBack\nclick BtnStart\nscreen\n");
             Assert.Contains(Map + "Teamer0/DesCount \"x2\"", screen);
@@ -85,7 +87,7 @@ public class BattleTests
     {
         using (var run = new GameRun())
         {
-            run.Client(GameRun.Login("bob", "pw"));
+            run.Returning("bob");
             run.EditRole("bob", r => r["Lv"] = 5);
             // The soldier steps forward; the cannon leaves its seat to fire past the knight.
             var screen = run.Client(Enter() + Start + "click GridBlankMgr/2x2\nclick GridBlankMgr/2x3\nwait 2\n" +
@@ -112,6 +114,7 @@ public class BattleTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var screen = run.Client(Enter() + Start + "click BtnAutoFight\nclick GridBlankMgr/2x2\nclick BtnShowSkill\nscreen\n" +
                 "click FightHeroDetailView/BtnBack\nclick BtnRoundEnd\nwait 15\nclick BtnRoundEnd\nwait 15\nclick BtnRoundEnd\nwait 15\nclick BtnRoundEnd\nwait 20\nscreen\nclick BtnSetting\nclick BtnNo\nclick BtnSetting\nclick BtnYes\nwait 3\nscreen\n" +
                 "click FightWinView/BtnBack\nwait 3\nscreen\n");

@@ -9,8 +9,9 @@ public class HeroTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var s = run.Client(GameRun.Login("bob", "pw") + "click BtnHero\nscreen\nclick Hero1\nscreen\nclick BtnNextPage\nscreen\n").Split("> screen");
-            Assert.Contains("HeroView/BagMgr/DesPage \"1/2\"", s[1]);
+            Assert.Contains("HeroView/BagMgr/DesPage \"1/3\"", s[1]);
             Assert.Contains("HeroView/DesName \"精英 炮手\"", s[1]);
             Assert.Contains("HeroView/DesLv \"lv.5\"", s[1]);
             // Two stars add 0.2 of the top Hp 800 to the base 200 and five levels' 50.
@@ -19,8 +20,8 @@ public class HeroTests
             Assert.Contains("HeroView/Equip1Skill1 \"致命必杀:10\"", s[1]);
             Assert.Contains("HeroView/DesRuneSkill1 \"专守防御:5\"", s[1]);
             Assert.Contains("HeroView/DesName \"精英 骑士\"", s[2]);
-            Assert.Contains("HeroView/BagMgr/DesPage \"2/2\"", s[3]);
-            Assert.Contains("HeroView/DesName \"小怪 怨灵\"", s[3]);
+            Assert.Contains("HeroView/BagMgr/DesPage \"2/3\"", s[3]);
+            Assert.Contains("HeroView/DesName \"小怪 号手\"", s[3]);
         }
     }
 
@@ -29,8 +30,9 @@ public class HeroTests
     {
         using (var run = new GameRun())
         {
-            var s = run.Client(GameRun.Login("bob", "pw") + "click BtnHero\nclick BtnNextPage\nclick Hero1\nclick BtnEquip1\nscreen\n" +
-                "click Hero0\nclick BtnEquip1\nclick ItemSelectView/BagMgr/Item1\nscreen\nclick ItemSelectView/BtnEquip\n" +
+            run.Returning("bob");
+            var s = run.Client(GameRun.Login("bob", "pw") + "click BtnHero\nclick BtnNextPage\nclick Hero2\nclick BtnEquip1\nscreen\n" +
+                "click Hero1\nclick BtnEquip1\nclick ItemSelectView/BagMgr/Item1\nscreen\nclick ItemSelectView/BtnEquip\n" +
                 "click BtnLastPage\nclick BtnEquip1\nclick BtnUnEquip\nclick BtnRune1\nclick ItemSelectView/BtnEquip\nscreen\n").Split("> screen");
             Assert.Contains("TipsView/DesTips \"雇佣的英雄不能装备武器和铭文\"", s[1]);
             Assert.DoesNotContain("Canvas/AllViews/ItemSelectView", s[1]);
@@ -51,11 +53,12 @@ public class HeroTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             // A cell of the 5x5 range grid shows when it can be reached: a knight's jump from the
             // centre reaches Move23 (3, 4), a foot soldier's step Move17 (2, 3).
             var s = run.Client(GameRun.Login("bob", "pw") + "click BtnHero\nclick Hero1\nclick BtnCharacter\nclick Move23\nscreen\n" +
                 "click ChessSelectView/Tab1\nclick Move23\nclick Move17\nscreen\nclick ChessSelectView/BtnBack\nscreen\n" +
-                "click Hero3\nclick BtnCharacter\nclick ChessSelectView/Tab1\nscreen\n").Split("> screen");
+                "click BtnNextPage\nclick Hero0\nclick BtnCharacter\nclick ChessSelectView/Tab1\nscreen\n").Split("> screen");
             Assert.Contains("ChessSelectView/DesCharactName \"骑兵\"", s[1]);
             Assert.Contains("! nothing at Move23 takes a click", s[0]);
             Assert.Contains("ChessSelectView/DesCharactName \"步兵\"", s[2]);
@@ -72,6 +75,7 @@ public class HeroTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnEquip\nclick EquipView/BtnForge\nscreen\n" +
                 "click EquipView/BagMgr/BtnNextPage\nclick EquipView/BtnForge\nscreen\nclick EquipView/BagMgr/BtnLastPage\nclick Equip2\nclick EquipView/BtnForge\nscreen\n").Split("> screen");
             Assert.Contains("EquipView/DesName \"圣痕神弓\"", s[1]);
@@ -96,6 +100,7 @@ public class HeroTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnEquip\nclick Equip2\nclick EquipView/BtnSell\n" +
                 "click Equip0\nclick EquipView/BtnSell\nscreen\nclick DialogPanelView/BtnNo\nclick EquipView/BtnSell\nclick DialogPanelView/BtnYes\nscreen\n").Split("> screen");
             Assert.Contains("DialogPanelView/DesInfo \"这个武器比较稀有,确定需要进行分解吗?\"", s[1]);
@@ -112,6 +117,7 @@ public class HeroTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnEquip\nclick EquipView/BtnGoMake\nclick EquipMakeView/Make0\nclick BtnMake\nscreen\n" +
                 "click BtnMaskClose\nclick EquipMakeView/BtnRare\nclick EquipMakeView/Make0\nclick BtnMake\nscreen\n").Split("> screen");
             Assert.Contains("EquipMakeSubView/DesName \"圣痕长弓\"", s[1]);
@@ -128,6 +134,7 @@ public class HeroTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnRune\nscreen\nclick RuneView/BtnForge\nclick Rune2\nclick RuneView/BtnSell\n" +
                 "click RuneView/BtnGoMake\nclick RuneMakeView/Make0\nclick RuneMakeSubView/BtnMake\nclick RuneMakeView/Race1\nclick RuneMakeView/Make1\nscreen\n").Split("> screen");
             Assert.Contains("RuneView/DesName \"圣痕B (2号)\"", s[1]);
@@ -147,6 +154,7 @@ public class HeroTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnCastle\nclick BtnCastleUpgrade\nscreen\n" +
                 "click Hero0/PanelNormal/BtnBuy\nscreen\nclick Hero3/PanelNormal/BtnBuy\nscreen\nclick Hero2/PanelNormal/BtnBuy\nscreen\n" +
                 "click CastleView/Race1\nclick BtnCastleUpgrade\nscreen\n").Split("> screen");
@@ -173,6 +181,7 @@ public class HeroTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnCastle\nclick CastleView/Race4\nclick Hero1/PanelNeutral/BtnNeutralRecruit\n" +
                 "click EmployHeroView/BtnRecruit\nscreen\nclick EmployHeroView/BtnBuy\nscreen\nclick Hero2/PanelNeutral/BtnEmploy\nclick EmployHeroView/BtnBuy\nscreen\n" +
                 "click EmployHeroView/BtnEmploy\nscreen\nclick CastleView/Hero2/BtnSelf\nscreen\n").Split("> screen");
@@ -204,6 +213,7 @@ public class HeroTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("ann");
             const string role = "click MainView/BtnSetting\nclick SettingView/BtnRole\nclick SettingRole/Race3\nscreen\n";
             var early = run.Client(GameRun.Login("ann", "pw") + role);
             Assert.Contains("SettingRole/DesTip \"通关第<color=yellow>2</color>号Boss可以在这里开启下一种族\"", early);

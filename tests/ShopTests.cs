@@ -23,6 +23,7 @@ public class ShopTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var screen = run.Client(GameRun.Login("bob", "pw") + "click BtnTreasure\nclick TreasureItem1\nscreen\nclick BtnLiJiKaiQi\nscreen\n" +
                 "click TreasureItem0\nclick BtnLiJiKaiQi\nwait 3\nclick BtnOk\nclick TreasureItem0\nclick BtnJieSuo\nwait 3\nscreen\n");
             Assert.Contains("TreasureSubView/DesInfo \"开启可获得金币等奖励\\n立即开启需要<color=yellow>200</color>钻石\"", screen);
@@ -39,6 +40,7 @@ public class ShopTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var screen = run.Client(GameRun.Login("bob", "pw") + "click BtnGoShop\nscreen\nclick Goods0/BtnBuy\nclick Goods1/BtnBuy\n" +
                 "click Tab2\nclick Goods1/BtnBuy\nclick Goods0/BtnBuy\nclick BtnRefresh\n");
             Assert.Contains("ShopView/Goods0/DesName \"圣痕短弓\"", screen);
@@ -55,6 +57,7 @@ public class ShopTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var screen = run.Client(GameRun.Login("bob", "pw") + "click BtnTask\nclick Task0/BtnGet\nscreen\nclick DayChest1\nscreen\n" +
                 "click DayChest0\nclick WeekChest0\nclick WeekChest1\nclick Task3/BtnGoFinish\nscreen\n");
             Assert.Contains("TaskView/Task0/DesTitle \"每日登录\"", screen);
@@ -77,6 +80,7 @@ public class ShopTests
             {
                 Post(run, "PgOp", new JObject { ["Code"] = 1, ["Json"] = "{\"LoginType\":1,\"Key1\":\"" + name + "\",\"Key2\":\"k\"}" }.ToString());
             }
+            run.Returning("bob");
             var screen = run.Client(GameRun.Login("bob", "pw") + "click BtnFriend\nscreen\nclick Friend1/BtnGetReward\nclick Friend2/BtnTip\n" +
                 "click Friend0/BtnAllowFriend\nclick Friend1/BtnDel\nscreen\nclick BtnGetAllRewards\n" +
                 "click Friend2/BtnGive\nclick FriendGiveView/Tab1\nclick Bag0\nclick FriendGiveView/BtnGive\n" +
@@ -112,6 +116,7 @@ public class ShopTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var screen = run.Client(GameRun.Login("bob", "pw") + "click BtnSetting\nclick SettingView/BtnRole\nclick SettingRole/BtnIcon\nscreen\n" +
                 "click Icon0\ntype SettingRole/InputField bobby\nclick SettingRole/BtnYes\nclick SettingView/BtnEmail\nclick Mail1/BtnSelf\n" +
                 "click SettingView/BtnFeedback\nclick SettingFeedBack/BtnSend\ntype SettingFeedBack/InputField 很好玩\nclick SettingFeedBack/BtnSend\nscreen\n" +
@@ -133,18 +138,19 @@ public class ShopTests
     {
         using (var run = new GameRun())
         {
+            run.Returning("bob");
             var screen = run.Client(GameRun.Login("bob", "pw") + "click BtnGoStage\nwait 2\nclick BtnGoTavern\nscreen\n" +
                 "click TavernView/Item0\nclick BtnRankScore\nscreen\n");
             var tavern = screen.Split("> screen")[1];
             Assert.Contains("RankView/DesRewardTip0 \"钻石x50.金币x500.\"", screen);
             Assert.Contains("RankView/RankItemSelf/DesName \"bob\"", screen);
-            Assert.Contains("\"Stage\":\"stage6\"", run.Requests);
+            Assert.Contains("\"Stage\":\"stage3\"", run.Requests);
             Assert.Equal(1, run.Sent(12));
             Assert.Contains("TavernView/BtnRankScore (button)", tavern);
             Assert.DoesNotContain("BtnRankBoss", tavern);
 
             // Once another player has cleared a stage, the progress rank sent at login has an entry.
-            run.Client(GameRun.Login("ann", "pw"));
+            run.Returning("ann");
             var file = Path.Combine(run.Folder, "ServerData", "Accounts", "ann.json");
             var account = JObject.Parse(File.ReadAllText(file));
             account["Role"]["MaxStage"] = 2;
@@ -159,7 +165,7 @@ public class ShopTests
             Assert.Contains("RankView/RankItemSelf/DesRank \"2\"", screen);
             Assert.Contains("RankView/Rank0/Team0/DesCountTextPro \"2\"", screen);
             Assert.DoesNotContain("Viewitems==0", run.ClientLog);
-            Assert.Equal(4, run.Sent(11));
+            Assert.Equal(5, run.Sent(11));
         }
     }
 
@@ -168,7 +174,7 @@ public class ShopTests
     {
         using (var run = new GameRun())
         {
-            run.Client(GameRun.Login("bob", "pw"));
+            run.Returning("bob");
             // A week later, with some power and fatigue spent.
             var file = Path.Combine(run.Folder, "ServerData", "Accounts", "bob.json");
             var account = JObject.Parse(File.ReadAllText(file));

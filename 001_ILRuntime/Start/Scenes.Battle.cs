@@ -130,6 +130,19 @@ public static partial class Scenes
             part.transform.SetParent(view.ObjLostPanel.transform, false);
         }
         view.ObjRoleLvipTip.SetActive(false);
+        view.gameObject.AddComponent<FightWinOpening>();
+    }
+
+    /// <summary>
+    /// Stands in for the win view's opening animation, prefab data that the project does not hold:
+    /// each opening shows the back button again, which the code hides when the player leaves.
+    /// </summary>
+    class FightWinOpening : MonoBehaviour
+    {
+        void OnEnable()
+        {
+            GetComponent<View>().BtnBack.SetActive(true);
+        }
     }
 
     /// <summary>

@@ -71,23 +71,24 @@ namespace HotFix_Project.Fight
         /// <summary>
         /// A new list of player seats in order of preference. The team's boss (its king) and 王
         /// take the king seat. The others keep off it and prefer a row by formation: close-combat
-        /// pieces row 1 in 防御阵型, 2 in 平衡阵型 and 自定义阵型, 3 in 攻击阵型, with 炮, 弓 and 相 one
-        /// row behind.
+        /// pieces row 1 in 防御阵型, 2 in 平衡阵型 and 自定义阵型, 3 in 攻击阵型, with 炮, 弓, 相 and 车
+        /// one row behind; 车 takes the flanks first (the tutorial's first fight has it at (0,1)).
         /// </summary>
         private static List<Vector2> GetMyPosSeat(Character character, bool boss, ZhenXing zhenXing)
         {
             if (boss || character == Character.王)
                 return Seats(0, true);
             var row = zhenXing == ZhenXing.攻击阵型 ? 3 : zhenXing == ZhenXing.防御阵型 ? 1 : 2;
-            if (character == Character.炮 || character == Character.弓 || character == Character.相)
+            if (character == Character.炮 || character == Character.弓 || character == Character.相 || character == Character.车)
                 row--;
-            return Seats(row, false);
+            return Seats(row, false, character == Character.车);
         }
 
         /// <summary>
-        /// Every player seat, nearest to row first, then back rows first, then centre out.
+        /// Every player seat, nearest to row first, then back rows first, then centre out (or
+        /// flanks in).
         /// </summary>
-        private static List<Vector2> Seats(int row, bool withKingSeat)
+        private static List<Vector2> Seats(int row, bool withKingSeat, bool flanksFirst = false)
         {
             var result = new List<Vector2>();
             for (var y = 0; y < 4; y++)
@@ -95,7 +96,7 @@ namespace HotFix_Project.Fight
                     if (withKingSeat || x != 2 || y != 0)
                         result.Add(new Vector2(x, y));
             return result.OrderBy(p => Mathf.Abs(p.y - row)).ThenBy(p => p.y)
-                .ThenBy(p => Mathf.Abs(p.x - 2)).ThenBy(p => p.x).ToList();
+                .ThenBy(p => flanksFirst ? -Mathf.Abs(p.x - 2) : Mathf.Abs(p.x - 2)).ThenBy(p => p.x).ToList();
         }
 
         /// <summary> The offsets up to size away on each axis that keep passes, (0,0) left out. </summary>
