@@ -242,22 +242,20 @@ public static class Program
     /// </summary>
     private static string RoleChange(int code, JObject request)
     {
-        var file = Directory.GetFiles(Path.Combine(dataDir, "Accounts"), "*.json")
-            .FirstOrDefault(f => (string)Parse(File.ReadAllText(f))["Role"]["_id"] == (string)request["RoleId"]);
+        var (file, account) = Directory.GetFiles(Path.Combine(dataDir, "Accounts"), "*.json").Select(f => (f, Parse(File.ReadAllText(f))))
+            .FirstOrDefault(a => (string)a.Item2["Role"]["_id"] == (string)request["RoleId"]);
         if (file == null)
         {
             return null;
         }
-        var account = Parse(File.ReadAllText(file));
         var role = (JObject)account["Role"];
-        var data = Parse(File.ReadAllText(Path.Combine(resDir, "data", "gamedata")));
         var castles = JArray.Parse((string)role["CastleJson"] ?? "[]");
         string updates;
         switch (code)
         {
             case 82:
                 // BattleEnd: a win counts for the boss of the stage fought.
-                var boss = (string)data["Stage"].FirstOrDefault(s => (string)s["GuidId"] == (string)request["StageGuid"])?["TavernManId"];
+                var boss = (string)GameData()["Stage"].FirstOrDefault(s => (string)s["GuidId"] == (string)request["StageGuid"])?["TavernManId"];
                 if ((bool?)request["Win"] != true || boss == null)
                 {
                     return null;
@@ -291,39 +289,50 @@ public static class Program
                 }
                 updates = Update(72, type, hero.ToString(Formatting.None));
                 break;
-            case 53:
-                // CastleUpgrade: that castle one level up.
-                var castle = castles.FirstOrDefault(c => (string)c["Id"] == (string)request["CastleId"]);
-                if (castle == null)
-                {
-                    return null;
-                }
-                castle["Lv"] = (int)castle["Lv"] + 1;
-                role["CastleJson"] = castles.ToString(Formatting.None);
-                updates = Update(19, 2, (string)role["CastleJson"]);
-                break;
             default:
-                // UnlockRace: a castle of that race at level 0, led by the race's job.
-                var race = (int)request["TargetRace"];
-                if (castles.Any(c => (int)c["Race"] == race))
+                if (code == 53)
                 {
-                    return null;
-                }
-                castles.Add(new JObject
-                {
-                    ["Id"] = data["Castle"].First(c => (int)c["Race"] == race)["CastleId"], ["Lv"] = 0, ["Race"] = race, ["MaxStage"] = 0,
-                    ["Leader"] = new JObject
+                    // CastleUpgrade: that castle one level up.
+                    var castle = castles.FirstOrDefault(c => (string)c["Id"] == (string)request["CastleId"]);
+                    if (castle == null)
                     {
-                        ["_id"] = Guid.NewGuid().ToString(), ["GuidId"] = data["RoleJob"].First(j => (int)j["Race"] == race)["GuidId"], ["Race"] = race,
-                        ["IsAdventure"] = false
+                        return null;
                     }
-                });
+                    castle["Lv"] = (int)castle["Lv"] + 1;
+                }
+                else
+                {
+                    // UnlockRace: a castle of that race at level 0, led by the race's job.
+                    var race = (int)request["TargetRace"];
+                    if (castles.Any(c => (int)c["Race"] == race))
+                    {
+                        return null;
+                    }
+                    var data = GameData();
+                    castles.Add(new JObject
+                    {
+                        ["Id"] = data["Castle"].First(c => (int)c["Race"] == race)["CastleId"], ["Lv"] = 0, ["Race"] = race, ["MaxStage"] = 0,
+                        ["Leader"] = new JObject
+                        {
+                            ["_id"] = Guid.NewGuid().ToString(), ["GuidId"] = data["RoleJob"].First(j => (int)j["Race"] == race)["GuidId"], ["Race"] = race,
+                            ["IsAdventure"] = false
+                        }
+                    });
+                }
                 role["CastleJson"] = castles.ToString(Formatting.None);
                 updates = Update(19, 2, (string)role["CastleJson"]);
                 break;
         }
         File.WriteAllText(file, account.ToString());
         return updates;
+    }
+
+    /// <summary>
+    /// The game tables the resource server serves (the bundle data/gamedata).
+    /// </summary>
+    private static JObject GameData()
+    {
+        return Parse(File.ReadAllText(Path.Combine(resDir, "data", "gamedata")));
     }
 
     /// <summary>
