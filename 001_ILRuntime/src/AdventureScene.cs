@@ -13,6 +13,7 @@ public class AdventureScene : MonoBehaviour
     public GameObject PreAdSceneBg;
     public AdSceneBg CurScene;
     public List<GameObject> AllScenes;
+    private readonly Dictionary<Transform, List<GameObject>> _edgeAdds = new Dictionary<Transform, List<GameObject>>();
 
     void Awake()
     {
@@ -107,13 +108,21 @@ public class AdventureScene : MonoBehaviour
             {
                 addHelper = "精灵边界-补";
             }
-            // Only tiles listed in LayerEdge are returned to the pool. Fill-ins from CreatEdgeAdd
-            // are never added to that list, so a rebuild does not return them.
+            // Tiles listed in LayerEdge and fill-ins recorded by CreatEdgeAdd are returned to the pool.
             foreach (var a in scene.LayerEdge)
             {
                 PoolManager.Instance.UnSpawn(a);
             }
             scene.LayerEdge.Clear();
+            List<GameObject> oldAdds;
+            if (_edgeAdds.TryGetValue(scene.ParentEdge.transform, out oldAdds))
+            {
+                foreach (var a in oldAdds)
+                {
+                    PoolManager.Instance.UnSpawn(a);
+                }
+                oldAdds.Clear();
+            }
             foreach (var ad in blanks)
             {
                 var ground = PoolManager.Instance.Spawn("PreGround");
@@ -192,6 +201,13 @@ public class AdventureScene : MonoBehaviour
         ResMgr.Intance.SetSprite(sp, imageName);
         ground.transform.SetParent(parent);
         ground.transform.position = pos;
+        List<GameObject> adds;
+        if (!_edgeAdds.TryGetValue(parent, out adds))
+        {
+            adds = new List<GameObject>();
+            _edgeAdds[parent] = adds;
+        }
+        adds.Add(ground);
     }
 
     void GenerateDecorate(AdSceneBg scene)
