@@ -348,7 +348,11 @@ public class AdventureSceneMgr : MonoBehaviour
             AdventureBlanks.Clear();
             AdventureBlanks = UpdateGround(data.Ground);
 
-            // Old edge tiles are not returned to the pool here, only dropped from the list.
+            // Old edge tiles are returned to the pool before the list is rebuilt.
+            foreach (var item in AdventureEdgeBlanks)
+            {
+                PoolManager.Instance.UnSpawn(item.gameObject);
+            }
             AdventureEdgeBlanks.Clear();
             AdventureEdgeBlanks = UpdateEdge(data.Edge);
         }
@@ -662,25 +666,25 @@ public class AdventureSceneMgr : MonoBehaviour
     }
 
     /// <summary>
-    /// These lists hold one entry per placed object, not one per tile. The grid index only works
-    /// when every tile has an entry.
+    /// These lists hold one entry per placed object, not one per tile. Lookup matches the tile
+    /// coordinate and returns null when nothing sits there.
     /// </summary>
     public AdventureBlankInfo GetBuild(int x, int y)
     {
-        var index = y * this.Size + x;
-        return this.AdventureBlankBuild[index];
+        var pos = new Vector2Int(x, y);
+        return this.AdventureBlankBuild.FirstOrDefault(p => p.PosXy == pos);
     }
 
     public AdventureBlankInfo GetProp(int x, int y)
     {
-        var index = y * this.Size + x;
-        return this.AdventureBlankProp[index];
+        var pos = new Vector2Int(x, y);
+        return this.AdventureBlankProp.FirstOrDefault(p => p.PosXy == pos);
     }
 
     public AdventureBlankInfo GetMonster(int x, int y)
     {
-        var index = y * this.Size + x;
-        return this.AdventureBlankMonster[index];
+        var pos = new Vector2Int(x, y);
+        return this.AdventureBlankMonster.FirstOrDefault(p => p.PosXy == pos);
     }
 
     #region 生成基础元素
