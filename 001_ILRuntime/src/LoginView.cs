@@ -60,8 +60,8 @@ public class LoginView : MonoBehaviour
         }
         set  {
             const string key = "tempStore-Passed";
-            PlayerPrefs.SetString(key,InputPassedWord);
-            Debug.Log(string.Format("保存密码到本地:key:{0}",key));
+            PlayerPrefs.DeleteKey(key);
+            Debug.Log(string.Format("清除本地密码:key:{0}",key));
         }
     }
 
