@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class SpriteGhost : MonoBehaviour
 {
-    public Color Color = new Color(255, 255, 255, 100);
+    public Color Color = new Color32(255, 255, 255, 100);
 
     /// <summary>
     /// Ghosts in use are capped at SpwanCount, and one is placed every Spacing+1 Update calls, so
