@@ -194,11 +194,11 @@ public class DataPackageHelper
         }
 
         var runeSellPrices = new List<RuneSellPrice>();
-        // The bound comes from the coin list, but only the stone list and AllRares are read. Both
-        // must be at least as long.
-        for (var index = 0; index < GameGloble.Data.GetGame().RuneFenJieGetCoin.Count; index++)
+        // The bound is the shorter of the coin and stone lists. AllRares must be at least as long.
+        for (var index = 0; index < Math.Min(GameGloble.Data.GetGame().RuneFenJieGetCoin.Count, GameGloble.Data.GetGame().RuneFenJieGetStone.Count); index++)
         {
             var jsonFenJieGetStone = GameGloble.Data.GetGame().RuneFenJieGetStone[index];
+            var jsonFenJieGetCoin = GameGloble.Data.GetGame().RuneFenJieGetCoin[index];
             var priceAble = new RuneSellPrice
             {
                 Rare = Enums.AllRares[index],
@@ -208,6 +208,11 @@ public class DataPackageHelper
                     {
                         Count = jsonFenJieGetStone,
                         Type = ValueItemType.StoneRune
+                    },
+                    new ValueItem
+                    {
+                        Count = jsonFenJieGetCoin,
+                        Type = ValueItemType.Coin
                     }
                 }
             };
