@@ -473,9 +473,10 @@ namespace Game.Model
             int perMaxVal = Maxhp / StartCount;
             if (allowAddCount)
             {
+                int oldHp = Hp;
                 Hp += val;
-                int maxValHp = (StartCount - CountLimitRecover) * perMaxVal;
-                Hp = Mathf.Min(Hp, maxValHp);
+                int maxValHp = Mathf.Max((StartCount - CountLimitRecover) * perMaxVal, Count * perMaxVal);
+                Hp = Mathf.Min(Hp, Mathf.Max(oldHp, maxValHp));
                 int newAllVal = AllDmg / perMaxVal;
                 Count = StartCount - newAllVal;
             }
