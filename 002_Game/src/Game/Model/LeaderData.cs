@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using HotFix_Project.Network;
 using ILRuntime.LitJson;
 
 namespace Game.Model
@@ -65,12 +66,12 @@ namespace Game.Model
         }
 
         /// <summary>
-        /// Uses the same test as IsExpedition and ignores ExpeditionEndTime.
+        /// True when an expedition is set and ExpeditionEndTime has passed.
         /// </summary>
         [JsonIgnore]
         public bool IsExpeditionEnd
         {
-            get { return !string.IsNullOrEmpty(CurrentExpeditionId); }
+            get { return IsExpedition && NetMgr.ServerNow > ExpeditionEndTime; }
         }
     }
 }
