@@ -21,8 +21,8 @@ namespace Game.Model
         [JsonIgnore]
         public List<AnyItem> Rewards
         {
-            // Parsed on each read; unlike the other list getters there is no empty-text check.
-            get { return JsonMapper.ToObject<List<AnyItem>>(RewardsJson); }
+            // Parsed on each read; empty text gives an empty list.
+            get { return string.IsNullOrEmpty(RewardsJson) ? new List<AnyItem>() : JsonMapper.ToObject<List<AnyItem>>(RewardsJson); }
             // Assigning replaces the stored JSON; changing items of a read list has no effect.
             set { RewardsJson = JsonMapper.ToJson(value); }
         }
