@@ -17,8 +17,13 @@ namespace Game.Model
         [JsonIgnore]
         public List<HeroData> Heros
         {
-            // Unlike BossRankData, there is no check for an empty HerosJson before parsing.
-            get { return JsonMapper.ToObject<List<HeroData>>(HerosJson); }
+            // As in BossRankData, an empty HerosJson gives an empty list.
+            get {
+                if (string.IsNullOrEmpty(HerosJson))
+                {
+                    return new List<HeroData>();
+                }
+                return JsonMapper.ToObject<List<HeroData>>(HerosJson); }
             set { HerosJson = JsonMapper.ToJson(value); }
         }
         /// <summary>
