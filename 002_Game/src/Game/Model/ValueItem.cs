@@ -13,12 +13,12 @@ namespace Game.Model
         public int Count;
 
         /// <summary>
-        /// Copies only Type and Count; Extra and Extra2 are dropped, so a QueueTreasure copy loses
+        /// Copies Type, Count, Extra and Extra2, so a QueueTreasure copy keeps
         /// its chest id.
         /// </summary>
         public ValueItem GetNew()
         {
-            return new ValueItem() {Count = Count, Type = Type};
+            return new ValueItem() {Count = Count, Type = Type, Extra = Extra, Extra2 = Extra2};
         }
 
         /// <summary>
