@@ -416,6 +416,11 @@ namespace HotFix_Project.Adventure
 
             targetData.AddHp(val, allowFuHuo);
 
+            if (this.StoreMonsterHp.ContainsKey(id))
+            {
+                this.StoreMonsterHp[id] = targetData.Hp;
+            }
+
             if (showAni)
             {
                 FightHudMgr.ShowRecoverText(val, hero.Skeleton.transform.position);
