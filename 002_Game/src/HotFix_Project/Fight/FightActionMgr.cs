@@ -516,6 +516,10 @@ namespace HotFix_Project.Fight
         {
             // Steps back from the landing blank toward the blank the jump started from.
             FightBlank offsetBlank = GetMyBackBlank(mgr,mgr.MyLastFightBlank,mgr.MyFightBlank);
+            if (offsetBlank == null)
+            {
+                offsetBlank = mgr.MyLastFightBlank;
+            }
             MoveToBlank(mgr, offsetBlank,
                 () => { JumpHitEndDelay(mgr, offsetBlank); });
             mgr.U3DHero.ObjPosition.SetParent(offsetBlank.transform);
