@@ -133,6 +133,7 @@ namespace HotFix_Project.Fight
         {
             // ActionClear runs before the buff is removed from Target.FightBuffs, so clear
             // handlers still see it in that list.
+            Target.OnStartMyRound.Remove(OnTargetRoundStart);
             ActionClear.Invoke(Target, this);
             var arr = Target.FightBuffs;
             if (arr.Contains(this))
