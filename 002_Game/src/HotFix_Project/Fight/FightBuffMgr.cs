@@ -14,9 +14,10 @@ namespace HotFix_Project.Fight
     public class FightBuffMgr
     {
         private static FightBuffMgr _instance;
+        private readonly Dictionary<FightBuff, int> _shiHuaSubSpd = new Dictionary<FightBuff, int>();
         /// <summary>
-        /// Created on first access and shared by every fighter in every battle; it holds no
-        /// per-battle state.
+        /// Created on first access and shared by every fighter in every battle; it holds only the
+        /// speed each petrify buff removed, until that buff clears.
         /// </summary>
         public static FightBuffMgr Instance
         {
@@ -658,6 +659,9 @@ namespace HotFix_Project.Fight
             // Example: Spd 87 with Val 30 gives (int)26.1 = 26 speed removed.
             int addSpd = (int)(target.FightHeroData.Spd * buff.Val * 0.01f);
             FightSkillAction.Instance.AddSpd(target, -addSpd);
+            int prevSpd;
+            _shiHuaSubSpd.TryGetValue(buff, out prevSpd);
+            _shiHuaSubSpd[buff] = prevSpd + addSpd;
             var fx = FxMgr.CreatSkillFx("Fx_石化buff", target, true);
             if (fx)
             {
@@ -671,7 +675,12 @@ namespace HotFix_Project.Fight
         public void BuffShiHuaClear(FightHeroMgr target, FightBuff buff)
         {
             target.FightHeroData.LimitMove = false;
-            FightSkillAction.Instance.AddSpd(target, buff.BaseBuffDmg);
+            int subSpd;
+            if (_shiHuaSubSpd.TryGetValue(buff, out subSpd))
+            {
+                FightSkillAction.Instance.AddSpd(target, subSpd);
+                _shiHuaSubSpd.Remove(buff);
+            }
             ShowBuffTip(target, BuffType.d石化, false);
 
             foreach (GameObject fx in buff.StoreFx)
