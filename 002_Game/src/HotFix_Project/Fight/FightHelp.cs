@@ -232,6 +232,11 @@ namespace HotFix_Project.Fight
         }
        
         var config = GameHelp.Random(have);
+        if (config == null)
+        {
+          return null;
+        }
+
         var index = (RuneTitle)Random.Range(0, 4);
         var result = new RuneData(config.GuidId);
         result.TitleIndex = index;
@@ -272,7 +277,13 @@ namespace HotFix_Project.Fight
       if (string.IsNullOrEmpty(equipId))
       {
         var have = GameGloble.EquipTypeSortConfigs[type].Where(p => p.MyRare == rare).ToList();
-        var result3 = new EquipData(GameHelp.Random(have).GuidId);
+        var pick = GameHelp.Random(have);
+        if (pick == null)
+        {
+          return null;
+        }
+
+        var result3 = new EquipData(pick.GuidId);
         return result3;
       }
 
@@ -1739,6 +1750,7 @@ namespace HotFix_Project.Fight
 
       checkAllPoint.Clear();
       targetBlank.PathParent = null;
+      var parents = new Dictionary<FightBlank, FightBlank>();
 
       openList.Add(mgr.MyFightBlank);
       var index2 = targetBlank;
@@ -1772,6 +1784,7 @@ namespace HotFix_Project.Fight
           // A cell already in the open list gets its parent overwritten by the latest expansion.
           // Path rebuilding follows whatever parent was set last.
           hasItem.PathParent = index2;
+          parents[hasItem] = index2;
           // Every cell given a parent is recorded here so all parents can be cleared at the end.
           // Stale parents would corrupt the next search, because blanks are shared.
           checkAllPoint.Add(hasItem);
@@ -1780,10 +1793,11 @@ namespace HotFix_Project.Fight
       }
 
       //找到了目标
-      while (index2.PathParent != null)
+      FightBlank parentBlank;
+      while (parents.TryGetValue(index2, out parentBlank))
       {
         path.Add(index2);
-        index2 = index2.PathParent;
+        index2 = parentBlank;
       }
 
       // The path is reversed into walking order, first step to target.
@@ -2319,7 +2333,7 @@ namespace HotFix_Project.Fight
 
         //找到那些上个格子是王位的 但是本次移动方向改变了的敌人
         var tos = mgr.MyLastFightBlank;
-        if (tos != mgr.MyLastFightBlank)
+        if (tos != mgr.MyFightBlank)
         {
           var direc = Get4Direct(tos, mgr.MyFightBlank);
           FightHeroMgr bbbb = null;
@@ -4306,13 +4320,13 @@ namespace HotFix_Project.Fight
       {
         var localScore = GetMyBossRankScore(stage);
         //过了一天 重打
-        if (data.Time.DayOfYear > localScore.Time.DayOfYear)
+        if (data.Time.Date > localScore.Time.Date)
         {
           var json = JsonMapper.ToJson(data);
           PlayerPrefs.SetString(key, json);
         }
 
-        if (data.Time.DayOfYear != localScore.Time.DayOfYear || data.Score <= localScore.Score)
+        if (data.Time.Date != localScore.Time.Date || data.Score <= localScore.Score)
         {
           return;
         }
