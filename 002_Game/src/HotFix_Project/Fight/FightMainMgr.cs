@@ -548,6 +548,14 @@ namespace HotFix_Project.Fight
                                 }
                             }
                             
+                            // With six living monsters the sixth one is placed first, so the saved
+                            // hp and count follow the same order.
+                            if (i == 5)
+                            {
+                                hps = new[] {hps[5], hps[0], hps[1], hps[2], hps[3], hps[4]};
+                                counts = new[] {counts[5], counts[0], counts[1], counts[2], counts[3], counts[4]};
+                            }
+                            
                             // The packed names are rotated by one: config slot 0 gets the sixth
                             // living monster, and slots 1 to 5 get the first five. With three
                             // survivors A, B, C, monster0 is empty and monster1..3 become A, B, C.
@@ -1138,6 +1146,14 @@ namespace HotFix_Project.Fight
 				        }, respone =>
 				        {
 					        Debug.LogError($"战斗结算BattleEndCmd接口报错:{respone.Msg}");
+					        if (GameLost || GameWin)
+					        {
+						        return;
+					        }
+
+					        GameLost = true;
+					        LeanTween.delayedCall(FightWinViewMgr.Instance.View.gameObject, 0.4f, FightLost);
+					        GameMgr.NotificationCentre.PostNotification(null, "FightEnd");
 				        });
 			        }
 				        break;
@@ -1170,6 +1186,17 @@ namespace HotFix_Project.Fight
 						        LeanTween.delayedCall(FightWinViewMgr.Instance.View.gameObject, 0.4f, FightLost);
 					        }
 
+					        GameMgr.NotificationCentre.PostNotification(null, "FightEnd");
+				        }, respone =>
+				        {
+					        Debug.LogError($"竞技场结算ArenaBattleEndCmd接口报错:{respone.Msg}");
+					        if (GameLost || GameWin)
+					        {
+						        return;
+					        }
+
+					        GameLost = true;
+					        LeanTween.delayedCall(FightWinViewMgr.Instance.View.gameObject, 0.4f, FightLost);
 					        GameMgr.NotificationCentre.PostNotification(null, "FightEnd");
 				        });
 			        }
