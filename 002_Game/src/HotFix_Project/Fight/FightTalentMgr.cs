@@ -1117,12 +1117,12 @@ namespace HotFix_Project.Fight
                 {
                     if (mgr.FightHeroData.JvDaShenQu >= talentVals[1])
                     {
-                        return false;
+                        continue;
                     }
 
                     if (mgr.FightHeroData.IsBoss)
                     {
-                        return false;
+                        continue;
                     }
 
                     FightHelp.MoveOutFromTarget(mgr, obj);
