@@ -118,7 +118,7 @@ namespace HotFix_Project.GameViewMgr
 
         /// <summary>
         /// The monster list is built on first read and cached. Later changes to MapMonsters are not
-        /// reflected in this list.
+        /// reflected in this list until InitMonster rebuilds the map's monsters.
         /// </summary>
         public List<AdventureMonsterMgr> AllMonster
         {
@@ -1082,7 +1082,7 @@ namespace HotFix_Project.GameViewMgr
         
         /// <summary>
         /// Additional is sent as true when a blessing treasure is set. The view closes and the win
-        /// screen shows only on a successful response; the error path does nothing.
+        /// screen shows only on a successful response; the error path offers a retry.
         /// </summary>
         public void WinCurStage()
         {
@@ -1111,6 +1111,10 @@ namespace HotFix_Project.GameViewMgr
                 AudioController.Play("fight_win");
             }, err =>
             {
+                TipsViewMgr.Instance.ShowRoleGetProp(new List<AdCommonData>(), b =>
+                {
+                    WinCurStage();
+                }, "网络异常", "请求失败,点击重试");
             });
         }
 
@@ -1376,6 +1380,8 @@ namespace HotFix_Project.GameViewMgr
         public void InitMonster()
         {
             MapMonsters.Clear();
+            _allMonster = null;
+            _needKillMonsters = null;
 
             //目前怪物种族和主角种族统一,都是地图的类型
             Game.Model.Race curRace = GetCurMapRace();
@@ -2400,6 +2406,14 @@ namespace HotFix_Project.GameViewMgr
             },(err)=>
             {
                 Debug.LogError(string.Format("AdventureReturnCmd接口报错:{0}",err.Msg));
+                if (!IsGameOver)
+                {
+                    return;
+                }
+                TipsViewMgr.Instance.ShowRoleGetProp(new List<AdCommonData>(), b =>
+                {
+                    BackToHome();
+                }, "网络异常", "请求失败,点击重试");
             });
         }
 
