@@ -387,6 +387,8 @@ namespace HotFix_Project.GameViewMgr
             }, false);
 
             //默认第一个
+            if (CurSelect == View.Items[0].gameObject)
+                CurSelect = null;
             SelectMan(View.Items[0].gameObject);
         }
     }
