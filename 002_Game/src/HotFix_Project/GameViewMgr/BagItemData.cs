@@ -144,6 +144,7 @@ namespace HotFix_Project.GameViewMgr
             if (Item.Rare != null)
             {
                 ResMgr.Intance.SetSprite(Item.Rare, define.MyRare.ToString());
+                Item.Rare.gameObject.SetActive(true);
             }
 
             if (Item.Type != null)
@@ -216,6 +217,7 @@ namespace HotFix_Project.GameViewMgr
             if (Item.Rare != null)
             {
                 ResMgr.Intance.SetSprite(Item.Rare, data.Rare.ToString());
+                Item.Rare.gameObject.SetActive(true);
             }
 
             if (Item.Type != null)
