@@ -800,8 +800,8 @@ namespace HotFix_Project.GameViewMgr
                 {
                     var curChapter = CurCastleData.Leader.Chapter;
                     var curStage = CurCastleData.Leader.Stage;
-                    // Chapter and stage are compared separately, each against its own limit.
-                    if (curChapter >= config.LimitChapter && curStage >= config.LimitStage)
+                    // A later chapter unlocks regardless of stage; in the limit chapter the stage must reach the limit stage.
+                    if (curChapter > config.LimitChapter || (curChapter == config.LimitChapter && curStage >= config.LimitStage))
                     {
                         itemMgr.Item.ObjLimitP.SetActive(false);
                         itemMgr.Item.ImageHero.color = Color.white;
