@@ -67,6 +67,7 @@ namespace HotFix_Project.GameViewMgr
                 return;
             if (_nextAction == null)
             {
+                IsFinishShow = false;
                 ScreenFadeMgr.Instance.FadeIn(0.6f, () =>
                 {
                     _finishAction?.Invoke(true);
