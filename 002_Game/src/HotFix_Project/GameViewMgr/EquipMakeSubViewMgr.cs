@@ -88,6 +88,8 @@ namespace HotFix_Project.GameViewMgr
             // 技能
             View.DesSkillDes1.text = string.Empty;
             View.DesSkillDes2.text = string.Empty;
+            View.Item.DesSkill1.text = string.Empty;
+            View.Item.DesSkill2.text = string.Empty;
 
             var fname = equip.Fname;
             View.DesFname.text = string.Format("{0}{1}", fname, equip.Type); // 前缀+类型名称
