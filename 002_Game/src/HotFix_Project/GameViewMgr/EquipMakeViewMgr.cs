@@ -129,9 +129,15 @@ namespace HotFix_Project.GameViewMgr
             if (OpenRare[index] == CuRare)
                 return;
             CuRare = OpenRare[index];
+            foreach (var item in View.Items)
+            {
+                item.gameObject.SetActiveWhenNeeded(false);
+            }
             //根据稀有度和种族刷新物品信息
 
             CurEquipConfigs = GameGloble.GetEquipConfigsWithRareAndRace(CuRare, (RuneType)CuRace);
+            var canMakeType = GameGloble.Data.GetGame().EquipCastleMake;
+            CurEquipConfigs = CurEquipConfigs.Where(p => canMakeType.Contains(p.Type)).ToList();
             RefreshInfo(CurEquipConfigs);
             RefreshGoods();
         }
