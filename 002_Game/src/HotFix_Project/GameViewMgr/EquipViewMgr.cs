@@ -85,6 +85,11 @@ namespace HotFix_Project.GameViewMgr
             // when the page was drawn; after an upgrade its level would be stale. If the id is no
             // longer in Role.Equip this yields null.
             data = GameGloble.Role.Equip.FirstOrDefault(p => p._id == data._id);
+            if (data == null)
+            {
+                AudioController.Play("提示不足");
+                return;
+            }
             //如果等级大于五级,则提示已经达到最大等级了
             if (data.Lv >= 5)
             {
@@ -166,6 +171,11 @@ namespace HotFix_Project.GameViewMgr
             }
             EquipData data = CurBagItem.EquipData;//获取等级过后就不变了
             data = GameGloble.Role.Equip.FirstOrDefault(p => p._id == data._id);
+            if (data == null)
+            {
+                AudioController.Play("提示不足");
+                return;
+            }
 
             EquipDefine define = new EquipDefine(data);
             //BR的装备不能卖
