@@ -198,7 +198,7 @@ namespace HotFix_Project.GameViewMgr
                             item.SimpleRole = stranger;
                             // A random user may already have a relation with this role. If no
                             // entry matches, Model is null and the slot is drawn as a stranger.
-                            item.Model = GameGloble.Role.Friends.Find(r => r.OtherGuid == stranger.Guid);
+                            item.Model = GameGloble.Role.Friends?.Find(r => r.OtherGuid == stranger.Guid);
                             UpdateFriendItem(item);
                         }
 
