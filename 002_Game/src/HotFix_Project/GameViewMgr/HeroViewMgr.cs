@@ -99,7 +99,7 @@ namespace HotFix_Project.GameViewMgr
                     View.DesSkillInfo.text = "速度: 速度越高,必杀越高,触发必杀几率与双方的速度之差有关\n<color=orange>部队总速度高的一方会获得战斗先手</color>";
                     break;
                 case 5:
-                    var curHeroDefine = new HeroDefine(CurBagItem.HeroData?.GuidId);
+                    var curHeroDefine = new HeroDefine(CurBagItem?.HeroData?.GuidId);
                     // Growth grade "D" gets only the general text. Other grades also list the
                     // levels at which a new skill and a talent upgrade arrive.
                     if (curHeroDefine.Grow == "D")
@@ -114,7 +114,8 @@ namespace HotFix_Project.GameViewMgr
                     }
                     break;
                 case 6:
-                    var data = CurBagItem.HeroData;
+                    var data = CurBagItem?.HeroData;
+                    if( data == null ) break;
 
                     HeroDefine def = new HeroDefine(data);
                     string tanlent = def.TalentDes;
@@ -177,7 +178,7 @@ namespace HotFix_Project.GameViewMgr
 
         private void OnEquip( GameObject obj )
         {
-            if( CurBagItem.HeroData == null )
+            if( CurBagItem?.HeroData == null )
             {
                 return;
             }
@@ -431,7 +432,7 @@ namespace HotFix_Project.GameViewMgr
         {
             // If nothing is selected, or the selection has no id, the first owned hero is shown
             // instead.
-            string id = CurBagItem.HeroData?._id;
+            string id = CurBagItem?.HeroData?._id;
             // 如果不存在，仍然显示已拥有的第一个英雄
             if( string.IsNullOrEmpty( id ) )
             {
@@ -613,8 +614,17 @@ namespace HotFix_Project.GameViewMgr
 
         private void UpdataCurHeroRedTips()
         {
+            HeroData shownData = CurBagItem?.HeroData;
+            if (shownData == null && GameGloble.Role.Hero != null && GameGloble.Role.Hero.Count > 0)
+            {
+                shownData = GameGloble.Role.Hero[0];
+            }
+            if (shownData == null)
+            {
+                return;
+            }
             // Temporary hires cannot take gear, so all four slot tips are hidden for them.
-            if (CurBagItem.HeroData.GetRecruitState() == RecruitType.Temporary)
+            if (shownData.GetRecruitState() == RecruitType.Temporary)
             {
                 View.ObjTipEuip1.gameObject.SetActiveWhenNeeded(false);
                 View.ObjTipEuip2.gameObject.SetActiveWhenNeeded(false);
@@ -623,7 +633,7 @@ namespace HotFix_Project.GameViewMgr
                 return;
             }
 
-            string id = CurBagItem.HeroData._id;
+            string id = shownData._id;
             HeroData heroData = GameGloble.Role.TryGetHero(id);
             HeroDefine dataDefine = new HeroDefine(heroData);
 
@@ -651,7 +661,7 @@ namespace HotFix_Project.GameViewMgr
 
             List<HeroData> All = GameGloble.Role.Hero;
             //重庆排序3 品质 星级 等级
-            TempHeroDatas = All.OrderByDescending( p => p.Rare ).ThenByDescending( r => r.Star ).ThenByDescending( o => o.Lv ).ToList();
+            TempHeroDatas = All.OrderByDescending( p => p.Rare ).ThenByDescending( r => r.Star ).ThenByDescending( o => o.Lv ).Where( p => p.GetRecruitState() != RecruitType.Expired ).ToList();
 
             CurPageHeros = TempHeroDatas.Skip(View.BagCurPage * count).Take(count).ToList();
 
