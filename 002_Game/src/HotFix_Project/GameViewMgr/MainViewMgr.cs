@@ -134,7 +134,7 @@ namespace HotFix_Project.GameViewMgr
             _chestView = new FreeChestView(View);
 
             // Both timers are tied to the main view object and tick every 1 second. UpdatePower,
-            // unlike the chest view, does not check for a null Role.
+            // like the chest view, skips ticks while Role is null.
             GameMgr.UpdateMgr.AddUpdate(view.gameObject, 1f, () =>
             {
                 _chestView.Update();
@@ -269,6 +269,10 @@ namespace HotFix_Project.GameViewMgr
 
         void UpdatePower()
         {
+            if (Game.GameGloble.Role == null)
+            {
+                return;
+            }
             var powerLastTimeInSecond = Game.GameGloble.Role.PowerLastTimeInSecond();
             var des = "";
             // The countdown only shows while power is below the maximum. At full power the text is
