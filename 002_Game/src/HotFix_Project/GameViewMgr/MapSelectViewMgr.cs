@@ -725,7 +725,7 @@ namespace HotFix_Project.GameViewMgr
             }
 
             // This is checked after the hero and power checks, so those tips still show while a
-            // battle is starting. Nothing here resets the flag for a stage battle; Open clears it
+            // battle is starting. A failed start request clears the flag; Open clears it
             // again.
             if (HasStart) return;
             HasStart = true;
@@ -787,6 +787,9 @@ namespace HotFix_Project.GameViewMgr
                         {
                             GameGloble.BattleGuid = respone.BattleGuid;
                             LoadFightScene();
+                        }, (error) =>
+                        {
+                            HasStart = false;
                         });
                         // During stage play, the team is uploaded only when no arena battle has
                         // been fought yet, so a team still gets saved before the first arena
@@ -811,7 +814,7 @@ namespace HotFix_Project.GameViewMgr
                             LoadFightScene();
                         }, (error) =>
                         {
-                            // Only a failed arena start clears the flag, so the player can try
+                            // A failed arena start clears the flag, so the player can try
                             // again.
                             HasStart = false;
                         });
