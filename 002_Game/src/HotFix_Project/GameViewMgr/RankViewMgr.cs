@@ -218,11 +218,10 @@ namespace HotFix_Project.GameViewMgr
             else
             {
                 // When the player is not in the list, a locally kept score is shown only if it is
-                // from a later day of the year than the first entry. DayOfYear drops the year, so
-                // around the new year a newer score can compare as older.
-                var DayOfYear = datas[0].Time.DayOfYear;
+                // from a later day than the first entry.
+                var date = datas[0].Time.Date;
                 var score = FightHelp.GetMyBossRankScore(stage);
-                if (score != null && score.Time.DayOfYear > DayOfYear)
+                if (score != null && score.Time.Date > date)
                 {
                     View.RankItemSelf.DesScore.text = string.Format("{0}", score.Score);
                     // The player is assumed to be outside the list returned, shown as ">50".
@@ -246,8 +245,8 @@ namespace HotFix_Project.GameViewMgr
         }
         /// <summary>
         /// Shows the boss progress ranking. The player's row is filled first from the ranks kept
-        /// from the previous reply, then the list is filled when the new reply arrives; the
-        /// player's row is not redone from the new data.
+        /// from the previous reply, then the list and the player's row are filled again when the
+        /// new reply arrives.
         /// </summary>
         public void UpdateBossRank()
         {
@@ -261,6 +260,7 @@ namespace HotFix_Project.GameViewMgr
                 // Kept sorted by RankIndex in GameGloble so the player's row and arena view can
                 // look themselves up later.
                 GameGloble.BossProgressRanks = rankData.Ranks.OrderBy(r => r.RankIndex).ToList();
+                UpdateMyBossProcessInfo();
                 ViewHelper.RefreshList(View.Items, GameGloble.BossProgressRanks, (view, data) =>
                 {
 
@@ -377,6 +377,12 @@ namespace HotFix_Project.GameViewMgr
             UpdateMyArenaInfo();
             NetMgr.ArenaGetRankCmd.Send(new ArenaGetRankRequest(), (respone) =>
             {
+                var myrank = respone.Ranks.FirstOrDefault(p => p.RoleId == GameGloble.Role.UserID.ToString());
+                if (myrank != null)
+                {
+                    View.RankItemSelf.DesScore.text = string.Format("{0}", myrank.Score);
+                    View.RankItemSelf.DesRank.text = string.Format("{0}", myrank.RankIndex + 1);
+                }
                 ViewHelper.RefreshList(View.Items, respone.Ranks, (view, data) =>
                 {
                     var name = data.NickName;
@@ -459,15 +465,6 @@ namespace HotFix_Project.GameViewMgr
                     item.IconList[i].gameObject.SetActiveWhenNeeded(true);
                 }
             }, true);
-            // This lookup is in the boss progress ranks, not arena data, so a match replaces the
-            // arena score and rank with boss progress values.
-            var myrank = GameGloble.BossProgressRanks.FirstOrDefault(p => p.RoleId == GameGloble.Role.UserID.ToString());
-            if (myrank == null)
-            {
-                return;
-            }
-            View.RankItemSelf.DesScore.text = myrank.Score.ToString();
-            View.RankItemSelf.DesRank.text = string.Format("{0}", myrank.RankIndex + 1);
         }
 
         /// <summary>
