@@ -127,11 +127,10 @@ namespace HotFix_Project.GameViewMgr
             RuneDefine define = CurShowRuneDefine;
             View.DesSkill.text = "";
             string id = define.GuidId;
-            // Costs are looked up by rarity index, so the cost arrays need an entry for every Rare
-            // value. The shown costs are the reset arrays, not CostCoin and CostStone checked in
+            // The shown costs are the rune's own CostCoin and CostStone, the same ones checked in
             // MakeRune.
-            int stonecout = GameGloble.Data.GetGame().RuneResetCostStoneCount[(int)define.Rare];
-            int coin = GameGloble.Data.GetGame().RuneResetCostCoin[(int)define.Rare];
+            var stonecout = define.CostStone;
+            var coin = define.CostCoin;
             Rare rare = define.Rare;
             // Index is zero-based and shown from 1, e.g. Index 2 shows "(3号)".
             View.DesName.text = string.Format("{0}{1} ({2}号)", define.Name, define.Code, define.Index + 1);
