@@ -137,7 +137,7 @@ namespace HotFix_Project.GameViewMgr
             // CurDialogIndex was just advanced, so reaching Count means the last line was already
             // on screen; the short delay lets the tap sound start before the finish callback and
             // Close run.
-            if (CurDialogIndex == TempDes.Count)
+            if (CurDialogIndex >= TempDes.Count)
             {
                 LeanTween.delayedCall(0.1f, () =>
                 {
