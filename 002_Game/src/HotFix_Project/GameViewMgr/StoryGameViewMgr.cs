@@ -286,6 +286,11 @@ namespace HotFix_Project.GameViewMgr
             var race = CurRole.Race;
             // The expedition config is chosen by the leader's current chapter and race.
             var ex = Game.GameGloble.ExpeditionConfigs.Find(p => p.Chapter == ChapterNum && p.Race == race);
+            if (ex == null)
+            {
+                return;
+            }
+
             var exId = ex.GuidId;
             //检查资源
             switch (ex.CostType)
