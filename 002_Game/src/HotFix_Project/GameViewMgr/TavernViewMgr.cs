@@ -120,6 +120,10 @@ namespace HotFix_Project.GameViewMgr
             IEnumerable<TavernDefine> x = TempTavernDefines.Skip(View.CurPage * perPageCount).Take(perPageCount);
 
             RefreshBossItem(x);
+            if (CurSelect == View.Items[0].gameObject)
+            {
+                CurSelect = null;
+            }
             // After changing page, the first slot on the new page is selected, which also
             // refreshes the boss info panel.
             SelectBoss(View.Items[0].gameObject);
@@ -138,6 +142,10 @@ namespace HotFix_Project.GameViewMgr
             View.DesPage.text = string.Format("{0}/{1}", View.CurPage + 1, View.MaxPage + 1);
             IEnumerable<TavernDefine> x = TempTavernDefines.Skip(View.CurPage * perPageCount).Take(perPageCount);
             RefreshBossItem(x);
+            if (CurSelect == View.Items[0].gameObject)
+            {
+                CurSelect = null;
+            }
             SelectBoss(View.Items[0].gameObject);
         }
 
@@ -263,6 +271,7 @@ namespace HotFix_Project.GameViewMgr
             }
 
             TempTavernDefines = GetTavernMans();
+            View.CurPage = 0;
 
             // Refresh always shows page one.
             IEnumerable<TavernDefine> x = TempTavernDefines.Take(View.CountInPage);
@@ -277,7 +286,6 @@ namespace HotFix_Project.GameViewMgr
 
         public void RefreshBossItem(IEnumerable<TavernDefine> showDatas)
         {
-            View.CurPage = 0;
             // Zero-based last page index. Example: 7 bosses with 3 per page gives (7 - 1) / 3 = 2,
             // shown as "1/3". An empty list gives 0, so at least one page is shown.
             View.MaxPage = (TempTavernDefines.Count - 1) / View.CountInPage;
