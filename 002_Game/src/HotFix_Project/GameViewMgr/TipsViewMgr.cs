@@ -617,7 +617,8 @@ namespace HotFix_Project.GameViewMgr
                 btnItem.GetComponent<Button>().onClick.AddListener(() =>
                 {
                     AudioController.Play("tap_button");
-                    this.View.AdGetPropView.gameObject.SetActive(false);
+                    this.View.AdShopView.gameObject.SetActive(false);
+                    AdventureViewMgr.Instance.LimitControl = false;
                     select.Invoke(data);
                 });
                 if (data.Type == AdGoodType.Prop)
