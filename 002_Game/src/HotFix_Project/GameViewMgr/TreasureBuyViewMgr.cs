@@ -287,8 +287,8 @@ namespace HotFix_Project.GameViewMgr
         {
             base.Open();
             AudioController.Play("open_window");
-            // Count is reset before Refresh because OnCountChange needs View but not Model.
-            CurrentCount = 1;
+            // Count is reset before Refresh without repainting, as the price needs Model.
+            _currentCount = 1;
             Refresh();
         }
 
