@@ -132,8 +132,8 @@ namespace HotFix_Project.GameViewMgr
                 View.FxBalls.Add(o);
             }
             int x = -1;
-            // Walks every reward slot but reads rares[x]; this needs rares to have at least as
-            // many entries as View.RewardsItems, or the index throws.
+            // Walks every reward slot; only slots with a matching entry in rares get a particle
+            // colour.
             foreach (TreasureRewards rewards in View.RewardsItems)
             {
                 x++;
@@ -143,7 +143,10 @@ namespace HotFix_Project.GameViewMgr
                 rewards.CanvasGroupInfo.DOKill();
                 rewards.CanvasGroupInfo.transform.DOKill();
                 var mm = rewards.Particle.main;
-                mm.startColor = colors[(int)rares[x]];
+                if (x < rares.Count)
+                {
+                    mm.startColor = colors[(int)rares[x]];
+                }
                 rewards.Icon.transform.localPosition=new Vector3(0,36,0);
                 LeanTween.cancel(rewards.gameObject);
                 rewards.CanvasGroupInfo.alpha = 0;
