@@ -22,9 +22,6 @@ namespace HotFix_Project.GameViewMgr
             BaseView = view;
             EventTriggerListener.Get(view.BtnJieSuo).onClick = OnClickKeyOpen;
             EventTriggerListener.Get(view.BtnLiJiKaiQi).onClick = OnClickLiJiKaiQi;
-            // This registration dereferences MaskBg before the null check below, so the check only
-            // guards the repeated assignment.
-            EventTriggerListener.Get(view.MaskBg.gameObject).onClick = Close;
             if (view.MaskBg!=null)
             {
                 EventTriggerListener.Get(view.MaskBg.gameObject).onClick = Close;
