@@ -60,10 +60,13 @@ namespace HotFix_Project.GameViewMgr
             }
 
             // With blur masking the previous view was dimmed, so its alpha is restored. This
-            // assumes LastView is not null.
+            // is skipped when there is no LastView.
             if (BaseView.NeedWindowAni && PanelAnimationMgr.UseMaskBlur)
             {
-                ViewMgr.LastView.ViewCanvasGroup.alpha = 1;
+                if (ViewMgr.LastView != null)
+                {
+                    ViewMgr.LastView.ViewCanvasGroup.alpha = 1;
+                }
                 BaseView.gameObject.SetActiveWhenNeeded(false);
             }
             else
