@@ -271,13 +271,13 @@ namespace HotFix_Project.Model.Middle
                         on(this, id, count);
                 }
             }
-            // A new stack starts with the given count, but an existing stack only grows by one
-            // whatever count is passed.
+            // A new stack starts with the given count, and an existing stack grows by the count
+            // passed.
             var data = new PropData() { GuidId = id, Count = count };
             var temp = BagPropDatas.FirstOrDefault(p => p.GuidId == data.GuidId);
             if (temp != null)
             {
-                temp.Count++;
+                temp.Count += count;
                 return;
             }
             BagPropDatas.Add(data);
