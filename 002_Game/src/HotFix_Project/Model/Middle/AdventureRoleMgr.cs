@@ -303,7 +303,7 @@ namespace HotFix_Project.Model.Middle
                 heroMgr.SubHp(val);
                 if (showAni)
                 {
-                    FightHudMgr.ShowRecoverText(val, heroMgr.SkeletonGraphic.transform.position);
+                    FightHudMgr.ShowHurtText(val, heroMgr.SkeletonGraphic.transform.position);
                 }
             }
             UpdateHeroHp();
@@ -319,7 +319,7 @@ namespace HotFix_Project.Model.Middle
                 heroMgr.SubHp(subVal);
                 if (showAni)
                 {
-                    FightHudMgr.ShowRecoverText(val, heroMgr.SkeletonGraphic.transform.position);
+                    FightHudMgr.ShowHurtText(subVal, heroMgr.SkeletonGraphic.transform.position);
                 }
             }
             UpdateHeroHp();
