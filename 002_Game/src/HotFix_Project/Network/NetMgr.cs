@@ -822,7 +822,7 @@ namespace HotFix_Project.Network
                         GameGloble.Role.ArenaCoin = int.Parse(update.DataJson);
                         break;
                     case UpdateDataCode.ArenaUpdateTime:
-                        GameGloble.Role.MaxStageScoreTime = ParseDateTime(update.DataJson);
+                        GameGloble.Role.ArenaUpdateTime = ParseDateTime(update.DataJson);
                         break;
                     case UpdateDataCode.ArenaOpponents:
                         GameGloble.Role.ArenaOpponentsJson = GameHelper.DoubleJsonToString(update.DataJson);
