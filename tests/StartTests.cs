@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 /// <summary>The start: from the login scene, through the download and the login, to the main view.</summary>
@@ -13,6 +14,10 @@ public class StartTests
             Assert.Contains("Canvas/AllViews/MainView/BtnHero (button)", screen);
             Assert.DoesNotContain("Canvas/LoginView", screen);
             Assert.Contains("HotFix_Project.dll", run.ServerLog);
+            // The name is remembered for the next start; the typed password is not kept on the device.
+            var prefs = File.ReadAllText(Path.Combine(run.Folder, "PlayerData", "PlayerPrefs.json"));
+            Assert.Contains("\"tempStore-userName\": \"bob\"", prefs);
+            Assert.DoesNotContain("tempStore-Passed", prefs);
         }
     }
 
