@@ -126,6 +126,19 @@ public class HeroTests
             Assert.Contains("TipsView/RewardTips/DesName \"圣痕短弓\"", s[2]);
             Assert.Equal(1, run.Sent(36));
             Assert.Contains("\"MakeId\":\"equip00\"", run.Requests);
+
+            // At castle level 5 the rarity button goes round three rarities; back at the third,
+            // only its one bow shows, none of the second rarity's three.
+            run.EditRole("bob", r =>
+            {
+                var castles = System.Text.Json.Nodes.JsonNode.Parse((string)r["CastleJson"]);
+                castles[0]["Lv"] = 5;
+                r["CastleJson"] = castles.ToJsonString();
+            });
+            var round = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnEquip\nclick EquipView/BtnGoMake\n" +
+                "click EquipMakeView/BtnRare\nclick EquipMakeView/BtnRare\nclick EquipMakeView/BtnRare\nscreen\n");
+            Assert.Contains("EquipMakeView/Make0/DesName \"圣痕神弓弓 - 圣痕神弓\"", round);
+            Assert.DoesNotContain("EquipMakeView/Make1", round);
         }
     }
 
@@ -136,11 +149,14 @@ public class HeroTests
         {
             run.Returning("bob");
             var s = run.Client(GameRun.Login("bob", "pw") + "click MainView/BtnRune\nscreen\nclick RuneView/BtnForge\nclick Rune2\nclick RuneView/BtnSell\n" +
-                "click RuneView/BtnGoMake\nclick RuneMakeView/Make0\nclick RuneMakeSubView/BtnMake\nclick RuneMakeView/Race1\nclick RuneMakeView/Make1\nscreen\n").Split("> screen");
+                "click RuneView/BtnGoMake\nclick RuneMakeView/Make0\nscreen\nclick RuneMakeSubView/BtnMake\nclick RuneMakeView/Race1\nclick RuneMakeView/Make1\nscreen\n").Split("> screen");
             Assert.Contains("RuneView/DesName \"圣痕B (2号)\"", s[1]);
             Assert.Contains("RuneView/DesTitle \"祭司\"", s[1]);
-            Assert.Contains("RuneMakeView/Make1/PanelLock/DesLimit \"需要城堡3级才能制作\"", s[2]);
-            Assert.DoesNotContain("RuneMakeSubView", s[2]);
+            // The craft shows the price it charges: the rune's own coin and stones.
+            Assert.Contains("RuneMakeSubView/DesCostCoin \"150\"", s[2]);
+            Assert.Contains("RuneMakeSubView/DesCostRuneStone \"2\"", s[2]);
+            Assert.Contains("RuneMakeView/Make1/PanelLock/DesLimit \"需要城堡3级才能制作\"", s[3]);
+            Assert.DoesNotContain("RuneMakeSubView", s[3]);
             var sent = run.Requests;
             Assert.Contains("\"Code\":42,\"Json\":\"{\"RuneId\":\"rune-2\"", sent);
             Assert.Contains("\"Code\":41,\"Json\":\"{\"RuneId\":\"rune-1\"", sent);
