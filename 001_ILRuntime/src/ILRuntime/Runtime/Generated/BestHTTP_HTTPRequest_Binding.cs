@@ -11,18 +11,6 @@ namespace ILRuntime.Runtime.Generated
 {
     unsafe partial class BestHTTP_HTTPRequest_Binding
     {
-        /// <summary>
-        /// These delegate fields are never assigned or read here; redirections are handed straight
-        /// to the app domain in Register.
-        /// </summary>
-        static CLRRedirectionDelegate rb;
-        static CLRRedirectionDelegate rc;
-        static CLRRedirectionDelegate rd;
-        static CLRRedirectionDelegate re;
-        static CLRRedirectionDelegate rf;
-        static CLRRedirectionDelegate rg;
-        static CLRRedirectionDelegate rh;
-        static CLRRedirectionDelegate ri;
         public BestHTTP_HTTPRequest_Binding()
         {
         }
@@ -34,35 +22,33 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         public static unsafe void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            // 30 is Instance | Static | Public | NonPublic (2+4+8+16), so private and static
-            // members are found too.
-            BindingFlags a = (BindingFlags)30;
-            MethodBase b;
-            Type[] c;
-            Type e = typeof(BestHTTP.HTTPRequest);
-            c = new Type[]{typeof(System.TimeSpan)};
-            b = e.GetMethod("set_ConnectTimeout", a, null, c, null);
-            app.RegisterCLRMethodRedirection(b, set_ConnectTimeout_1);
-            c = new Type[]{typeof(System.TimeSpan)};
-            b = e.GetMethod("set_Timeout", a, null, c, null);
-            app.RegisterCLRMethodRedirection(b, set_Timeout_2);
-            c = new Type[]{typeof(System.String), typeof(System.String)};
-            b = e.GetMethod("SetHeader", a, null, c, null);
-            app.RegisterCLRMethodRedirection(b, SetHeader_3);
-            c = new Type[]{typeof(System.Byte[])};
-            b = e.GetMethod("set_RawData", a, null, c, null);
-            app.RegisterCLRMethodRedirection(b, set_RawData_4);
-            c = new Type[]{};
-            b = e.GetMethod("Send", a, null, c, null);
-            app.RegisterCLRMethodRedirection(b, Send_5);
-            c = new Type[]{};
-            b = e.GetMethod("get_State", a, null, c, null);
-            app.RegisterCLRMethodRedirection(b, get_State_6);
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
+            MethodBase method;
+            Type[] args;
+            Type type = typeof(BestHTTP.HTTPRequest);
+            args = new Type[]{typeof(System.TimeSpan)};
+            method = type.GetMethod("set_ConnectTimeout", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, set_ConnectTimeout_1);
+            args = new Type[]{typeof(System.TimeSpan)};
+            method = type.GetMethod("set_Timeout", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, set_Timeout_2);
+            args = new Type[]{typeof(System.String), typeof(System.String)};
+            method = type.GetMethod("SetHeader", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, SetHeader_3);
+            args = new Type[]{typeof(System.Byte[])};
+            method = type.GetMethod("set_RawData", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, set_RawData_4);
+            args = new Type[]{};
+            method = type.GetMethod("Send", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, Send_5);
+            args = new Type[]{};
+            method = type.GetMethod("get_State", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, get_State_6);
             // The constructor is looked up with GetConstructor, not GetMethod, and its stub builds
             // the object itself instead of taking one off the stack.
-            c = new Type[] { typeof(System.Uri), typeof(BestHTTP.HTTPMethods), typeof(BestHTTP.OnRequestFinishedDelegate) };
-            b = e.GetConstructor(a, null, c, null);
-            app.RegisterCLRMethodRedirection(b, Ctor_0);
+            args = new Type[] { typeof(System.Uri), typeof(BestHTTP.HTTPMethods), typeof(BestHTTP.OnRequestFinishedDelegate) };
+            method = type.GetConstructor(flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, Ctor_0);
         }
 
 
@@ -73,72 +59,72 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         static StackObject* set_ConnectTimeout_1(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
-            ILRuntime.Runtime.Enviorment.AppDomain a = __intp.AppDomain;
-            StackObject* b;
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
             // Arguments are read from the top down, last parameter first, and each slot is freed
             // once read so pooled references are released.
-            StackObject* c = ILIntepreter.Minus(__esp, 2);
-            b = ILIntepreter.Minus(__esp, 1);
-            System.TimeSpan d = (System.TimeSpan)typeof(System.TimeSpan).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            b = ILIntepreter.Minus(__esp, 2);
-            BestHTTP.HTTPRequest e = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            e.ConnectTimeout = d;
-            return c;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 2);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            System.TimeSpan @value = (System.TimeSpan)typeof(System.TimeSpan).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 2);
+            BestHTTP.HTTPRequest instance_of_this_method = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            instance_of_this_method.ConnectTimeout = @value;
+            return __ret;
         }
 
         static StackObject* set_Timeout_2(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
-            ILRuntime.Runtime.Enviorment.AppDomain a = __intp.AppDomain;
-            StackObject* b;
-            StackObject* c = ILIntepreter.Minus(__esp, 2);
-            b = ILIntepreter.Minus(__esp, 1);
-            System.TimeSpan d = (System.TimeSpan)typeof(System.TimeSpan).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            b = ILIntepreter.Minus(__esp, 2);
-            BestHTTP.HTTPRequest e = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            e.Timeout = d;
-            return c;
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 2);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            System.TimeSpan @value = (System.TimeSpan)typeof(System.TimeSpan).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 2);
+            BestHTTP.HTTPRequest instance_of_this_method = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            instance_of_this_method.Timeout = @value;
+            return __ret;
         }
 
         /// <summary>
         /// Three slots are popped: the instance at esp-3, the name at esp-2 and the value at esp-1.
-        /// They are passed as SetHeader(name, value), so e is the first argument even though it is
+        /// They are passed as SetHeader(name, value), so name is the first argument even though it is
         /// read second.
         /// </summary>
         static StackObject* SetHeader_3(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
-            ILRuntime.Runtime.Enviorment.AppDomain a = __intp.AppDomain;
-            StackObject* b;
-            StackObject* c = ILIntepreter.Minus(__esp, 3);
-            b = ILIntepreter.Minus(__esp, 1);
-            System.String d = (System.String)typeof(System.String).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            b = ILIntepreter.Minus(__esp, 2);
-            System.String e = (System.String)typeof(System.String).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            b = ILIntepreter.Minus(__esp, 3);
-            BestHTTP.HTTPRequest f = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            f.SetHeader(e, d);
-            return c;
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 3);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            System.String @value = (System.String)typeof(System.String).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 2);
+            System.String name = (System.String)typeof(System.String).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 3);
+            BestHTTP.HTTPRequest instance_of_this_method = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            instance_of_this_method.SetHeader(name, @value);
+            return __ret;
         }
 
         static StackObject* set_RawData_4(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
-            ILRuntime.Runtime.Enviorment.AppDomain a = __intp.AppDomain;
-            StackObject* b;
-            StackObject* c = ILIntepreter.Minus(__esp, 2);
-            b = ILIntepreter.Minus(__esp, 1);
-            System.Byte[] d = (System.Byte[])typeof(System.Byte[]).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            b = ILIntepreter.Minus(__esp, 2);
-            BestHTTP.HTTPRequest e = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            e.RawData = d;
-            return c;
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 2);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            System.Byte[] @value = (System.Byte[])typeof(System.Byte[]).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 2);
+            BestHTTP.HTTPRequest instance_of_this_method = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            instance_of_this_method.RawData = @value;
+            return __ret;
         }
 
         /// <summary>
@@ -147,14 +133,14 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         static StackObject* Send_5(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
-            ILRuntime.Runtime.Enviorment.AppDomain a = __intp.AppDomain;
-            StackObject* b;
-            StackObject* c = ILIntepreter.Minus(__esp, 1);
-            b = ILIntepreter.Minus(__esp, 1);
-            BestHTTP.HTTPRequest d = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            BestHTTP.HTTPRequest e = d.Send();
-            return ILIntepreter.PushObject(c, __mStack, e);
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 1);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            BestHTTP.HTTPRequest instance_of_this_method = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            BestHTTP.HTTPRequest result_of_this_method = instance_of_this_method.Send();
+            return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
 
         /// <summary>
@@ -162,14 +148,14 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         static StackObject* get_State_6(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
-            ILRuntime.Runtime.Enviorment.AppDomain a = __intp.AppDomain;
-            StackObject* b;
-            StackObject* c = ILIntepreter.Minus(__esp, 1);
-            b = ILIntepreter.Minus(__esp, 1);
-            BestHTTP.HTTPRequest d = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            BestHTTP.HTTPRequestStates e = d.State;
-            return ILIntepreter.PushObject(c, __mStack, e);
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 1);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            BestHTTP.HTTPRequest instance_of_this_method = (BestHTTP.HTTPRequest)typeof(BestHTTP.HTTPRequest).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            BestHTTP.HTTPRequestStates result_of_this_method = instance_of_this_method.State;
+            return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
 
         /// <summary>
@@ -178,20 +164,20 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         static StackObject* Ctor_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
-            ILRuntime.Runtime.Enviorment.AppDomain a = __intp.AppDomain;
-            StackObject* b;
-            StackObject* c = ILIntepreter.Minus(__esp, 3);
-            b = ILIntepreter.Minus(__esp, 1);
-            BestHTTP.OnRequestFinishedDelegate d = (BestHTTP.OnRequestFinishedDelegate)typeof(BestHTTP.OnRequestFinishedDelegate).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            b = ILIntepreter.Minus(__esp, 2);
-            BestHTTP.HTTPMethods e = (BestHTTP.HTTPMethods)typeof(BestHTTP.HTTPMethods).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            b = ILIntepreter.Minus(__esp, 3);
-            System.Uri f = (System.Uri)typeof(System.Uri).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            BestHTTP.HTTPRequest g = new BestHTTP.HTTPRequest(f, e, d);
-            return ILIntepreter.PushObject(c, __mStack, g);
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 3);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            BestHTTP.OnRequestFinishedDelegate callback = (BestHTTP.OnRequestFinishedDelegate)typeof(BestHTTP.OnRequestFinishedDelegate).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 2);
+            BestHTTP.HTTPMethods methodType = (BestHTTP.HTTPMethods)typeof(BestHTTP.HTTPMethods).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 3);
+            System.Uri uri = (System.Uri)typeof(System.Uri).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            BestHTTP.HTTPRequest result_of_this_method = new BestHTTP.HTTPRequest(uri, methodType, callback);
+            return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
 
 

@@ -11,23 +11,19 @@ namespace ILRuntime.Runtime.Generated
 {
     unsafe class BestHTTP_HTTPResponse_Binding
     {
-        /// <summary>
-        /// This field is unused; the getter is registered directly.
-        /// </summary>
-        static CLRRedirectionDelegate rj;
         public BestHTTP_HTTPResponse_Binding()
         {
         }
 
         public static unsafe void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            BindingFlags a = (BindingFlags)30;
-            MethodBase b;
-            Type[] c;
-            Type e = typeof(BestHTTP.HTTPResponse);
-            c = new Type[]{};
-            b = e.GetMethod("get_DataAsText", a, null, c, null);
-            app.RegisterCLRMethodRedirection(b, get_DataAsText_0);
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
+            MethodBase method;
+            Type[] args;
+            Type type = typeof(BestHTTP.HTTPResponse);
+            args = new Type[]{};
+            method = type.GetMethod("get_DataAsText", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, get_DataAsText_0);
         }
 
 
@@ -37,14 +33,14 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         static StackObject* get_DataAsText_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
-            ILRuntime.Runtime.Enviorment.AppDomain a = __intp.AppDomain;
-            StackObject* b;
-            StackObject* c = ILIntepreter.Minus(__esp, 1);
-            b = ILIntepreter.Minus(__esp, 1);
-            BestHTTP.HTTPResponse d = (BestHTTP.HTTPResponse)typeof(BestHTTP.HTTPResponse).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            System.String e = d.DataAsText;
-            return ILIntepreter.PushObject(c, __mStack, e);
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 1);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            BestHTTP.HTTPResponse instance_of_this_method = (BestHTTP.HTTPResponse)typeof(BestHTTP.HTTPResponse).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            System.String result_of_this_method = instance_of_this_method.DataAsText;
+            return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
         }
 
 

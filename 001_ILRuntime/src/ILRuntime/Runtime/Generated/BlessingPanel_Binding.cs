@@ -17,51 +17,32 @@ namespace ILRuntime.Runtime.Generated
     unsafe class BlessingPanel_Binding
     {
         /// <summary>
-        /// These delegate fields are never assigned; each getter and setter method is registered
-        /// directly.
-        /// </summary>
-        static CLRFieldGetterDelegate rk;
-        static CLRFieldSetterDelegate rl;
-        static CLRFieldGetterDelegate rm;
-        static CLRFieldSetterDelegate rn;
-        static CLRFieldGetterDelegate ro;
-        static CLRFieldSetterDelegate rp;
-        static CLRFieldGetterDelegate rq;
-        static CLRFieldSetterDelegate rr;
-        static CLRFieldGetterDelegate rs;
-        static CLRFieldSetterDelegate rt;
-        static CLRFieldGetterDelegate ru;
-        static CLRFieldSetterDelegate rv;
-
-
-        /// <summary>
         /// Each field name must match a field on BlessingPanel, or GetField returns null for that
         /// name.
         /// </summary>
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            BindingFlags a = (BindingFlags)30;
-            FieldInfo b;
-            System.Type[] uaa;
-            Type c = typeof(BlessingPanel);
-            b = c.GetField("CanvasGroup", a);
-            app.RegisterCLRFieldGetter(b, get_CanvasGroup_0);
-            app.RegisterCLRFieldSetter(b, set_CanvasGroup_0);
-            b = c.GetField("Items", a);
-            app.RegisterCLRFieldGetter(b, get_Items_1);
-            app.RegisterCLRFieldSetter(b, set_Items_1);
-            b = c.GetField("ObjSelect", a);
-            app.RegisterCLRFieldGetter(b, get_ObjSelect_2);
-            app.RegisterCLRFieldSetter(b, set_ObjSelect_2);
-            b = c.GetField("DesInfo", a);
-            app.RegisterCLRFieldGetter(b, get_DesInfo_3);
-            app.RegisterCLRFieldSetter(b, set_DesInfo_3);
-            b = c.GetField("BtnSelect", a);
-            app.RegisterCLRFieldGetter(b, get_BtnSelect_4);
-            app.RegisterCLRFieldSetter(b, set_BtnSelect_4);
-            b = c.GetField("BtnCloseMask", a);
-            app.RegisterCLRFieldGetter(b, get_BtnCloseMask_5);
-            app.RegisterCLRFieldSetter(b, set_BtnCloseMask_5);
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
+            FieldInfo field;
+            Type type = typeof(BlessingPanel);
+            field = type.GetField("CanvasGroup", flag);
+            app.RegisterCLRFieldGetter(field, get_CanvasGroup_0);
+            app.RegisterCLRFieldSetter(field, set_CanvasGroup_0);
+            field = type.GetField("Items", flag);
+            app.RegisterCLRFieldGetter(field, get_Items_1);
+            app.RegisterCLRFieldSetter(field, set_Items_1);
+            field = type.GetField("ObjSelect", flag);
+            app.RegisterCLRFieldGetter(field, get_ObjSelect_2);
+            app.RegisterCLRFieldSetter(field, set_ObjSelect_2);
+            field = type.GetField("DesInfo", flag);
+            app.RegisterCLRFieldGetter(field, get_DesInfo_3);
+            app.RegisterCLRFieldSetter(field, set_DesInfo_3);
+            field = type.GetField("BtnSelect", flag);
+            app.RegisterCLRFieldGetter(field, get_BtnSelect_4);
+            app.RegisterCLRFieldSetter(field, set_BtnSelect_4);
+            field = type.GetField("BtnCloseMask", flag);
+            app.RegisterCLRFieldGetter(field, get_BtnCloseMask_5);
+            app.RegisterCLRFieldSetter(field, set_BtnCloseMask_5);
 
 
         }

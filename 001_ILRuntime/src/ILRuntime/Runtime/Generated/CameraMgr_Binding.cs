@@ -13,37 +13,29 @@ namespace ILRuntime.Runtime.Generated
 {
     unsafe class CameraMgr_Binding
     {
-        static CLRRedirectionDelegate rw;
-        static CLRRedirectionDelegate rx;
-        static CLRFieldGetterDelegate ry;
-        static CLRFieldSetterDelegate rz;
-        static CLRFieldGetterDelegate sa;
-        static CLRFieldSetterDelegate sb;
-
-
         /// <summary>
         /// The methods are bound by exact empty parameter lists, and the fields by name, using the
         /// same flag set as the other bindings.
         /// </summary>
         public static unsafe void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            BindingFlags a = (BindingFlags)30;
-            MethodBase b;
-            FieldInfo c;
-            Type[] e;
-            Type f = typeof(CameraMgr);
-            e = new Type[]{};
-            b = f.GetMethod("MakeAdventureCameraToMainCamera", a, null, e, null);
-            app.RegisterCLRMethodRedirection(b, MakeAdventureCameraToMainCamera_0);
-            e = new Type[] { };
-            b = f.GetMethod("MakeMainCameraToMainCamera", a, null, e, null);
-            app.RegisterCLRMethodRedirection(b, MakeMainCameraToMainCamera_1);
-            c = f.GetField("Instance", a);
-            app.RegisterCLRFieldGetter(c, get_Instance_0);
-            app.RegisterCLRFieldSetter(c, set_Instance_0);
-            c = f.GetField("AdventureCamera", a);
-            app.RegisterCLRFieldGetter(c, get_AdventureCamera_1);
-            app.RegisterCLRFieldSetter(c, set_AdventureCamera_1);
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
+            MethodBase method;
+            FieldInfo field;
+            Type[] args;
+            Type type = typeof(CameraMgr);
+            args = new Type[]{};
+            method = type.GetMethod("MakeAdventureCameraToMainCamera", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, MakeAdventureCameraToMainCamera_0);
+            args = new Type[] { };
+            method = type.GetMethod("MakeMainCameraToMainCamera", flag, null, args, null);
+            app.RegisterCLRMethodRedirection(method, MakeMainCameraToMainCamera_1);
+            field = type.GetField("Instance", flag);
+            app.RegisterCLRFieldGetter(field, get_Instance_0);
+            app.RegisterCLRFieldSetter(field, set_Instance_0);
+            field = type.GetField("AdventureCamera", flag);
+            app.RegisterCLRFieldGetter(field, get_AdventureCamera_1);
+            app.RegisterCLRFieldSetter(field, set_AdventureCamera_1);
 
 
         }
@@ -55,26 +47,26 @@ namespace ILRuntime.Runtime.Generated
         /// </summary>
         static StackObject* MakeAdventureCameraToMainCamera_0(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
-            ILRuntime.Runtime.Enviorment.AppDomain a = __intp.AppDomain;
-            StackObject* b;
-            StackObject* c = ILIntepreter.Minus(__esp, 1);
-            b = ILIntepreter.Minus(__esp, 1);
-            CameraMgr d = (CameraMgr)typeof(CameraMgr).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            d.MakeAdventureCameraToMainCamera();
-            return c;
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 1);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            CameraMgr instance_of_this_method = (CameraMgr)typeof(CameraMgr).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            instance_of_this_method.MakeAdventureCameraToMainCamera();
+            return __ret;
         }
 
         static StackObject* MakeMainCameraToMainCamera_1(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
-            ILRuntime.Runtime.Enviorment.AppDomain a = __intp.AppDomain;
-            StackObject* b;
-            StackObject* c = ILIntepreter.Minus(__esp, 1);
-            b = ILIntepreter.Minus(__esp, 1);
-            CameraMgr d = (CameraMgr)typeof(CameraMgr).CheckCLRTypes(StackObject.ToObject(b, a, __mStack));
-            __intp.Free(b);
-            d.MakeMainCameraToMainCamera();
-            return c;
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 1);
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            CameraMgr instance_of_this_method = (CameraMgr)typeof(CameraMgr).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+            instance_of_this_method.MakeMainCameraToMainCamera();
+            return __ret;
         }
 
 

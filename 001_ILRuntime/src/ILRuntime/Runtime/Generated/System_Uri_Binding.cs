@@ -20,7 +20,7 @@ namespace ILRuntime.Runtime.Generated
         {
             // 30 combines Instance, Static, Public and NonPublic, so members of any visibility are
             // found.
-            BindingFlags flag = (BindingFlags)30;
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
             MethodBase method;
             Type[] args;
 

@@ -39,7 +39,7 @@ namespace ILRuntime.Runtime.Generated
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
             // 30 covers public and non-public, instance and static fields.
-            BindingFlags flag = (BindingFlags)30;
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
             FieldInfo field;
             Type[] args;
             Type type = typeof(TaskItem);

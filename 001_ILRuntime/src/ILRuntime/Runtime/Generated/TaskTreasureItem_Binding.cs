@@ -22,7 +22,7 @@ namespace ILRuntime.Runtime.Generated
         {
             // The same flag value of 30 covers every field visibility and both instance and static
             // fields.
-            BindingFlags flag = (BindingFlags)30;
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
             FieldInfo field;
             Type[] args;
             Type type = typeof(TaskTreasureItem);

@@ -27,7 +27,7 @@ namespace ILRuntime.Runtime.Generated
 
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            BindingFlags flag = (BindingFlags)30;
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly;
             FieldInfo field;
             Type[] args;
             Type type = typeof(TaskView);

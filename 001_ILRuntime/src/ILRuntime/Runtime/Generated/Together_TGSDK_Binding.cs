@@ -14,36 +14,6 @@ namespace ILRuntime.Runtime.Generated
 {
     unsafe partial class Together_TGSDK_Binding
     {
-        static ILRuntime.Runtime.Enviorment.CLRRedirectionDelegate drg;
-        static ILRuntime.Runtime.Enviorment.CLRRedirectionDelegate drh;
-        static ILRuntime.Runtime.Enviorment.CLRRedirectionDelegate dri;
-        static ILRuntime.Runtime.Enviorment.CLRRedirectionDelegate drj;
-        static ILRuntime.Runtime.Enviorment.CLRRedirectionDelegate drk;
-        static ILRuntime.Runtime.Enviorment.CLRRedirectionDelegate drl;
-        static ILRuntime.Runtime.Enviorment.CLRRedirectionDelegate drm;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate drn;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate dro;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate drp;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate drq;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate drr;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate drs;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate drt;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate dru;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate drv;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate drw;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate drx;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate dry;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate drz;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate dsa;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate dsb;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate dsc;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate dsd;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate dse;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate dsf;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate dsg;
-        static ILRuntime.Runtime.Enviorment.CLRFieldGetterDelegate dsh;
-        static ILRuntime.Runtime.Enviorment.CLRFieldSetterDelegate dsi;
-
         /// <summary>
         /// Maps each public static member of TGSDK to a direct handler, so script calls skip
         /// reflection at runtime. Overloads are told apart only by the parameter type arrays, so
