@@ -116,9 +116,9 @@ public class AdventureSceneMgr : MonoBehaviour
     /// </summary>
     void ModifyCameraBoundary()
     {
-        float edfe = (float)(CameraZoomControl.ZoomMax - CameraZoomControl.Zoom);
+        float zoomFromMax = CameraZoomControl.ZoomMax - CameraZoomControl.Zoom;
 
-        float modifVal = edfe * modifyEdgeF;
+        float modifVal = zoomFromMax * modifyEdgeF;
 
         SetTopBoundary(modifVal);
         SetBottomBoundary(-modifVal);

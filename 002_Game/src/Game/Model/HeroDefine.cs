@@ -625,19 +625,19 @@ namespace Game.Model {
                 if (!Game.GameGloble.MapSkillConfigsUseName.ContainsKey(skillDes)) {
                     continue;
                 }
-                var kis = kvp.Value;
+                var skillValue = kvp.Value;
                 var key = skillDes;
                 // Descriptions without a "val" placeholder show no value, so the level suffix is
                 // suppressed.
                 if (Game.GameGloble.MapSkillConfigsUseName.ContainsKey(skillDes) &&
                 !Game.GameGloble.MapSkillConfigsUseName[skillDes].Des.Contains("val")) {
-                    kis = 0;
+                    skillValue = 0;
                 }
                 // The key gets "[n]" only for a positive value, so a skill with value 0 keeps its
                 // bare name.
-                if (kis > 0) key += $"[{kis}]";
+                if (skillValue > 0) key += $"[{skillValue}]";
                 string val = Game.GameGloble.MapSkillConfigsUseName[skillDes].Des;
-                val = val.Replace("{val}", $"<color={valColor}>{kis}</color>");
+                val = val.Replace("{val}", $"<color={valColor}>{skillValue}</color>");
                 result.Add(key, val);
             }
             return result;

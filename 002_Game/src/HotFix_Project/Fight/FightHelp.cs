@@ -2336,37 +2336,37 @@ namespace HotFix_Project.Fight
         if (tos != mgr.MyFightBlank)
         {
           var direc = Get4Direct(tos, mgr.MyFightBlank);
-          FightHeroMgr bbbb = null;
+          FightHeroMgr enemyAhead = null;
           switch (direc)
           {
             case Direction.Up:
             {
-              bbbb = GetEnemysWithPos(mgr, (Vector2)mgr.MyFightBlank.PosXy + new Vector2(0, 1));
+              enemyAhead = GetEnemysWithPos(mgr, (Vector2)mgr.MyFightBlank.PosXy + new Vector2(0, 1));
               break;
             }
 
             case Direction.Down:
             {
-              bbbb = GetEnemysWithPos(mgr, (Vector2)mgr.MyFightBlank.PosXy - new Vector2(0, 1));
+              enemyAhead = GetEnemysWithPos(mgr, (Vector2)mgr.MyFightBlank.PosXy - new Vector2(0, 1));
               break;
             }
 
             case Direction.Left:
             {
-              bbbb = GetEnemysWithPos(mgr, (Vector2)mgr.MyFightBlank.PosXy - new Vector2(1, 0));
+              enemyAhead = GetEnemysWithPos(mgr, (Vector2)mgr.MyFightBlank.PosXy - new Vector2(1, 0));
               break;
             }
 
             case Direction.Right:
             {
-              bbbb = GetEnemysWithPos(mgr, (Vector2)mgr.MyFightBlank.PosXy + new Vector2(1, 0));
+              enemyAhead = GetEnemysWithPos(mgr, (Vector2)mgr.MyFightBlank.PosXy + new Vector2(1, 0));
               break;
             }
           }
 
-          if (bbbb != null)
+          if (enemyAhead != null)
           {
-            result.Add(bbbb);
+            result.Add(enemyAhead);
           }
         }
         else
@@ -2418,8 +2418,8 @@ namespace HotFix_Project.Fight
       // Critical chance in percent: 5 + 3·√(attacker speed) − √(defender speed) + attacker
       // critical − defender critical resistance. Example: speeds 16 and 9, no critical stats,
       // gives 5 + 12 − 3 = 14, so a roll of 0–13 on Random.Range(0, 100) is a critical.
-      var xxxx = 5 + 3 * Mathf.Sqrt(attacker.Spd) - Mathf.Sqrt(hurter.Spd) + attacker.Critical - hurter.CriticalDef;
-      if (Random.Range(0, 100) < xxxx)
+      var critChance = 5 + 3 * Mathf.Sqrt(attacker.Spd) - Mathf.Sqrt(hurter.Spd) + attacker.Critical - hurter.CriticalDef;
+      if (Random.Range(0, 100) < critChance)
       {
         //必杀
         result.IsCritical = true;
@@ -2949,9 +2949,9 @@ namespace HotFix_Project.Fight
       }
 
       //计算每点需要涨多少属性
-      var adddd = (maxVal - minVal) / countLv * curLv;
+      var levelGain = (maxVal - minVal) / countLv * curLv;
 
-      return minVal + adddd;
+      return minVal + levelGain;
     }
 
     public static FightHeroMgr FindHpLowTarget(List<FightHeroMgr> targetMgrs)
@@ -3183,31 +3183,31 @@ namespace HotFix_Project.Fight
         return result;
       }
 
-      var acctipm = new List<string>();
+      var stateSkillNames = new List<string>();
       var state = mgr.State;
 
       switch (state)
       {
         case HeroState.RecoverBegin:
         {
-          acctipm = mgr.SkillFuncsOnMagicRecover.Select(p => p.SkillName).ToList();
+          stateSkillNames = mgr.SkillFuncsOnMagicRecover.Select(p => p.SkillName).ToList();
           break;
         }
         case HeroState.DamageBegin:
         {
-          acctipm = mgr.SkillFuncsOnMagicDamage.Select(p => p.SkillName).ToList();
+          stateSkillNames = mgr.SkillFuncsOnMagicDamage.Select(p => p.SkillName).ToList();
           break;
         }
         case HeroState.EndMagicBegin:
         {
-          acctipm = mgr.SkillFuncsOnMagicInEndRound.Select(p => p.SkillName).ToList();
+          stateSkillNames = mgr.SkillFuncsOnMagicInEndRound.Select(p => p.SkillName).ToList();
           break;
         }
       }
 
       // Only skills attached for the current state can choose targets. Other states return an
       // empty list.
-      if (acctipm.Count == 0)
+      if (stateSkillNames.Count == 0)
       {
         return result;
       }
@@ -3220,9 +3220,9 @@ namespace HotFix_Project.Fight
         partners.Add(mgr);
       }
 
-      foreach (var cesName in acctipm)
+      foreach (var skillName in stateSkillNames)
       {
-        if (cesName == "全体治疗")
+        if (skillName == "全体治疗")
         {
           //治疗受伤的 非魔族亡灵 未被诅咒的队友
           foreach (var item in partners)
@@ -3235,7 +3235,7 @@ namespace HotFix_Project.Fight
             }
           }
         }
-        else if (cesName == "平等治疗")
+        else if (skillName == "平等治疗")
         {
           foreach (var item in partners)
           {
@@ -3245,13 +3245,13 @@ namespace HotFix_Project.Fight
             }
           }
         }
-        else if (cesName == "末日审判")
+        else if (skillName == "末日审判")
         {
           //排除自己 其余所有人
           var clones = GetSkillTarget(mgr, SkillTarget.AllHeroExceptSelf);
           result.AddRange(clones);
         }
-        else if (cesName == "魔族医疗")
+        else if (skillName == "魔族医疗")
         {
           //治疗带有魔族 亡灵的队员
           foreach (var item in partners)
@@ -3268,7 +3268,7 @@ namespace HotFix_Project.Fight
             }
           }
         }
-        else if (cesName == "对象治疗")
+        else if (skillName == "对象治疗")
         {
           //治疗生命值较低的队友	查找队员中生命最低 防止已ud魔族 不可使用
           var result4 = new List<FightHeroMgr>();
@@ -3292,18 +3292,18 @@ namespace HotFix_Project.Fight
           var targetTar = result4.FirstOrDefault(p => p.FightHeroData.Hp == minVal);
           result.Add(targetTar);
         }
-        else if (cesName == "解毒治疗")
+        else if (skillName == "解毒治疗")
         {
           //治疗队员带有状态中毒的角色
           var parters3 = partners.Where(p => p.FightHeroData.DebuffDu);
           result.AddRange(parters3);
         }
-        else if (cesName == "解咒治疗")
+        else if (skillName == "解咒治疗")
         {
           var result4 = partners.Where(p => p.FightHeroData.DebuffZuZhou);
           result.AddRange(result4);
         }
-        else if (cesName == "异常治疗")
+        else if (skillName == "异常治疗")
         {
           //使用魔法治疗处理所有异常状态的队员
           foreach (var item in partners)
@@ -3314,31 +3314,31 @@ namespace HotFix_Project.Fight
             }
           }
         }
-        else if (cesName == "火焰治疗")
+        else if (skillName == "火焰治疗")
         {
           //使用魔法治疗火焰状态的队员
           var parters3 = partners.Where(p => p.FightHeroData.DebuffFire);
           result.AddRange(parters3);
         }
-        else if (cesName == "深渊之门")
+        else if (skillName == "深渊之门")
         {
           //附近不是首领的敌人
           var result4 = GetNearEnemys(mgr, 1);
           result.AddRange(result4.Where(p => !p.FightHeroData.IsBoss));
         }
-        else if (cesName == "冰冻治疗")
+        else if (skillName == "冰冻治疗")
         {
           //使用魔法治疗冰冻状态的队员
           var parters3 = partners.Where(p => p.FightHeroData.DebuffIce);
           result.AddRange(parters3);
         }
-        else if (cesName == "士气鼓舞")
+        else if (skillName == "士气鼓舞")
         {
           //人族队友攻击力增强
           var result4 = partners.Where(p => p.FightHeroData.Config.MyFightRace.Contains(FightRace.Hum));
           result.AddRange(result4);
         }
-        else if (cesName == "飓风屏障")
+        else if (skillName == "飓风屏障")
         {
           //体型小于天赋值的非首领敌人
           var talentVals = mgr.FightHeroData.Config.CurTalentValue;
@@ -3348,18 +3348,18 @@ namespace HotFix_Project.Fight
             .ToList();
           result.AddRange(result4);
         }
-        else if (cesName == "魔法封印")
+        else if (skillName == "魔法封印")
         {
           var result3 = enemys.Where(p => !p.FightHeroData.YiChangNaiXing).ToList();
           result.AddRange(result3);
         }
-        else if (cesName == "黑暗契约")
+        else if (skillName == "黑暗契约")
         {
           //活着的亡灵队友
           var result4 = GetSkillTarget(mgr, SkillTarget.MyTeamLiveOnlyUnDead);
           result.AddRange(result4);
         }
-        else if (cesName == "士气振奋")
+        else if (skillName == "士气振奋")
         {
           //将友军士气进行振奋
           var result4 = GetSkillTarget(mgr, SkillTarget.MyTeamLive);
@@ -3377,14 +3377,14 @@ namespace HotFix_Project.Fight
             }
           }
         }
-        else if (cesName == "速度增幅")
+        else if (skillName == "速度增幅")
         {
           //振动翅膀令自己附近的队友速度增幅
           var result4 = GetNearPartners(mgr);
           result.AddRange(result4);
         }
         //当我方存活成员3人以下,每场战斗触发一次
-        else if (cesName == "背水之阵")
+        else if (skillName == "背水之阵")
         {
           // The run-once rule rests on HaveRunCount on the recover-list skill. The live-partner
           // limit is inclusive: 3 or fewer, caster included.
@@ -3408,7 +3408,7 @@ namespace HotFix_Project.Fight
           result.AddRange(result4);
         }
         //邪灵驱散:周围亡灵和魔族的敌人
-        else if (cesName == "邪灵驱散")
+        else if (skillName == "邪灵驱散")
         {
           var result4 = GetNearEnemys(mgr);
           foreach (var item in result4)
@@ -3423,7 +3423,7 @@ namespace HotFix_Project.Fight
           }
         }
         //大火炎阵	周围的格子燃烧火焰
-        else if (cesName == "大火炎阵")
+        else if (skillName == "大火炎阵")
         {
           var result4 = GetNearEnemys(mgr);
           foreach (var item in result4)
@@ -3437,7 +3437,7 @@ namespace HotFix_Project.Fight
           }
         }
         //大冰冻阵	周围的格子冰的屏障然冻结
-        else if (cesName == "大冰冻阵")
+        else if (skillName == "大冰冻阵")
         {
           var result4 = GetNearEnemys(mgr);
           foreach (var item in result4)
@@ -3451,7 +3451,7 @@ namespace HotFix_Project.Fight
           }
         }
         //冰霜领域	周围的格子冰的屏障然冻结
-        else if (cesName == "冰霜领域")
+        else if (skillName == "冰霜领域")
         {
           var result4 = GetNearEnemys(mgr);
           foreach (var item in result4)
@@ -3465,7 +3465,7 @@ namespace HotFix_Project.Fight
           }
         }
         //大毒气阵	周围的格子充满着毒气
-        else if (cesName == "大毒气阵")
+        else if (skillName == "大毒气阵")
         {
           var result4 = GetNearEnemys(mgr);
           foreach (var item in result4)
@@ -3479,7 +3479,7 @@ namespace HotFix_Project.Fight
           }
         }
         //圣光洗礼	周围亡灵和魔族的敌人
-        else if (cesName == "圣光洗礼")
+        else if (skillName == "圣光洗礼")
         {
           var result3 = GetNearEnemys(mgr);
           foreach (var item in result3)
@@ -3493,13 +3493,13 @@ namespace HotFix_Project.Fight
             result.Add(item);
           }
         }
-        else if (cesName == "邪恶光环")
+        else if (skillName == "邪恶光环")
         {
           //周围的敌人
           var result4 = GetNearEnemys(mgr);
           result.AddRange(result4);
         }
-        else if (cesName == "防具专精")
+        else if (skillName == "防具专精")
         {
           //装备抗魔效果衣服的时候生效
           if (mgr.Data.Equip2 == null)
@@ -3516,12 +3516,12 @@ namespace HotFix_Project.Fight
 
           result.Add(mgr);
         }
-        else if (cesName == "士气衰落")
+        else if (skillName == "士气衰落")
         {
           result.AddRange(enemys);
         }
         //秽土重生:治疗血量最低的亡灵队友
-        else if (cesName == "秽土重生")
+        else if (skillName == "秽土重生")
         {
           var result4 = GetSkillTarget(mgr, SkillTarget.MyTeamLiveOnlyUnDead);
           if (result4.Count == 0)
@@ -3545,7 +3545,7 @@ namespace HotFix_Project.Fight
           result.Add(targetTar);
         }
         //荒芜光环:解除敌对单位的一个buff
-        else if (cesName == "荒芜光环")
+        else if (skillName == "荒芜光环")
         {
           result.AddRange(enemys);
         }
@@ -3925,7 +3925,7 @@ namespace HotFix_Project.Fight
 
     public static Vector2[] GetUserDefinedZhenXing()
     {
-      var jqs = new[]
+      var formation = new[]
       {
         new Vector2(0, 0),
         new Vector2(1, 0),
@@ -3936,8 +3936,8 @@ namespace HotFix_Project.Fight
       var key = GameGloble.Role.UserID + "UserDefinedZhenXing";
       if (!PlayerPrefs.HasKey(key))
       {
-        StoreUserDefinedZhenXing(jqs);
-        return jqs;
+        StoreUserDefinedZhenXing(formation);
+        return formation;
       }
 
       //上次的存储记录
@@ -3952,10 +3952,10 @@ namespace HotFix_Project.Fight
         index++;
         var strs2 = item.Split(new[] {","}, StringSplitOptions.RemoveEmptyEntries);
         var v2 = new Vector2(Convert.ToInt32(strs2[0]), Convert.ToInt32(strs2[1]));
-        jqs[index] = v2;
+        formation[index] = v2;
       }
 
-      return jqs;
+      return formation;
     }
 
     public static void StoreUserDefinedZhenXing(Vector2[] result)
@@ -4136,15 +4136,15 @@ namespace HotFix_Project.Fight
       //第一个boss 如果返回第一个 则存储胜利boss的最后一个
       if (result == "tutorialMan" && TutorialMgr.Instance.Step >= 7)
       {
-        var heges = GameGloble.Role.WinBossCount.Keys.ToList();
-        if (heges.Contains("tutorialMan"))
+        var wonBossIds = GameGloble.Role.WinBossCount.Keys.ToList();
+        if (wonBossIds.Contains("tutorialMan"))
         {
-          heges.Remove("tutorialMan");
+          wonBossIds.Remove("tutorialMan");
         }
 
-        if (heges.Count > 0)
+        if (wonBossIds.Count > 0)
         {
-          result = heges[heges.Count - 1];
+          result = wonBossIds[wonBossIds.Count - 1];
         }
       }
 

@@ -1064,7 +1064,7 @@ namespace HotFix_Project.Fight
 			        case GameMode.Normal:
 			        {
 				        var battleEntities = new List<BattleEntity>();
-				        var tempothis = FightHelp.GetStageConfig();
+				        var stageConfig = FightHelp.GetStageConfig();
 				        if (win)
 				        {
 					        FightWinViewMgr.Instance.RefreshWinInfoCur();
@@ -1088,7 +1088,7 @@ namespace HotFix_Project.Fight
 					        battleEntities.Add(temp);
 				        }
 
-				        var id = tempothis.GuidId;
+				        var id = stageConfig.GuidId;
 
 				        //记录单关卡的分数
 				        if (_stageScore > 0)

@@ -156,13 +156,13 @@ namespace HotFix_Project.GameViewMgr
             foreach (var s in list)
             {
                 index++;
-                var ssstr = s.Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
+                var nameAndDes = s.Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
 
                 var str1 = "<color=#FFAA00FF>{0}(天赋技)</color>";
-                var sss1 = string.Format(str1, ssstr[0]);
+                var sss1 = string.Format(str1, nameAndDes[0]);
                 // Every talent entry must contain "name:description", because the description part
                 // is read unconditionally.
-                var sss2 = string.Format("{0} {1}", sss1, ssstr[1]);
+                var sss2 = string.Format("{0} {1}", sss1, nameAndDes[1]);
                 sb.AppendLine(sss2);
             }
             index = -1;
