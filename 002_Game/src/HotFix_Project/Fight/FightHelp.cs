@@ -1415,9 +1415,6 @@ namespace HotFix_Project.Fight
       for (var index = 0; index < result.Count; index++)
       {
         var item = result[index];
-        // PathParent is cleared on every neighbour, including any that are later removed. A
-        // neighbour that is removed and later reached another way starts with no parent.
-        item.PathParent = null;
         // Reachability is tested against MoveRange as an offset from the unit's current blank, not
         // from posFind. Expansion therefore never leaves the unit's move area.
         var re = item.PosXy - curBlank;
@@ -1460,10 +1457,6 @@ namespace HotFix_Project.Fight
         }
       }
 
-      foreach (var item in result)
-      {
-        item.PathParent = null;
-      }
       return result;
     }
 
@@ -1750,7 +1743,6 @@ namespace HotFix_Project.Fight
 
       checkAllPoint.Clear();
       targetBlank.PathParent = null;
-      var parents = new Dictionary<FightBlank, FightBlank>();
 
       openList.Add(mgr.MyFightBlank);
       var index2 = targetBlank;
@@ -1784,7 +1776,6 @@ namespace HotFix_Project.Fight
           // A cell already in the open list gets its parent overwritten by the latest expansion.
           // Path rebuilding follows whatever parent was set last.
           hasItem.PathParent = index2;
-          parents[hasItem] = index2;
           // Every cell given a parent is recorded here so all parents can be cleared at the end.
           // Stale parents would corrupt the next search, because blanks are shared.
           checkAllPoint.Add(hasItem);
@@ -1793,11 +1784,10 @@ namespace HotFix_Project.Fight
       }
 
       //找到了目标
-      FightBlank parentBlank;
-      while (parents.TryGetValue(index2, out parentBlank))
+      while (index2.PathParent != null)
       {
         path.Add(index2);
-        index2 = parentBlank;
+        index2 = index2.PathParent;
       }
 
       // The path is reversed into walking order, first step to target.
