@@ -1049,6 +1049,23 @@ namespace HotFix_Project.Fight
 		}
 
         
+        /// <summary>
+        /// A failed battle-end request ends the fight as a loss, unless a result already shows, so
+        /// the player can leave the field.
+        /// </summary>
+        private void LoseAfterFailedEnd(string error)
+        {
+	        Debug.LogError(error);
+	        if (GameLost || GameWin)
+	        {
+		        return;
+	        }
+
+	        GameLost = true;
+	        LeanTween.delayedCall(FightWinViewMgr.Instance.View.gameObject, 0.4f, FightLost);
+	        GameMgr.NotificationCentre.PostNotification(null, "FightEnd");
+        }
+
         //战斗结束时给定胜负的值
         public void FightEnd(bool win)
         {
@@ -1143,18 +1160,7 @@ namespace HotFix_Project.Fight
 					        }
 
 					        GameMgr.NotificationCentre.PostNotification(null, "FightEnd");
-				        }, respone =>
-				        {
-					        Debug.LogError($"战斗结算BattleEndCmd接口报错:{respone.Msg}");
-					        if (GameLost || GameWin)
-					        {
-						        return;
-					        }
-
-					        GameLost = true;
-					        LeanTween.delayedCall(FightWinViewMgr.Instance.View.gameObject, 0.4f, FightLost);
-					        GameMgr.NotificationCentre.PostNotification(null, "FightEnd");
-				        });
+				        }, respone => LoseAfterFailedEnd($"战斗结算BattleEndCmd接口报错:{respone.Msg}"));
 			        }
 				        break;
 			        case GameMode.Pvp:
@@ -1187,18 +1193,7 @@ namespace HotFix_Project.Fight
 					        }
 
 					        GameMgr.NotificationCentre.PostNotification(null, "FightEnd");
-				        }, respone =>
-				        {
-					        Debug.LogError($"竞技场结算ArenaBattleEndCmd接口报错:{respone.Msg}");
-					        if (GameLost || GameWin)
-					        {
-						        return;
-					        }
-
-					        GameLost = true;
-					        LeanTween.delayedCall(FightWinViewMgr.Instance.View.gameObject, 0.4f, FightLost);
-					        GameMgr.NotificationCentre.PostNotification(null, "FightEnd");
-				        });
+				        }, respone => LoseAfterFailedEnd($"竞技场结算ArenaBattleEndCmd接口报错:{respone.Msg}"));
 			        }
 				        break;
 			        case GameMode.Adventrue:
