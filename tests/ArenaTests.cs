@@ -111,6 +111,12 @@ public class ArenaTests
             Assert.Contains("ShopView/DesTime \"23:59:5", screen);
             Assert.Equal(1, run.Sent(67));
             Assert.Equal(1, run.Sent(66));
+
+            // The arena shop's refreshes used up, its button goes, whatever the normal shop's count.
+            run.EditRole("ann", r => r["TodayShopArenaRefreshTimes"] = 3);
+            screen = run.Client(Arena("click BtnGoShop\nwait 1\nscreen\n"));
+            Assert.Contains("ShopView/Goods0/DesCost \"60\"", screen);
+            Assert.DoesNotContain("ShopView/BtnRefresh", screen);
         }
     }
 }

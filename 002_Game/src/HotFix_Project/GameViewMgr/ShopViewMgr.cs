@@ -492,12 +492,13 @@ namespace HotFix_Project.GameViewMgr
 		}
 
 		/// <summary>
-		/// Hides the refresh button once today's refresh count reaches the length of the cost
-		/// table; a cost of 0 shows as free.
+		/// Hides the refresh button once today's refresh count of the open shop reaches the length
+		/// of the cost table; a cost of 0 shows as free.
 		/// </summary>
 		void UpdateRefreshDiamond()
 		{
-			if (GameGloble.Data.GetGame().ShopRefreshCostDiamond.Count > GameGloble.Role.TodayShopRefreshTimes)
+			var refreshTimes = GameGloble.CurGameMode == GameMode.Pvp ? GameGloble.Role.TodayShopArenaRefreshTimes : GameGloble.Role.TodayShopRefreshTimes;
+			if (GameGloble.Data.GetGame().ShopRefreshCostDiamond.Count > refreshTimes)
 			{
 				View.BtnRefresh.gameObject.SetActiveWhenNeeded(true);
 				var cost = GetRefreshCost();
@@ -511,17 +512,15 @@ namespace HotFix_Project.GameViewMgr
 		}
 
 		/// <summary>
-		/// Pvp uses its own refresh counter but the same cost table. If that counter reaches the
-		/// table length while the normal counter is still below it, the index is out of range.
+		/// Pvp uses its own refresh counter but the same cost table.
 		/// </summary>
 		private int GetRefreshCost()
 		{
-			var cost = GameGloble.Data.GetGame().ShopRefreshCostDiamond[GameGloble.Role.TodayShopRefreshTimes];
 			if (GameGloble.CurGameMode == GameMode.Pvp)
 			{
-				cost = GameGloble.Data.GetGame().ShopRefreshCostDiamond[GameGloble.Role.TodayShopArenaRefreshTimes];
+				return GameGloble.Data.GetGame().ShopRefreshCostDiamond[GameGloble.Role.TodayShopArenaRefreshTimes];
 			}
-			return cost;
+			return GameGloble.Data.GetGame().ShopRefreshCostDiamond[GameGloble.Role.TodayShopRefreshTimes];
 		}
 
 		void UpdateDiamond()
