@@ -121,6 +121,32 @@ public class AdventureTests
     }
 
     [Fact]
+    public void A_map_whose_main_city_is_on_the_bottom_row_opens()
+    {
+        var dir = Path.Combine(Path.GetTempPath(), "player-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            ToolsTests.Copy(Path.Combine(GameRun.Root, "001_ILRuntime", "bin", GameRun.Config, "net10.0"), dir);
+            var file = Path.Combine(dir, "Assets", "Resources", "AdStageInfo", "Hum_Chapter0_0.json");
+            var map = JsonNode.Parse(File.ReadAllText(file));
+            var buildings = map["Buildings"].AsArray();
+            foreach (var mountain in buildings.Where(b => (int)b["X"] == 3 && (int)b["Y"] < 2).ToList()) buildings.Remove(mountain);
+            buildings.First(b => ((string)b["ImageName"]).Contains("主城"))["Y"] = 0;
+            File.WriteAllText(file, map.ToJsonString());
+            using (var run = Player("ivy"))
+            {
+                var screen = run.Client(Story("ivy", "click BtnGoFight\nwait 3\nscreen\n"), null, Path.Combine(dir, "Assembly-CSharp.dll"));
+                Assert.Contains("AdventureView/DesStageName \"1-1.勇者启程\"", screen);
+                Assert.DoesNotContain("GenerateMapData", run.ClientLog);
+            }
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
     public void A_map_monster_falls_to_quick_attacks_and_souls_buy_titles_that_teach_magic()
     {
         using (var run = Player("vic"))

@@ -134,7 +134,7 @@ public class ToolsTests
         return Path.Combine(dir, "001_ILRuntime", "bin", GameRun.Config, "net10.0", "Assembly-CSharp.dll");
     }
 
-    static void Copy(string from, string to)
+    internal static void Copy(string from, string to)
     {
         Directory.CreateDirectory(to);
         foreach (var file in Directory.GetFiles(from))

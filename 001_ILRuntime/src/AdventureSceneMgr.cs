@@ -626,7 +626,8 @@ public class AdventureSceneMgr : MonoBehaviour
             Debug.LogError(string.Format("地图没有配置主城:{0}_{1}", data.Chapter, data.Stage));
             return GetBlank(0, 0);
         }
-        return GetBlank(mainR.X, mainR.Y - 1);
+        // The hero starts below the city, or above it when the city sits on the bottom row.
+        return GetBlank(mainR.X, mainR.Y - 1) ?? GetBlank(mainR.X, mainR.Y + 1);
     }
 
     /// <summary>
