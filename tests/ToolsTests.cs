@@ -12,8 +12,11 @@ using Xunit;
 /// The version gate, the map editor scene, the editor's upload tools (called as its menu would,
 /// in play mode) and the debug start from the main scene.
 /// </summary>
+[Collection(InProcess)]
 public class ToolsTests
 {
+    /// <summary>The tests that run the player loop in this process, one at a time.</summary>
+    internal const string InProcess = "player loop in this process";
     internal const string DevLogin = "login-dev";
     readonly StringBuilder _log = new StringBuilder();
 

@@ -31,6 +31,9 @@ public class CoroutineMgr : MonoBehaviour
         }
         while (true)
         {
+            // Unity waits on the current value before the wrapped routine advances, so the binding
+            // is checked after that wait.
+            yield return coroutine.Current;
             //绑定的对象为null时，协程停止
             if (go == null && !goCantNull)
             {
@@ -40,8 +43,6 @@ public class CoroutineMgr : MonoBehaviour
                 }
                 yield break;
             }
-            // Unity waits on the current value before the wrapped routine advances.
-            yield return coroutine.Current;
             bool moveNext = coroutine.MoveNext();
             if (!moveNext)
             {
