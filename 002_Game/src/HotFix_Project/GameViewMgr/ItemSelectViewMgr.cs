@@ -487,7 +487,11 @@ namespace HotFix_Project.GameViewMgr
                     ShowObjUpDown(leftInfo.Def, right.Def, ProType.防御);
                     ShowObjUpDown(leftInfo.Spd, right.Spd, ProType.速度);
                     ShowObjUpDown(leftInfo.Power, right.Power, ProType.魔力);
-                    ShowObjUpDown(leftInfo.Hp, right.Hp, ProType.气血);
+                    // HP shares the attack row, which shows it only for equipment with any HP.
+                    if (leftInfo.Hp > 0 || right.Hp > 0)
+                    {
+                        ShowObjUpDown(leftInfo.Hp, right.Hp, ProType.气血);
+                    }
                 }
             }
             else
