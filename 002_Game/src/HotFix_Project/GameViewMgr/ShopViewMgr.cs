@@ -497,8 +497,7 @@ namespace HotFix_Project.GameViewMgr
 		/// </summary>
 		void UpdateRefreshDiamond()
 		{
-			var refreshTimes = GameGloble.CurGameMode == GameMode.Pvp ? GameGloble.Role.TodayShopArenaRefreshTimes : GameGloble.Role.TodayShopRefreshTimes;
-			if (GameGloble.Data.GetGame().ShopRefreshCostDiamond.Count > refreshTimes)
+			if (GameGloble.Data.GetGame().ShopRefreshCostDiamond.Count > GetRefreshTimes())
 			{
 				View.BtnRefresh.gameObject.SetActiveWhenNeeded(true);
 				var cost = GetRefreshCost();
@@ -516,11 +515,16 @@ namespace HotFix_Project.GameViewMgr
 		/// </summary>
 		private int GetRefreshCost()
 		{
+			return GameGloble.Data.GetGame().ShopRefreshCostDiamond[GetRefreshTimes()];
+		}
+
+		private int GetRefreshTimes()
+		{
 			if (GameGloble.CurGameMode == GameMode.Pvp)
 			{
-				return GameGloble.Data.GetGame().ShopRefreshCostDiamond[GameGloble.Role.TodayShopArenaRefreshTimes];
+				return GameGloble.Role.TodayShopArenaRefreshTimes;
 			}
-			return GameGloble.Data.GetGame().ShopRefreshCostDiamond[GameGloble.Role.TodayShopRefreshTimes];
+			return GameGloble.Role.TodayShopRefreshTimes;
 		}
 
 		void UpdateDiamond()
